@@ -1,0 +1,12 @@
+namespace Science.Mathematics.LinearAlgebra
+{
+    /// <summary>
+    /// Placeholder with only an empty constructor and no members.
+    /// </summary>
+    class Factorization15Fourier
+    {
+        public Factorization15Fourier()
+        {
+        }
+    }
+}

@@ -1,0 +1,15 @@
+using System.Windows.Forms;
+
+namespace Science.Mathematics.LinearAlgebra
+{
+	/// <summary>
+	/// Empty placeholder.
+	/// </summary>
+	internal class FactorizationAeqULUh
+	{
+		public FactorizationAeqULUh()
+		{
+		
+		}
+	}
+}

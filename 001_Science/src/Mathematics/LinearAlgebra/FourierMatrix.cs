@@ -1,0 +1,15 @@
+namespace Science.Mathematics.LinearAlgebra
+{
+	using System.Windows.Forms;
+	using Science.Mathematics.LinearAlgebraBasic;
+
+	/// <summary>
+	/// Holds no state or members beyond an empty constructor.
+	/// </summary>
+	class FourierMatrix
+	{
+		public FourierMatrix()
+		{
+		}
+	}
+}

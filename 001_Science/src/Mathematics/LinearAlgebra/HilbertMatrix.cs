@@ -1,0 +1,9 @@
+namespace Science.Mathematics.LinearAlgebra
+{
+	class HilbertMatrix
+	{
+		public HilbertMatrix()
+		{
+		}
+	}
+}

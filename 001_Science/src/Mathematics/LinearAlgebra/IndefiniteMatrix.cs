@@ -1,0 +1,9 @@
+namespace Science.Mathematics.LinearAlgebra
+{
+	internal class IndefiniteMatrix
+	{
+		public IndefiniteMatrix()
+		{
+		}
+	}
+}

@@ -1,0 +1,10 @@
+namespace Science.Mathematics.LinearAlgebra
+{
+    /// <summary>
+    /// Holds no state and has only a parameterless constructor.
+    /// </summary>
+    class NilpotentMatrix
+    {
+        public NilpotentMatrix() {}
+    }
+}

@@ -1,0 +1,12 @@
+namespace Science.Mathematics.LinearAlgebra
+{
+    /// <summary>
+    /// This class has no members other than the constructor.
+    /// </summary>
+    class OrthogonalMatrix
+    {
+        public OrthogonalMatrix() 
+        { 
+        }
+    }
+}

@@ -1,0 +1,12 @@
+namespace Science.Mathematics.LinearAlgebra
+{
+	/// <summary>
+	/// Placeholder with no members.
+	/// </summary>
+	internal class RotationMatrix
+	{
+		public RotationMatrix()
+		{
+		}
+	}
+}

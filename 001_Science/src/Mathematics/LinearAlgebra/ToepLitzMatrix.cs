@@ -1,0 +1,12 @@
+namespace Science.Mathematics.LinearAlgebra
+{
+	/// <summary>
+	/// Has no members apart from the constructor.
+	/// </summary>
+	class ToeplitzMatrix
+	{
+		public ToeplitzMatrix() {
+
+		}
+	}
+}

@@ -1,0 +1,12 @@
+namespace Science.Mathematics.LinearAlgebra
+{
+	/// <summary>
+	/// Empty placeholder.
+	/// </summary>
+	internal class TridiagonalMatrix
+	{
+		public TridiagonalMatrix()
+		{
+		}
+	}
+}

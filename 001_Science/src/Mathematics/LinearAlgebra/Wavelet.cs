@@ -1,0 +1,12 @@
+namespace Science.Mathematics.LinearAlgebra
+{
+	/// <summary>
+	/// Holds only a constructor.
+	/// </summary>
+	class Wavelet
+	{
+		public Wavelet()
+		{
+		}
+	}
+}

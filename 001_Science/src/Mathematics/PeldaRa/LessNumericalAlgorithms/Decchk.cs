@@ -1,0 +1,69 @@
+namespace Science.Mathematics.PeldaRa.LessNumericalAlgorithms
+{
+    class Decchk
+    {
+        private char ch;
+
+        public Decchk()
+        {
+        }
+
+        public char CheckDigit
+        {
+            get
+            {
+                return (ch);
+            }
+        }
+
+        /// <summary>
+        /// Computes a decimal check digit with dihedral-group weighting, ignoring non-digit
+        /// characters. It returns true when the string, check digit included, is valid. CheckDigit
+        /// holds the digit that would make c0 zero.
+        /// </summary>
+        public bool decchk(char[] str, int n)
+        {
+            int j, k, m;
+            int c0, n2;
+            char dig, chr;
+            //Weighting matrices:
+            int[,] s = new int[10, 8] {
+                {0,8,5,3,5,6,8,1},
+                {1,9,8,6,8,3,9,5},
+                {5,4,9,4,9,6,4,9},
+                {8,2,4,2,4,3,2,4},
+                {9,7,3,7,2,6,8,2},
+                {4,0,6,0,7,3,9,7},
+                {2,2,3,1,0,7,4,0},
+                {7,7,6,5,1,0,2,1},
+                {1,0,3,8,6,1,7,5},
+                {5,1,6,9,3,5,0,8}};
+            //Multiplication table:
+            int[,] p = new int[,] {
+                {0,1,2,3,4,5,6,7,8,9},
+                {1,2,3,4,0,9,5,6,7,8},
+                {2,3,4,0,1,8,9,5,6,7},
+                {3,4,0,1,2,7,8,9,5,6},
+                {4,0,1,2,3,6,7,8,9,5},
+                {5,6,7,8,9,0,1,2,3,4},
+                {6,7,8,9,5,4,0,1,2,3},
+                {7,8,9,5,6,3,4,0,1,2},
+                {8,9,5,6,7,2,3,4,0,1},
+                {9,5,6,7,8,1,2,3,4,0}};
+            c0 = 0;
+            n2 = 0;
+            for (j = 0; j < n; j++)
+            {
+                chr = str[j];
+                if (chr >= '0' && chr <= '9')
+                    c0 = p[c0, s[(chr + 2) % 10, 7 & n2++]];
+            }
+            for (j = 0; j <= 9; j++)
+                if (p[c0, s[j, (7 & n2)]] == 0)
+                    break;
+            dig = (char)(j + 48);
+            ch = dig;
+            return c0 == 0;
+        }
+    }
+}

@@ -1,0 +1,26 @@
+using Science.Physics;
+using Science.Physics.GeneralPhysics; 
+using Science.Mathematics.Calculus;
+namespace Fenmerio.Chapter02
+{
+	public class Example06
+	{
+		private string result;
+		public string Result
+		{
+			get{return result;}
+		}
+		public Example06()
+		{
+		}
+		/// <summary>
+		/// Gives no computed answer; Result only points the reader to the book.
+		/// </summary>
+		public void Compute()
+		{
+			result="Read the book";
+			
+		}
+		
+	}
+}

@@ -1,0 +1,36 @@
+using System;
+namespace Fenmerio.Chapter04
+{
+    /// <summary>
+    /// Compute distnace between two points.
+    /// </summary>
+    public class Example04
+    {
+        /// <summary>
+        /// String.
+        /// </summary>
+        string result;
+        /// <summary>
+        /// Default Constructor.
+        /// </summary>
+        public Example04()
+        {
+        }
+        /// <summary>
+        /// Results stored here.
+        /// </summary>
+        public string Result
+        {
+            get{return result;}
+        }
+        /// <summary>
+        /// perfom the computation.
+        /// </summary>
+        public void Compute()
+        {
+            // This appends, so every Compute call adds another copy. Result is null before the
+            // first call.
+            result += "Read the book.";
+        }
+    }
+}

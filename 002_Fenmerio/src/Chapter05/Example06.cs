@@ -1,0 +1,17 @@
+namespace Fenmerio.Chapter05 {
+using Science.Physics.GeneralPhysics;
+
+/// <summary>
+/// Placeholder example; the answer only points to the book.
+/// </summary>
+public class Example06 {
+	string result;
+	
+	public string Result { get { return result; } }
+	
+	public void Compute () {
+		
+		result = "Read the book!";
+	}
+}
+}

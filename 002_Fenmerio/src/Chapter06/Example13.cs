@@ -1,0 +1,31 @@
+using System;
+using System.Windows.Forms;
+using Science.Physics;
+using Science.Physics.GeneralPhysics;
+
+namespace Fenmerio.Chapter06
+{
+	public class Example13
+	{
+		public Example13()
+		{
+		}
+
+		public String Result
+		{
+			get
+			{				
+				return result;
+			}
+		}
+
+		public void Compute()
+		{
+			// Result only refers the reader to the book; reassigning keeps repeated calls from
+			// growing it.
+			result = "Read the book!";
+		}
+
+		private String result;
+	}
+}

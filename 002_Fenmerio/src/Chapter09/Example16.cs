@@ -1,0 +1,21 @@
+using Science.Physics.GeneralPhysics;
+using Science.Mathematics.Algebra.Matrix;
+
+namespace Fenmerio.Chapter09
+{
+  public class Example16
+  {
+    private string result;
+
+    public Example16()
+    { }
+
+    public string Result
+    { get { return result; } }
+
+    public void Compute()
+    {
+      result = "Read the book!";
+    }
+  }
+}

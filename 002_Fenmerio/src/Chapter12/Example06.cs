@@ -1,0 +1,30 @@
+using System;
+using System.Windows.Forms;
+using Science.Physics;
+using Science.Physics.GeneralPhysics;
+
+namespace Fenmerio.Chapter12
+{
+	public class Example06
+	{
+		public Example06()
+		{
+		}
+
+		public String Result
+		{
+			get
+			{				
+				return result;
+			}
+		}
+
+		public void Compute()
+		{
+			//Problem 56
+			result = "Read the book!";
+		}
+
+		private String result;
+	}
+}

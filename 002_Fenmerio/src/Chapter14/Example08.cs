@@ -1,0 +1,31 @@
+using System;
+using System.Windows.Forms;
+using Science.Physics;
+using Science.Physics.GeneralPhysics;
+
+namespace Fenmerio.Chapter14
+{
+	public class Example08
+	{
+		public Example08()
+		{
+		}
+
+		public String Result
+		{
+			get
+			{				
+				return result;
+			}
+		}
+
+		public void Compute()
+		{
+			// The fall time from 10 m, sqrt(2h/g), evaluated here as 10*sqrt(2/g).
+			double x = 10 * Math.Sqrt(2/Constant.AccelerationOfGravity);
+			result += Convert.ToString(x);
+		}
+
+		private String result;
+	}
+}

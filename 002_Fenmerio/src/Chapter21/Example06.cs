@@ -1,0 +1,25 @@
+namespace Fenmerio.Chapter21 {
+	using Science;
+	using Science.Mathematics.Function;
+	using Science.Physics.GeneralPhysics;
+	
+	
+	
+	public class Example06 {
+		private string result;
+		
+		public Example06() {
+		}
+		
+		public string Result {
+			get {
+				return result;
+			}
+		}
+		
+		public void Compute() {
+			// Appends the note; it repeats on each call.
+			result += "Read the book!";
+		}
+	}
+}

@@ -1,0 +1,28 @@
+using Science.Mathematics.Calculus; 
+using Science.Physics;
+using Science.Physics.GeneralPhysics; 
+
+namespace Fenmerio.Chapter22
+{
+	public class Example06
+	{
+		private string result;
+		
+		public string Result
+		{
+			get{return result;}
+		}
+		public Example06()
+		{
+		}
+		/// <summary>
+		/// Gives no computed answer; Result only points the reader to the book.
+		/// </summary>
+		public void Compute()
+		{
+			
+			result+="Read the book!";
+		
+		}
+	}
+}

@@ -1,0 +1,22 @@
+using Science.Physics.GeneralPhysics;
+using Science.Mathematics.Algebra.Matrix;
+
+namespace Fenmerio.Chapter26
+{
+  public class Example03
+  {
+    private string result;
+
+    public Example03()
+    { }
+
+    public string Result
+    { get { return result; } }
+
+    public void Compute()
+    {
+      // Left to the reader; Compute only stores this fixed note as Result.
+      result += "Read the book!";
+    }
+  }
+}

@@ -1,0 +1,26 @@
+namespace Fenmerio.Chapter34 {
+    /// <summary>
+    /// Unworked example: Result is null until Compute stores the fixed note.
+    /// </summary>
+    public class Example06
+    {
+        string result;
+        
+        public Example06() {}
+        
+        public string Result {
+        get
+            {
+                return result;
+            }
+        }
+
+        /// <summary>
+        /// Calling Compute again replaces Result rather than appending to it.
+        /// </summary>
+        public void Compute()
+        {            
+            result = "Read the book!";
+        }
+    }
+}

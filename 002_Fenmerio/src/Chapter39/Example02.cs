@@ -1,0 +1,24 @@
+using Science;
+using Science.Physics;
+using Science.Physics.GeneralPhysics;
+namespace Fenmerio.Chapter39
+{
+	public class Example02
+	{
+		private string result;
+		public string Result
+		{
+			get{return result;}
+		}
+		public Example02()
+		{
+		}
+		/// <summary>
+		/// Gives no computed answer; Result only points the reader to the book.
+		/// </summary>
+		public void Compute()
+		{
+			result= "Read the book!";
+		}
+	}
+} 

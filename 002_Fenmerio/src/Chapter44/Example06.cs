@@ -1,0 +1,21 @@
+namespace Fenmerio.Chapter44
+{
+	public class Example06
+	{
+		private string result;
+		public string Result
+		{
+			get{return result;}
+		}
+		public Example06()
+		{
+		}
+		/// <summary>
+		/// Gives no computed answer; Result only points the reader to the book.
+		/// </summary>
+		public void Compute()
+		{
+			result="Read the book!";
+		}
+	}
+}

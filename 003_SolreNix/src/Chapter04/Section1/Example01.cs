@@ -1,0 +1,27 @@
+namespace SolreNix.Chapter04.Section1 {
+
+using System;
+using Science.Mathematics.LinearAlgebra;
+
+/// <summary>
+/// This example is worked in the book only; Compute adds a pointer to it.
+/// </summary>
+public class Example01 {
+    
+    private String result;
+    
+    public Example01() {
+    }
+    
+    public String Result {
+        get {
+            return result;
+        }
+    }
+    
+    public void Compute() {
+        result = result + "Read the textbook.";
+    }
+}
+
+}

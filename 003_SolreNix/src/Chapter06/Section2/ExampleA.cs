@@ -1,0 +1,21 @@
+using Science.Mathematics.LinearAlgebra;
+
+namespace SolreNix.Chapter06.Section2
+{
+	public class ExampleA
+	{
+		private string result;
+		public ExampleA()
+		{
+		}
+
+		public string Result { get { return result; } }
+		/// <summary>
+		/// Not computed here; the reader is pointed to the book instead.
+		/// </summary>
+		public void Compute()
+		{
+			result += "Read the textbook.";
+		}
+	}
+}

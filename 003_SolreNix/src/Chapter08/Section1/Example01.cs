@@ -1,0 +1,21 @@
+using Science.Mathematics.LinearAlgebra;
+
+namespace SolreNix.Chapter08.Section1
+{
+	public class Example01
+	{
+		private string result;
+		public Example01()
+		{
+		}
+
+		public string Result { get { return result; } }
+		/// <summary>
+		/// Not computed here; the reader is pointed to the book instead.
+		/// </summary>
+		public void Compute()
+		{
+			result += "Read the textbook.";
+		}
+	}
+}

@@ -1,0 +1,20 @@
+namespace VectorCalculus5Ed.Chapter1.Section2 {
+    public class Example07 {
+        private string result;
+        
+        
+        public string Result {
+            get {
+                return result;
+            }
+        }
+        
+        
+        /// <summary>
+        /// Result stays null until this runs, and each call appends the note again.
+        /// </summary>
+        public void Compute() {
+            result += "Read the textbook.";
+        }
+    }
+}

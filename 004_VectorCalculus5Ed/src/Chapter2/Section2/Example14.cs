@@ -1,0 +1,23 @@
+namespace VectorCalculus5Ed.Chapter2.Section2
+{
+    public class Example14
+    {
+        string result;
+
+        public Example14()
+        {
+        }
+
+        // property
+        public string Result
+        {
+            get { return result; }
+        }
+
+        public void Compute()
+        {
+            // Appends, so repeated calls repeat the message; Result is null before the first call.
+            result += "Read the textbook.";
+        }
+    }
+}

@@ -1,0 +1,18 @@
+namespace VectorCalculus5Ed.Chapter3.Section1 {
+    public class Example06 {
+        private string result;
+        
+        public string Result {
+            get {
+                return result;
+            }
+        }
+        
+        /// <summary>
+        /// Result stays null until this runs, and each call appends the note again.
+        /// </summary>
+        public void Compute() {
+            result += "Read the textbook.";
+        }
+    }
+}

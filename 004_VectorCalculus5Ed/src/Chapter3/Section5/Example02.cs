@@ -1,0 +1,17 @@
+using Science.Mathematics.VectorCalculus;
+
+namespace VectorCalculus5Ed.Chapter3.Section5
+{
+    public class Example02
+    {
+        private string result;
+
+        public Example02() { }
+        public string Result { get { return result; } }
+        public void Compute()
+        {
+            // Nothing to compute here; the result only refers to the book.
+            result += "Read the textbook.";
+        }
+    }
+}

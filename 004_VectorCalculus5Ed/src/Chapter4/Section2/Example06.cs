@@ -1,0 +1,27 @@
+using Science.Mathematics.VectorCalculus;
+using Science.Mathematics.VectorCalculus.Function;
+
+namespace VectorCalculus5Ed.Chapter4.Section2
+{
+    public class Example06
+    {
+        private string result;
+
+
+        public Example06()
+        {
+        }
+
+        public string Result
+        {
+            get { return result; }
+        }
+
+        public void Compute()
+        {
+            // This example has nothing to compute, so the user is sent to the book. The usings
+            // have no effect here.
+            result = result + "Read the textbook.";
+        }
+    }
+}

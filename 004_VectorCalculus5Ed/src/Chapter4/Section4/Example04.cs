@@ -1,0 +1,23 @@
+namespace VectorCalculus5Ed.Chapter4.Section4
+{
+    public class Example04
+    {
+        string result;
+
+        public Example04()
+        {
+        }
+
+        // property
+        public string Result
+        {
+            get { return result; }
+        }
+
+        public void Compute()
+        {
+            // Appends, so repeated calls repeat the message; Result is null before the first call.
+            result += "Read the textbook.";
+        }
+    }
+}

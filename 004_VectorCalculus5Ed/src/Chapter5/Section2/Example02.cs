@@ -1,0 +1,41 @@
+using System;
+using Science.Mathematics.VectorCalculus;
+using Science.Mathematics.VectorCalculus.Function;
+
+namespace VectorCalculus5Ed.Chapter5.Section2
+{
+    // EXAMPLE 2
+    // Iterated Integrals
+    public class Example02
+    {
+        // The scalar or string(for matrices) result from the computation
+        private String result;
+
+        /// <summary>
+        /// Constructor
+        /// </summary>
+        public Example02()
+        {
+        }
+
+        /// <summary>
+        /// Retrieves the computed result
+        /// </summary>
+        public String Result
+        {
+            get
+            {
+                return result;
+            }
+        }
+
+        /// <summary>
+        /// Computes
+        /// </summary>
+        public void Compute()
+        {
+            // There is nothing to compute here; Result is only the fixed text below.
+            result += "Read the textbook.";
+        }
+    }
+}

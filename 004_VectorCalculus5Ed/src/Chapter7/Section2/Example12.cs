@@ -1,0 +1,37 @@
+using System;
+
+using Science.Mathematics.VectorCalculus;
+
+namespace VectorCalculus5Ed.Chapter7.Section2
+{
+    /// <summary>
+    /// Has no numeric work. Each Compute call appends the same note again.
+    /// </summary>
+    public class Example12
+    {
+        #region Private Field(s)
+        private String result;
+        #endregion
+
+        #region Constructor(s)
+        public Example12()
+        {
+
+        }
+        #endregion
+
+        #region Public Property
+        public String Result
+        {
+            get { return result; }
+        }
+        #endregion
+
+        #region Method(s)
+        public void Compute()
+        {
+            result += "Read the textbook.";
+        }
+        #endregion
+    }
+}

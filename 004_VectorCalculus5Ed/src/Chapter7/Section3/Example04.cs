@@ -1,0 +1,23 @@
+using Science.Mathematics.VectorCalculus;
+using Function = Science.Mathematics.VectorCalculus.Function;
+
+namespace VectorCalculus5Ed.Chapter7.Section3
+{
+    /// <summary>
+    /// Only refers the reader to the textbook. No calculation is done.
+    /// </summary>
+    public class Example04
+    {
+        private string result;
+
+        public string Result
+        {
+            get { return result; }
+        }
+
+        public void Compute()
+        {
+            result += "Read the textbook.";
+        }
+    }
+}

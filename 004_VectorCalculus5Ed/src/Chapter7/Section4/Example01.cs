@@ -1,0 +1,59 @@
+using System;
+
+using Science.Mathematics.VectorCalculus;
+
+namespace VectorCalculus5Ed.Chapter7.Section4
+{
+    /// <summary>
+    /// Lateral area of the cone z = r for r in [0, 1], which is √2·π.
+    /// </summary>
+    public class Example01
+    {
+        #region Private Field(s)
+        private String result;
+        #endregion
+
+        #region Constructor(s)
+        public Example01()
+        {
+
+        }
+        #endregion
+
+        #region Public Property
+        public String Result
+        {
+            get { return result; }
+        }
+        #endregion
+
+        #region Method(s)
+        public void Compute()
+        {
+            #region Compute Surface Area
+            Surface S = new Surface(func);
+            S.Parameter1StartValue = 0;
+            S.Parameter1EndValue = 2 * Math.PI;
+            S.Parameter2StartValue = 0;
+            S.Parameter2EndValue = 1;
+            result += S.Area.ToString() + "\r\n";
+
+            double surface = Math.Sqrt(2) * Math.PI;
+            result += surface.ToString() + "\r\n";
+            #endregion
+        }
+
+        /// <summary>
+        /// u[0] is θ in [0, 2π] and u[1] is r, which is also the height.
+        /// </summary>
+        private double[] func(double[] u)
+        {
+            double[] x = new double[3];
+            x[0] = u[1] * Math.Cos(u[0]);
+            x[1] = u[1] * Math.Sin(u[0]);
+            x[2] = u[1];
+            return x;
+        }
+        #endregion
+    }
+}

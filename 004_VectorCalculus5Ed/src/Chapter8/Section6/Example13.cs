@@ -1,0 +1,23 @@
+namespace VectorCalculus5Ed.Chapter8.Section6
+{
+    public class Example13
+    {
+        string result;
+
+        public Example13()
+        {
+        }
+
+        // property
+        public string Result
+        {
+            get { return result; }
+        }
+
+        public void Compute()
+        {
+            // Appends, so repeated calls repeat the message; Result is null before the first call.
+            result += "Read the textbook.";
+        }
+    }
+}
