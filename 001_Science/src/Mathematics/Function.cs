@@ -77,5 +77,29 @@ namespace Science.Mathematics
 		{
 		}
 		#endregion
+
+		#region Helpers
+		/// <summary>
+		/// The square of a.
+		/// </summary>
+		public static double SQR(double a)
+		{
+			return a*a;
+		}
+		/// <summary>
+		/// |a| with the sign of b; b = 0 counts as positive.
+		/// </summary>
+		public static double SIGN(double a, double b)
+		{
+			return b >= 0.0 ? (a >= 0.0 ? a : -a) : (a >= 0.0 ? -a : a);
+		}
+		/// <summary>
+		/// Exchanges a and b.
+		/// </summary>
+		public static void SWAP<T>(ref T a, ref T b)
+		{
+			T t = a; a = b; b = t;
+		}
+		#endregion
 	}
 }

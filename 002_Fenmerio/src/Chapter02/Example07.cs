@@ -1,6 +1,7 @@
 namespace Fenmerio.Chapter02 {
 	using Science;
 	using Science.Mathematics.Calculus;
+	using Vector = Science.Physics.GeneralPhysics.Vector;
 	using Science.Physics.GeneralPhysics;
 	
 	using System;

@@ -1,6 +1,4 @@
 using Science.Physics.GeneralPhysics;
-using Science.Mathematics.Analysis.Integration;
-using Science.Mathematics.Algebra.Matrix;
 
 namespace Fenmerio.Chapter02
 {

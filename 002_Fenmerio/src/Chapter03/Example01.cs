@@ -1,5 +1,4 @@
 using System;
-using Science.Mathematics.Algebra.Matrix;
 
 using Science;
 

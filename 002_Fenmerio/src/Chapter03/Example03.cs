@@ -1,8 +1,7 @@
 namespace Fenmerio.Chapter03 {
 using System;
 using Science.Physics.GeneralPhysics;
-using Science.Mathematics.Function;
-using Science.Mathematics.Calculus;
+using static Science.Mathematics.Function;
 public class Example03 {
 	string result;
 	

@@ -2,6 +2,7 @@ using System;
 using Science.Physics;
 using Science.Physics.GeneralPhysics;
 using Science.Mathematics.Calculus;
+using Vector = Science.Physics.GeneralPhysics.Vector;
 namespace Fenmerio.Chapter04
 {
 	public class Example07

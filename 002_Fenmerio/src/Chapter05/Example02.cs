@@ -1,5 +1,4 @@
 using Science.Physics.GeneralPhysics;
-using Science.Mathematics.Analysis.Integration;
 
 namespace Fenmerio.Chapter05
 {

@@ -1,6 +1,4 @@
 using Science.Physics.GeneralPhysics;
-using Science.Mathematics.Algebra.Matrix;
-using Science.Mathematics.Algebra.Matrix;
 
 namespace Fenmerio.Chapter06
 {

@@ -1,5 +1,5 @@
 using System;
-using Science.Mathematics.Function;
+using static Science.Mathematics.Function;
 using Science.Mathematics.Calculus;
 using Science.Physics.GeneralPhysics;
 

@@ -1,6 +1,5 @@
 using System;
 using Science.Physics.GeneralPhysics;
-using Science.Mathematics.Analysis.Integration;
 
 namespace Fenmerio.Chapter07
 {

@@ -1,6 +1,5 @@
 using System;
 using Science.Physics.GeneralPhysics;
-using Science.Mathematics.Calculus;
 
 namespace Fenmerio.Chapter07
 {

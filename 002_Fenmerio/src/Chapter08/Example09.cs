@@ -2,7 +2,7 @@ namespace Fenmerio.Chapter08 {
 using System;
 using Science.Physics.GeneralPhysics;
 using Science.Mathematics.Calculus;
-using Science.Mathematics.Function;
+using static Science.Mathematics.Function;
 public class Example09 {
 	string result;
 	

@@ -1,6 +1,6 @@
 using System;
 using Science.Physics.GeneralPhysics;
-using Science.Mathematics.Function;
+using static Science.Mathematics.Function;
 
 namespace Fenmerio.Chapter10
 {

@@ -1,6 +1,6 @@
 using System;
 using Science.Physics.GeneralPhysics;
-using Science.Mathematics.Function;
+using static Science.Mathematics.Function;
 using Science.Mathematics.Calculus;
 
 namespace Fenmerio.Chapter17

@@ -1,7 +1,6 @@
 using System;
 using Science.Physics;
 using Science.Physics.GeneralPhysics;
-using Science.Mathematics.Calculus;
 namespace Fenmerio.Chapter20
 {
 	public class Example03

@@ -1,6 +1,6 @@
 namespace Fenmerio.Chapter21 {
 	using Science;
-	using Science.Mathematics.Function;
+	using static Science.Mathematics.Function;
 	using Science.Physics.GeneralPhysics;
 	
 	

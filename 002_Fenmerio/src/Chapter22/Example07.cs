@@ -1,6 +1,6 @@
 namespace Fenmerio.Chapter22 {
 	using Science;
-	using Science.Mathematics.Function;
+	using static Science.Mathematics.Function;
 	using Science.Physics.GeneralPhysics;
 	
 	

@@ -1,7 +1,7 @@
 namespace Fenmerio.Chapter22 {
 	using Science;
 	using Science.Physics.GeneralPhysics;
-	using Science.Mathematics.Function;
+	using static Science.Mathematics.Function;
 	
 	
 	

@@ -38,13 +38,13 @@ namespace Fenmerio.Chapter23
             q1.C = -Constant.ElementaryCharge;
 
             Mass m1 = new Mass();
-            m1.kg = Science.Physics.ExperimentData.ElectronMass; 
+            m1.kg = Constant.ElectronMass; 
 
             ElectricCharge q2 = new ElectricCharge();
             q2.C = Constant.ElementaryCharge;
 
             Mass m2 = new Mass();
-            m2.kg = Science.Physics.ExperimentData.ProtonMass; 
+            m2.kg = Constant.ProtonMass; 
 
             Position rFirst = new Position();
 

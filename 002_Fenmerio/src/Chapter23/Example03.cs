@@ -1,7 +1,8 @@
 using System;
 using Science.Physics.GeneralPhysics;
-using Science.Mathematics.Function;
+using static Science.Mathematics.Function;
 using Science.Mathematics.Calculus;
+using Vector = Science.Physics.GeneralPhysics.Vector;
 
 namespace Fenmerio.Chapter23
 {

@@ -2,7 +2,7 @@ namespace Fenmerio.Chapter23 {
 using System;
 using Science.Physics.GeneralPhysics;
 using Science.Mathematics.Calculus;
-using Science.Mathematics.Function;
+using static Science.Mathematics.Function;
 
 public class Example04 {
 	string result;

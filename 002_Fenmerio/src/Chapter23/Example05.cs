@@ -1,5 +1,4 @@
 using System;
-using Science.Mathematics.Calculus;
 using Science.Physics;
 using Science.Physics.GeneralPhysics;
 namespace Fenmerio.Chapter23

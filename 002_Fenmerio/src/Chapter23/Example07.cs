@@ -1,7 +1,7 @@
 namespace Fenmerio.Chapter23 {
 	using Science;
 	using Science.Mathematics.Calculus;
-	using Science.Mathematics.Function;
+	using static Science.Mathematics.Function;
 	using Science.Physics.GeneralPhysics;
 	
 	using System;

@@ -3,7 +3,8 @@ using Science;
 using Science.Physics.GeneralPhysics;
 using Science.Mathematics;
 using Science.Mathematics.Calculus;
-using Science.Mathematics.Function;
+using static Science.Mathematics.Function;
+using Constant = Science.Physics.GeneralPhysics.Constant;
 
 namespace Fenmerio.Chapter23
 {

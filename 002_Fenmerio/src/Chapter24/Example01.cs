@@ -1,7 +1,5 @@
 using System;
 using Science.Physics.GeneralPhysics;
-using Science.Mathematics.Algebra.Matrix;
-using Science.Mathematics.Analysis.Integration;
 
 namespace Fenmerio.Chapter24
 {

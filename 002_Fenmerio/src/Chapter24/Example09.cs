@@ -1,6 +1,5 @@
 using Science.Physics.GeneralPhysics;
-using Science.Mathematics.Function;
-using Science.Mathematics.Equation;
+using static Science.Mathematics.Function;
 
 namespace Fenmerio.Chapter24
 {

@@ -1,6 +1,5 @@
 using System;
 using Science.Physics.GeneralPhysics;
-using Science.Mathematics.Algebra.Matrix;
 
 namespace Fenmerio.Chapter25
 {
@@ -40,7 +39,7 @@ namespace Fenmerio.Chapter25
       W.J = -delE.J;
       FundamentalLaw.WorkEnergyTheorem(k0, W, k1);
       Mass m = new Mass();
-      m.kg = Science.Physics.ExperimentData.ProtonMass;
+      m.kg = Constant.ProtonMass;
       // The speed comes from v = sqrt(2K/m) with the proton mass.
       Velocity v = new Velocity(m, k1);
       result += Convert.ToString(v.mPERs) + "\r\n";

@@ -1,5 +1,4 @@
 using Science.Physics.GeneralPhysics;
-using Science.Mathematics.Algebra.Matrix;
 
 namespace Fenmerio.Chapter27
 {

@@ -1,6 +1,6 @@
 using Science.Physics.GeneralPhysics;
 using Science.Mathematics.Calculus;
-using Science.Mathematics.Function;
+using static Science.Mathematics.Function;
 
 namespace Fenmerio.Chapter30
 {

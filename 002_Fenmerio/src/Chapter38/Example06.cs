@@ -1,5 +1,4 @@
 using Science.Physics.GeneralPhysics;
-using Science.Mathematics.Miscellaneous;
 
 namespace Fenmerio.Chapter38
 {

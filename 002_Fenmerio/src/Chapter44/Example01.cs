@@ -1,6 +1,5 @@
 using System;
 using Science.Physics.GeneralPhysics;
-using Science.Mathematics.Algebra.Matrix;
 
 namespace Fenmerio.Chapter44
 {

@@ -1,4 +1,4 @@
-using Science.Mathematics.Function;
+using static Science.Mathematics.Function;
 using Science.Mathematics.Calculus;
 
 namespace Science.Mathematics.VectorCalculus
@@ -7,7 +7,7 @@ namespace Science.Mathematics.VectorCalculus
     /// Second derivative of a path, found by numerically differentiating each component of Velocity
     /// at time at.
     /// </summary>
-    public class Acceleration : Science.PhysicalQuantity.Vector
+    public class Acceleration : Vector
     {
         ToLastType<double, double[]> c;
         double at;

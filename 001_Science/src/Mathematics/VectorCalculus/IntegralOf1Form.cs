@@ -1,7 +1,6 @@
 namespace Science.Mathematics.VectorCalculus
 {
 	using System.Windows.Forms;
-	using Science.Mathematics.MultipleIntegral;
 
 	/// <summary>
 	/// Integral of P dx + Q dy + R dz along a path in three dimensions.

@@ -1,5 +1,5 @@
 using System.Windows.Forms;
-using Science.Mathematics.Function;
+using static Science.Mathematics.Function;
 
 namespace Science.Mathematics.VectorCalculus
 {

@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 using Science.Mathematics.LinearAlgebra;
-using Science.Mathematics.Function;
+using static Science.Mathematics.Function;
 
 namespace Science.Mathematics.VectorCalculus
 {

@@ -1,6 +1,6 @@
 using System;
 using Science.Mathematics.VectorCalculus;
-using Science.Mathematics.VectorCalculus.Function;
+using static Science.Mathematics.Function;
 
 namespace VectorCalculus5Ed.Chapter1.Section5
 {

@@ -1,4 +1,4 @@
-using Science.Mathematics.VectorCalculus.Function;
+using static Science.Mathematics.Function;
 
 namespace VectorCalculus5Ed.Chapter2.Section1
 {

@@ -1,3 +1,4 @@
+using Science.Mathematics;
 using Science.Mathematics.VectorCalculus;
 
 namespace VectorCalculus5Ed.Chapter2.Section1

@@ -1,3 +1,4 @@
+using Science.Mathematics;
 using Science.Mathematics.VectorCalculus;
 using System;
 

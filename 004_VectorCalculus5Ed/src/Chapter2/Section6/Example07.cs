@@ -1,5 +1,5 @@
 using System;
-using Function = Science.Mathematics.VectorCalculus.Function;
+using Function = Science.Mathematics.Function;
 using Vector = Science.Mathematics.VectorCalculus.Vector;
 
 namespace VectorCalculus5Ed.Chapter2.Section6

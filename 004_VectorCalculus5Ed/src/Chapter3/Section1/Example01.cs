@@ -32,7 +32,7 @@ namespace VectorCalculus5Ed.Chapter3.Section1
         {
             #region Iterated Partial Derivative
             // Exact values: f_xx = 2, f_yy = 8, f_xy = f_yx = 5. The last two lines should match.
-            IteratedPartialDerivative I = new IteratedPartialDerivative(new Science.Mathematics.VectorCalculus.Function.ToLastType<double[], double>(func), new double[] { 1, 0 });
+            IteratedPartialDerivative I = new IteratedPartialDerivative(new Science.Mathematics.Function.ToLastType<double[], double>(func), new double[] { 1, 0 });
             I.WithRespectToFirst = 0;
             I.WithRespectToSecond = 0;
             I.Compute();

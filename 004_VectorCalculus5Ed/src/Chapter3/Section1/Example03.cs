@@ -1,6 +1,6 @@
 using System;
 using Science.Mathematics.VectorCalculus;
-using Function = Science.Mathematics.VectorCalculus.Function;
+using Function = Science.Mathematics.Function;
 
 namespace VectorCalculus5Ed.Chapter3.Section1
 {

@@ -32,7 +32,7 @@ namespace VectorCalculus5Ed.Chapter3.Section2
         {
             #region Taylor Formula
             double[] x = new double[2]{0.01, 0.03};
-            TaylorFormula T = new TaylorFormula(new Science.Mathematics.VectorCalculus.Function.ToLastType<double[], double>(func), new double[2], x);
+            TaylorFormula T = new TaylorFormula(new Science.Mathematics.Function.ToLastType<double[], double>(func), new double[2], x);
             T.Compute();
             result += T.Result.ToString() + "\r\n";
             // Hand-written quadratic: 1 + 0.01 + 0.00005 − 0.00045 = 1.0096.

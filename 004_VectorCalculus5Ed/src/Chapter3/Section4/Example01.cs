@@ -1,3 +1,4 @@
+using Science.Mathematics;
 using Science.Mathematics.VectorCalculus;
 
 namespace VectorCalculus5Ed.Chapter3.Section4
@@ -10,8 +11,8 @@ namespace VectorCalculus5Ed.Chapter3.Section4
         public string Result { get { return result; } }
         public void Compute()
         {
-            Science.Mathematics.VectorCalculus.Function.ToLastType<double[], double> sunc = new Function.ToLastType<double[], double>(func);
-            Science.Mathematics.VectorCalculus.Function.ToLastType<double[], double> GSunc = new Function.ToLastType<double[], double>(gf);
+            Science.Mathematics.Function.ToLastType<double[], double> sunc = new Function.ToLastType<double[], double>(func);
+            Science.Mathematics.Function.ToLastType<double[], double> GSunc = new Function.ToLastType<double[], double>(gf);
             // The minimum of x^2 + y^2 on y = x + 1 is at (-0.5, 0.5) with lambda = 1 or -1
             // depending on sign convention; the start values lie near it.
             double[] startPoint = { -0.6, 0.2 };

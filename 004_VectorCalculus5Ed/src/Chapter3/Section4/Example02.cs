@@ -33,7 +33,7 @@ namespace VectorCalculus5Ed.Chapter3.Section4
             #region Lagrange Multiplier Method
             // Start point (1.1, 1.1) and multiplier 1.1. A different start can converge to a
             // different critical point.
-            LagrangeMultiplierMethod L = new LagrangeMultiplierMethod(new Science.Mathematics.VectorCalculus.Function.ToLastType<double[], double>(func), new Science.Mathematics.VectorCalculus.Function.ToLastType<double[], double[]>(gf), new double[]{1.1, 1.1}, new double[1] { 1.1 });
+            LagrangeMultiplierMethod L = new LagrangeMultiplierMethod(new Science.Mathematics.Function.ToLastType<double[], double>(func), new Science.Mathematics.Function.ToLastType<double[], double[]>(gf), new double[]{1.1, 1.1}, new double[1] { 1.1 });
             L.Compute();
             result += L.CriticalPoint[0].ToString() + "\r\n";
             result += L.CriticalPoint[1].ToString() + "\r\n";

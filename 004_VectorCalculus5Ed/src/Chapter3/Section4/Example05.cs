@@ -1,5 +1,5 @@
 using Science.Mathematics.VectorCalculus;
-using Function = Science.Mathematics.VectorCalculus.Function;
+using Function = Science.Mathematics.Function;
 
 namespace VectorCalculus5Ed.Chapter3.Section4
 {

@@ -1,3 +1,4 @@
+using Science.Mathematics;
 using Science.Mathematics.VectorCalculus;
 
 namespace VectorCalculus5Ed.Chapter3.Section4
@@ -10,8 +11,8 @@ namespace VectorCalculus5Ed.Chapter3.Section4
         public string Result { get { return result; } }
         public void Compute()
         {
-            Science.Mathematics.VectorCalculus.Function.ToLastType<double[], double> sunc = new Function.ToLastType<double[], double>(func);
-            Science.Mathematics.VectorCalculus.Function.ToLastType<double[], double> GSunc = new Function.ToLastType<double[], double>(gf);
+            Science.Mathematics.Function.ToLastType<double[], double> sunc = new Function.ToLastType<double[], double>(func);
+            Science.Mathematics.Function.ToLastType<double[], double> GSunc = new Function.ToLastType<double[], double>(gf);
             // The start point and initial multiplier 0.4 steer the solver toward one particular
             // critical point of xyz on the unit sphere.
             double[] startPoint = { -1, 1, 1 };

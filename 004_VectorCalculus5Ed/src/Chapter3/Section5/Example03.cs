@@ -33,7 +33,7 @@ namespace VectorCalculus5Ed.Chapter3.Section5
             #region Implicit Function Theorem
             // At this point both components of func are 1 + 1 − 2 = 0, so the point lies on the
             // solution set.
-            ImplicitFunctionTheorem I = new ImplicitFunctionTheorem(new Science.Mathematics.VectorCalculus.Function.ToLastType<double[], double[], double[]>(func), new double[]{1, 1}, new double[]{1, 1});
+            ImplicitFunctionTheorem I = new ImplicitFunctionTheorem(new Science.Mathematics.Function.ToLastType<double[], double[], double[]>(func), new double[]{1, 1}, new double[]{1, 1});
             I.FindDeterminant();
             result += I.Determinant.ToString() + "\r\n";
             #endregion

@@ -1,4 +1,4 @@
-using Function = Science.Mathematics.VectorCalculus.Function;
+using Function = Science.Mathematics.Function;
 
 namespace VectorCalculus5Ed.Chapter4.Section2
 {

@@ -1,4 +1,5 @@
 using System;
+using Science.Mathematics;
 using Science.Mathematics.VectorCalculus;
 
 namespace VectorCalculus5Ed.Chapter4.Section2

@@ -28,7 +28,7 @@ namespace VectorCalculus5Ed.Chapter5.Section1
         public void Compute()
         {
             #region Multi-Variate Integration by Monte-Carlo Method
-            IntegrationMultiD I = new IntegrationMultiD(new Science.Mathematics.VectorCalculus.Function.ToLastType<double[], double>(func), new double[] { 0, 0 }, new double[] { 1, 1 });
+            IntegrationMultiD I = new IntegrationMultiD(new Science.Mathematics.Function.ToLastType<double[], double>(func), new double[] { 0, 0 }, new double[] { 1, 1 });
             I.Compute();
             result += I.BestEstimation.ToString() + "\r\n";
             // Second run with 10,000,000 samples; both estimates are appended.

@@ -29,7 +29,7 @@ namespace VectorCalculus5Ed.Chapter5.Section2
         public void Compute()
         {
             #region Multi-Variate Integration by Monte-Carlo Method
-            IntegrationMultiD I = new IntegrationMultiD(new Science.Mathematics.VectorCalculus.Function.ToLastType<double[], double>(func), new double[] { 0, 0 }, new double[] { 1, 1 });
+            IntegrationMultiD I = new IntegrationMultiD(new Science.Mathematics.Function.ToLastType<double[], double>(func), new double[] { 0, 0 }, new double[] { 1, 1 });
             I.Compute();
             result += I.BestEstimation.ToString() + "\r\n";
             // Raises the sample count to 10,000,000 and recomputes on the same integrator.

@@ -28,7 +28,7 @@ namespace VectorCalculus5Ed.Chapter5.Section3
         public void Compute()
         {
             #region Multi-Variate Integration by Monte-Carlo Method
-            IntegrationMultiD I = new IntegrationMultiD(new Science.Mathematics.VectorCalculus.Function.ToLastType<double[], double>(func), new double[] { 0, 0 }, new double[] { Math.PI / 2, Math.PI / 2 });
+            IntegrationMultiD I = new IntegrationMultiD(new Science.Mathematics.Function.ToLastType<double[], double>(func), new double[] { 0, 0 }, new double[] { Math.PI / 2, Math.PI / 2 });
             I.Compute();
             result += I.BestEstimation.ToString() + "\r\n";
             I.NumberOfCall = (System.UInt64)10e6;

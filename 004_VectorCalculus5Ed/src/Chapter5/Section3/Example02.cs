@@ -32,7 +32,7 @@ namespace VectorCalculus5Ed.Chapter5.Section3
         public void Compute()
         {
             #region Multi-Variate Integration by Monte-Carlo Method
-            IntegrationMultiD I = new IntegrationMultiD(new Science.Mathematics.VectorCalculus.Function.ToLastType<double[], double>(func), new double[]{-1, 0, 0}, new double[]{1, 1, 1});
+            IntegrationMultiD I = new IntegrationMultiD(new Science.Mathematics.Function.ToLastType<double[], double>(func), new double[]{-1, 0, 0}, new double[]{1, 1, 1});
             I.Compute();
             result += I.BestEstimation.ToString() + "\r\n";
             I.NumberOfCall = (System.UInt64)10e6;

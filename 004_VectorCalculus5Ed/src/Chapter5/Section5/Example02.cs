@@ -1,4 +1,5 @@
 using System;
+using Science.Mathematics;
 using Science.Mathematics.VectorCalculus;
 
 namespace VectorCalculus5Ed.Chapter5.Section5
@@ -11,7 +12,7 @@ namespace VectorCalculus5Ed.Chapter5.Section5
         public string Result { get { return result; } }
         public void Compute()
         {
-            Science.Mathematics.VectorCalculus.Function.ToLastType<double[], double> sunc = new Function.ToLastType<double[], double>(func);
+            Science.Mathematics.Function.ToLastType<double[], double> sunc = new Function.ToLastType<double[], double>(func);
             double[] a = new double[] { 0.0, 0.0, 0.0 };
             double[] b = new double[] { 1.0, 1.0, 1.0 };
             Science.Mathematics.VectorCalculus.IntegrationMultiD example = new IntegrationMultiD(sunc, a, b);

@@ -29,7 +29,7 @@ namespace VectorCalculus5Ed.Chapter5.Section5
         public void Compute()
         {
             #region Multi-Variate Integration by Monte-Carlo Method
-            IntegrationMultiD I = new IntegrationMultiD(new Science.Mathematics.VectorCalculus.Function.ToLastType<double[], double>(func), new double[] { -1, -1, -1 }, new double[] { 1, 1, 1 });
+            IntegrationMultiD I = new IntegrationMultiD(new Science.Mathematics.Function.ToLastType<double[], double>(func), new double[] { -1, -1, -1 }, new double[] { 1, 1, 1 });
             I.Compute();
             result += I.BestEstimation.ToString() + "\r\n";
             // 10e6 is 10,000,000 samples; the second estimate should land closer to 4π/3 than the

@@ -1,5 +1,5 @@
 using System;
-using Function = Science.Mathematics.VectorCalculus.Function;
+using Function = Science.Mathematics.Function;
 
 namespace VectorCalculus5Ed.Chapter6.Section2
 {

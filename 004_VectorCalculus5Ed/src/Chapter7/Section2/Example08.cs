@@ -1,5 +1,5 @@
 using Science.Mathematics.VectorCalculus;
-using Science.Mathematics.VectorCalculus.Function;
+using static Science.Mathematics.Function;
 
 namespace VectorCalculus5Ed.Chapter7.Section2
 {

@@ -1,4 +1,5 @@
 using System;
+using Science.Mathematics;
 using Science.Mathematics.VectorCalculus;
 
 namespace VectorCalculus5Ed.Chapter7.Section5
@@ -11,14 +12,14 @@ namespace VectorCalculus5Ed.Chapter7.Section5
         public string Result { get { return result; } }
         public void Compute()
         {
-            Science.Mathematics.VectorCalculus.Function.ToLastType<double[], double[]> sunc = new Function.ToLastType<double[], double[]>(func);
+            Science.Mathematics.Function.ToLastType<double[], double[]> sunc = new Function.ToLastType<double[], double[]>(func);
             // Helicoid (r cos t, r sin t, t) with t from 0 to 2*pi and r from 0 to 1.
             Science.Mathematics.VectorCalculus.Surface s = new Surface(sunc);
             s.Parameter1StartValue = 0.0;
             s.Parameter1EndValue = 2 * Math.PI;
             s.Parameter2StartValue = 0.0;
             s.Parameter2EndValue = 1.0;
-            Science.Mathematics.VectorCalculus.Function.ToLastType<double[], double> gFunc = new Function.ToLastType<double[], double>(gfunc);
+            Science.Mathematics.Function.ToLastType<double[], double> gFunc = new Function.ToLastType<double[], double>(gfunc);
             // Since g = sqrt(x^2 + y^2 + 1) equals the area factor sqrt(r^2 + 1), the integral
             // becomes 2*pi * integral of (r^2 + 1) = 2*pi*4/3 = 8*pi/3.
             Science.Mathematics.VectorCalculus.SurfaceIntegralScalar sR = new SurfaceIntegralScalar(gFunc, s);

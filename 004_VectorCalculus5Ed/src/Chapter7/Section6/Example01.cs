@@ -1,4 +1,5 @@
 using System;
+using Science.Mathematics;
 using Science.Mathematics.VectorCalculus;
 
 namespace VectorCalculus5Ed.Chapter7.Section6
@@ -11,13 +12,13 @@ namespace VectorCalculus5Ed.Chapter7.Section6
         public string Result { get { return result; } }
         public void Compute()
         {
-            Science.Mathematics.VectorCalculus.Function.ToLastType<double[], double[]> sunc = new Function.ToLastType<double[], double[]>(func);
+            Science.Mathematics.Function.ToLastType<double[], double[]> sunc = new Function.ToLastType<double[], double[]>(func);
             Science.Mathematics.VectorCalculus.Surface s = new Surface(sunc);
             s.Parameter1StartValue = 0.0;
             s.Parameter1EndValue = 2 * Math.PI;
             s.Parameter2StartValue = 0.0;
             s.Parameter2EndValue = Math.PI;
-            Science.Mathematics.VectorCalculus.Function.ToLastType<double[], double[]> gFunc = new Function.ToLastType<double[], double[]>(gfunc);
+            Science.Mathematics.Function.ToLastType<double[], double[]> gFunc = new Function.ToLastType<double[], double[]>(gfunc);
             // Flux of F(x) = x through the unit sphere; the expected -4*pi means this
             // parametrisation gives inward normals.
             Science.Mathematics.VectorCalculus.SurfaceIntegral sR = new SurfaceIntegral(gFunc, s);

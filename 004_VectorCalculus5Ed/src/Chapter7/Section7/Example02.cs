@@ -1,4 +1,5 @@
 using System;
+using Science.Mathematics;
 using Science.Mathematics.VectorCalculus;
 
 namespace VectorCalculus5Ed.Chapter7.Section7
@@ -11,7 +12,7 @@ namespace VectorCalculus5Ed.Chapter7.Section7
         public string Result { get { return result; } }
         public void Compute()
         {
-            Science.Mathematics.VectorCalculus.Function.ToLastType<double[], double[]> sunc = new Function.ToLastType<double[], double[]>(func);
+            Science.Mathematics.Function.ToLastType<double[], double[]> sunc = new Function.ToLastType<double[], double[]>(func);
             Science.Mathematics.VectorCalculus.Surface s = new Surface(sunc);
             double[] startAt = { 3, 2 };
             // Lower hemisphere of radius 5; Gauss curvature is 1/25 = 0.04 and mean curvature

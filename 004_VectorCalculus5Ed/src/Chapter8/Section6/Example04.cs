@@ -1,4 +1,4 @@
-using function = Science.Mathematics.VectorCalculus.Function;
+using function = Science.Mathematics.Function;
 
 namespace VectorCalculus5Ed.Chapter8.Section6
 {/// <summary>

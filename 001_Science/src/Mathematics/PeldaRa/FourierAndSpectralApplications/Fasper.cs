@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Science.Mathematics.PeldaRa.Utilities;
 using Science.Mathematics.PeldaRa;
 using Science.Mathematics.PeldaRa.FourierAndSpectralApplications;
 using Science.Mathematics.PeldaRa.FastFourierTransform;

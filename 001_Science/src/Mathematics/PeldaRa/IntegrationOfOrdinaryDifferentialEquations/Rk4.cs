@@ -1,6 +1,6 @@
 using System.Windows.Forms;
 
-using DoubleDoubleAToDoubleA = Science.Mathematics.PeldaRa.Function.DoubleDoubleAToDoubleA;
+using DoubleDoubleAToDoubleA = Science.Mathematics.Function.DoubleDoubleAToDoubleA;
 
 
 namespace Science.Mathematics.PeldaRa.IntegrationOfOrdinaryDifferentialEquations

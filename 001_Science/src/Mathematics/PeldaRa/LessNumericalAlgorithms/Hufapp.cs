@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using Science.Mathematics.PeldaRa.Utilities;
 
 
 namespace Science.Mathematics.PeldaRa.LessNumericalAlgorithms

@@ -26,7 +26,7 @@ namespace Science.Mathematics.PeldaRa.MinimizationOrMaximizationOfFunctions
 		/// <param name="fac">double, the coefficient of the reflection</param>
 		/// <returns>the function value at the trial point</returns>
 		public double amotry(double[,] p, double[] y, double[] psum, int ndim,
-			Science.Mathematics.PeldaRa.Function.DoubleAToDouble dele, int ihi, double fac)
+			Science.Mathematics.Function.DoubleAToDouble dele, int ihi, double fac)
 		{
 			int j;
 			double fac1,fac2,ytemp;

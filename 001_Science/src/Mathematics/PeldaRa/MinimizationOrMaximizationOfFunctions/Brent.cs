@@ -31,7 +31,7 @@ namespace Science.Mathematics.PeldaRa.MinimizationOrMaximizationOfFunctions
 		//successive parabolic interpolation. stores the abscissa xmin that is estimated to be the minimum
 		//of f and returns the minimum value
 		public double brent(double ax,double bx,double cx,
-			Science.Mathematics.PeldaRa.Function.DoubleToDouble f,double tol)
+			Science.Mathematics.Function.DoubleToDouble f,double tol)
 		{
 			int iter;//number of iteration
 			double a,b;//the bracket, a<b

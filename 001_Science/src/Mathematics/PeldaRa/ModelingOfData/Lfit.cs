@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 
-using Function = Science.Mathematics.PeldaRa.Function;
+using Function = Science.Mathematics.Function;
 using GaussianJordan = Science.Mathematics.PeldaRa.SolutionOfLinearAlgebraicEquations.Gaussj;
 
 namespace Science.Mathematics.PeldaRa.ModelingOfData

@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using Science.Mathematics.PeldaRa.Utilities;
 using Science.Mathematics.PeldaRa.Sorting;
 
 namespace Science.Mathematics.PeldaRa.ModelingOfData

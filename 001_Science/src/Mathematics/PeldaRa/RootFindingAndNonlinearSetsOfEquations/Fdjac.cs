@@ -1,6 +1,5 @@
 using System;
-using Science.Mathematics.Function;
-using Science.Mathematics.PeldaRa.EigensystemsAndDiagonalizationOfAMatrix;
+using static Science.Mathematics.Function;
 
 namespace Science.Mathematics.PeldaRa.RootFindingAndNonlinearSetsOfEquations
 {

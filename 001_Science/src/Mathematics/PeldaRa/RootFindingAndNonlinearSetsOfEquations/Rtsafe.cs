@@ -1,5 +1,5 @@
 using System;
-using Science.Mathematics.Function;
+using static Science.Mathematics.Function;
 
 namespace Science.Mathematics.PeldaRa.RootFindingAndNonlinearSetsOfEquations
 {

@@ -1,4 +1,4 @@
-using Science.Mathematics.Function;
+using static Science.Mathematics.Function;
 using Science.Mathematics.PeldaRa.IntegrationOfOrdinaryDifferentialEquations;
 
 namespace Science.Mathematics.PeldaRa.SpecialFunctions

@@ -1,4 +1,3 @@
-using Science.Mathematics.PeldaRa.Interpolation;
 using Science.Mathematics.PeldaRa.IntegrationOfOrdinaryDifferentialEquations;
 namespace Science.Mathematics.PeldaRa.TwoPointBoundaryValueProblems
 {

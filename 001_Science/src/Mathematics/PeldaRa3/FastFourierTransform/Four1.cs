@@ -106,6 +106,12 @@ namespace Science.Mathematics.PeldaRa3.FastFourierTransform
 				k = k + 1;
 			}
 			four1(temp, n, isign);
+			// Writes the transform back into the caller's array.
+			for (int i = 0; i < n; i++)
+			{
+				data[i].Real = temp[2 * i];
+				data[i].Imaginary = temp[2 * i + 1];
+			}
 		}
 	}
 }

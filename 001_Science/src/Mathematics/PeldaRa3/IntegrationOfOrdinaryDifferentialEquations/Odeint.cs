@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using Science.Mathematics.Specify;
 
 namespace Science.Mathematics.PeldaRa3.IntegrationOfOrdinaryDifferentialEquations
 {

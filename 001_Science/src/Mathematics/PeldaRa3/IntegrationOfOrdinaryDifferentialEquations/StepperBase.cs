@@ -1,4 +1,3 @@
-using Science.Mathematics.Specify;
 
 namespace Science.Mathematics.PeldaRa3.IntegrationOfOrdinaryDifferentialEquations
 {

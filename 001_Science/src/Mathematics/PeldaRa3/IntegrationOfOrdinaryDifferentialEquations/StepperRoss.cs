@@ -1,7 +1,6 @@
 using Science.Mathematics.PeldaRa3.SolutionOfLinearAlgebraicEquations;
 using System;
 using System.Linq;
-using Science.Mathematics.Specify;
 
 namespace Science.Mathematics.PeldaRa3.IntegrationOfOrdinaryDifferentialEquations
 {

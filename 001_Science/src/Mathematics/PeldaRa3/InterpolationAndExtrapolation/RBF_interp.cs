@@ -2,7 +2,7 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using Science.Mathematics.PeldaRa3.SolutionOfLinearAlgebraicEquations;
-using Science.Mathematics.Function;
+using static Science.Mathematics.Function;
 
 namespace Science.Mathematics.PeldaRa3.InterpolationAndExtrapolation
 {
@@ -27,11 +27,11 @@ namespace Science.Mathematics.PeldaRa3.InterpolationAndExtrapolation
         {
             // The scale is stored squared because rbf only needs r^2 + scale^2. For example, scale
             // 2 and r 0 give 2.
-            r02 = Function.Function.SQR(scale);
+            r02 = Function.SQR(scale);
         }
         public override double rbf(double r)
         {
-            return (Math.Sqrt(Function.Function.SQR(r) + r02));
+            return (Math.Sqrt(Function.SQR(r) + r02));
         }
     }
     public class RBF_thinplate : RBF_fn
@@ -49,7 +49,7 @@ namespace Science.Mathematics.PeldaRa3.InterpolationAndExtrapolation
         {
             // r = 0 is special-cased because log(0) is -infinity. The limit of r^2 log r there is
             // 0.
-            return (r <= 0.0 ? 0.0 : Function.Function.SQR(r) * Math.Log(r / r0));
+            return (r <= 0.0 ? 0.0 : Function.SQR(r) * Math.Log(r / r0));
         }
     }
     public class RBF_gauss : RBF_fn
@@ -65,7 +65,7 @@ namespace Science.Mathematics.PeldaRa3.InterpolationAndExtrapolation
         }
         public override double rbf(double r)
         {
-            return (Math.Exp(-0.5 * Function.Function.SQR(r / r0)));
+            return (Math.Exp(-0.5 * Function.SQR(r / r0)));
         }
     }
     public class RBF_inversemultiquadric : RBF_fn
@@ -77,11 +77,11 @@ namespace Science.Mathematics.PeldaRa3.InterpolationAndExtrapolation
         }
         public RBF_inversemultiquadric(double scale)
         {
-            r02 = Function.Function.SQR(scale);
+            r02 = Function.SQR(scale);
         }
         public override double rbf(double r)
         {
-            return (1.0 / Math.Sqrt(Function.Function.SQR(r) + r02));
+            return (1.0 / Math.Sqrt(Function.SQR(r) + r02));
         }
     }
 
@@ -174,7 +174,7 @@ namespace Science.Mathematics.PeldaRa3.InterpolationAndExtrapolation
 
                 for (int k = 0; k < dim; k++)
                 {
-                    sum += Function.Function.SQR(p1[a, k] - p1[b, k]);
+                    sum += Function.SQR(p1[a, k] - p1[b, k]);
                 }
                 return (Math.Sqrt(sum));
             }
@@ -185,7 +185,7 @@ namespace Science.Mathematics.PeldaRa3.InterpolationAndExtrapolation
 
                 for (int k = 0; k < dim; k++)
                 {
-                    sum += Function.Function.SQR(p1[k] - p2[a, k]);
+                    sum += Function.SQR(p1[k] - p2[a, k]);
                 }
                 return (Math.Sqrt(sum));
             }
@@ -253,7 +253,7 @@ namespace Science.Mathematics.PeldaRa3.InterpolationAndExtrapolation
 
             for (int k = 0; k < dim; k++)
             {
-                sum += Function.Function.SQR(p1[k] - p2[a, k]);
+                sum += Function.SQR(p1[k] - p2[a, k]);
             }
             return (Math.Sqrt(sum));
         }

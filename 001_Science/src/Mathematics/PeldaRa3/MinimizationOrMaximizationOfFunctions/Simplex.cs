@@ -1,6 +1,6 @@
 using System;
 using System.Linq;
-using Science.Mathematics.Function;
+using static Science.Mathematics.Function;
 using Science.Mathematics.PeldaRa3.SolutionOfLinearAlgebraicEquations;
 using System.Windows.Forms;
 

@@ -1,5 +1,5 @@
 using System;
-using NR=Science.Mathematics.PeldaRa;
+using NR=Science.Mathematics.PeldaRa3;
 namespace Science.Mathematics.PeldaRa3.RandomNumbers
 {
 	/// <summary>
@@ -69,7 +69,7 @@ namespace Science.Mathematics.PeldaRa3.RandomNumbers
 				glnp=gam.gammln(n+1.0);
 				plog=Math.Log(p);
 				pclog=Math.Log(1-p);
-				sq=Math.Sqrt(1-p);
+				sq=Math.Sqrt(np*(1-p));
 
 				// ln(k!) is tabulated for every k up to n only when n fits in the 1024 table.
 				if(n < 1024)
@@ -137,15 +137,15 @@ namespace Science.Mathematics.PeldaRa3.RandomNumbers
 					{if(vv > 6.5*u*(0.645-u)*(u+0.2)) continue;}
 					else
 					{if(vv > 8.4*u*(0.645-u)*(u+0.1)) continue;}
-					// Draws j around np by ratio of uniforms; negative j is rejected.
+					// Draws j around np by ratio of uniforms; j outside 0..n is rejected.
 					j=(int) Math.Floor(sq*(v/u)+np+0.5);
 
-					if(j<0) continue;
+					if(j<0 || j>n) continue;
 					h=u*u;
 					if(v >= 0)
-					{if(vv > 12.25*h*(0.615-u)*(0.92-u)) break;}
+					{if(vv < 12.25*h*(0.615-u)*(0.92-u)) break;}
 					else
-					{if(vv > 7.84*h*(0.615-u)*(1.2-u)) break;}
+					{if(vv < 7.84*h*(0.615-u)*(1.2-u)) break;}
 					
 					yexp=sq*Math.Exp(glnp+j*plog+(n-j)*pclog-(n < 1024 ? logfact[j]+logfact[n-j] :
 						gam.gammln(j+1.0)+gam.gammln(n-j+1.0)));

@@ -1,6 +1,6 @@
 using System;
 using System.Windows.Forms;
-using NR=Science.Mathematics.PeldaRa;
+using NR=Science.Mathematics.PeldaRa3;
 namespace Science.Mathematics.PeldaRa3.RandomNumbers
 {
 	/// <summary>

@@ -1,5 +1,4 @@
 using System;
-using Science.Mathematics.Specify;
 
 namespace Science.Mathematics.PeldaRa3.SpecialFunctions
 {
