@@ -1,10 +1,6 @@
-namespace Science.HelperClasses
+// Only holds delegate types shared by the helper controls; the files using them import it as a namespace.
+namespace Science.HelperClasses.CustomEventHandlers
 {
-    /// <summary>
-    /// Only holds delegate types shared by the helper controls; instances carry no state.
-    /// </summary>
-    public class CustomEventHandlers
-    {
         #region event handlers
 
         /// <summary>
@@ -26,5 +22,4 @@ namespace Science.HelperClasses
         public delegate void CollectionNameAndListEventHandler(object _sender, string _collectionName, string[] _epcList);
 
         #endregion
-    }
 }

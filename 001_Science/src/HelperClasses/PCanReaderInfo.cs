@@ -190,9 +190,20 @@ namespace Science.HelperClasses
         {
             return HwInfo + GetReaderModel(HwInfo);
         }
+        /// <summary>
+        /// The bytes UhfParameters reads: byte 2 the Q value, byte 4 the power, byte 14 the
+        /// session configuration, e.g. "Q: 4 | Power: 27 | Session: 0x01"; "" with no bytes.
+        /// </summary>
         public string GetUhf_ParametersDecoded()
         {
-            return "TO IMPLEMENT";
+            byte[] _uhfBytes = GetUhf_ParameterBytes();
+            if (_uhfBytes.Length == 0)
+                return "";
+            if (_uhfBytes.Length < 15)
+                return String.Format("Too short ({0} bytes)", _uhfBytes.Length);
+
+            UhfParameters _uhfParams = new UhfParameters(_uhfBytes);
+            return String.Format("Q: {0} | Power: {1} | Session: 0x{2:X2}", _uhfParams.DefaultQ, _uhfParams.DefaultPower, _uhfParams.DefaultSessionConfig);
         }
 
         public string GetUhf_ParametersHexToShow()

@@ -116,9 +116,9 @@ namespace Science.HelperControls
                     CollectionsSettings _collectionSettings = new CollectionsSettings();
                     if (_settings.Save(this.m_EmptyRemovableDrives[drivIndex].Name + "iID®DataCaptureSoftware\\Settings\\")==true)
                     {
-                        if (Serializer.XML.SaveToXML<microsensys.DevTools.HostControl.Settings.UdpLoggingSettings>(this.m_EmptyRemovableDrives[drivIndex].Name + "iID®DataCaptureSoftware\\Settings\\UDPLoggingSettings.xml", udpLoggingSettings) == true)
+                        if (XML.SaveToXML<microsensys.DevTools.HostControl.Settings.UdpLoggingSettings>(this.m_EmptyRemovableDrives[drivIndex].Name + "iID®DataCaptureSoftware\\Settings\\UDPLoggingSettings.xml", udpLoggingSettings) == true)
                         {
-                            if (Serializer.XML.SaveToXML<CloudSettings>(this.m_EmptyRemovableDrives[drivIndex].Name + "iID®DataCaptureSoftware\\Settings\\CloudSettings.xml", _cloudSettings) == true)
+                            if (XML.SaveToXML<CloudSettings>(this.m_EmptyRemovableDrives[drivIndex].Name + "iID®DataCaptureSoftware\\Settings\\CloudSettings.xml", _cloudSettings) == true)
                             {
                                 if (_collectionSettings.Save(this.m_EmptyRemovableDrives[drivIndex].Name + "iID®DataCaptureSoftware\\Settings\\") == true)
                                 {

@@ -482,7 +482,11 @@ namespace Science.Subcontrols
 						case "READ EPC":
 							if (e.Data != null)
 							{
-								this.DecodeScanAnswer(e.Data.ToArray());
+								try { this.DecodeScanAnswer(e.Data.ToArray()); }
+								catch (Exception ex)
+								{
+									microsensys.DevTools.Tracer.WriteLine(ex.ToString());
+								}
 							}
 							break;
 						case "DISPOSE":
@@ -493,6 +497,12 @@ namespace Science.Subcontrols
 							}));
 							break;
 					}
+				}
+				// Every READ EPC result, also one that found no tag or failed, queues the next
+				// search, until DISPOSE has cleared the interface.
+				if (e.OperationName == "READ EPC" && this.m_IntControl != null)
+				{
+					this.StartSearching();
 				}
 			}
 			catch (Exception ex)
@@ -537,8 +547,8 @@ namespace Science.Subcontrols
 					tagUII.Clear();
 					byte lenPC_UII = datas[0]; datas.RemoveAt(0);
 					// A length byte larger than the bytes left makes GetRange throw, so the rest
-					// of the reply is dropped and the exception reaches the CommandResultChanged
-					// catch.
+					// of the reply is dropped and the exception reaches the catch around this call
+					// in CommandResultChanged.
 					tagUII.AddRange(datas.GetRange(0, lenPC_UII));
 					datas.RemoveRange(0, lenPC_UII);
 
@@ -639,7 +649,10 @@ namespace Science.Subcontrols
 							// Unknown tags are added both to the edit control and to the bound
 							// collection, so the tree view and the tag total update while the user
 							// is still editing.
-							this.FindCollection(m_CollectionEditControl.CollectionName, out int _tocIndex).MemberObjectList.Add(new TagItemObject(_tagID));
+							// The collection being edited: by its index, or the last one when it was
+							// added with the + button (index -1).
+							int _editIndex = m_SelectedCollectionToEditIndex >= 0 ? m_SelectedCollectionToEditIndex : m_CollectionsObservable.Count - 1;
+							m_CollectionsObservable[_editIndex].MemberObjectList.Add(new TagItemObject(_tagID));
 							this.UpdateCollectionsCount(true);
 						}));
 					}

@@ -305,7 +305,7 @@ namespace Science.Subcontrols
                     }
 
                     // Time zone:
-                    if (comboBox_TimeZone.SelectedIndex > 0)
+                    if (comboBox_TimeZone.SelectedIndex >= 0)
                         m_ControllerSettings.RegionalParameters.SelectedTimeZoneId = (string)(comboBox_TimeZone.SelectedItem as ComboBoxItem).Tag;
                     else
                     {
@@ -912,7 +912,7 @@ namespace Science.Subcontrols
                     return true;
 
                 // Regional params:
-                if (comboBox_TimeZone.SelectedIndex > 0)    //0 --> Nothing selected
+                if (comboBox_TimeZone.SelectedIndex >= 0)    //-1 --> Nothing selected
                 {
                     if ((comboBox_TimeZone.SelectedItem as ComboBoxItem).Tag.ToString().CompareTo(m_ControllerSettings.RegionalParameters.SelectedTimeZoneId) != 0)
                         return true;
