@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Science.Mathematics.PeldaRa3.LinearAlgebra;
 
 namespace Science.Mathematics.PeldaRa3.ComputationalGeometry
 {

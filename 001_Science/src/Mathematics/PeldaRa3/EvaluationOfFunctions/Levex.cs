@@ -20,8 +20,8 @@ namespace Science.Mathematics.PeldaRa3.EvaluationOfFunctions
             if (x == 0d) return 0d;
             else
             {
-                Bessel bessel = new Bessel();
-                return x * bessel.jnu(0, x) / (1 + x * x);
+                Science.Mathematics.PeldaRa.SpecialFunctions.Bessj0 bessel = new Science.Mathematics.PeldaRa.SpecialFunctions.Bessj0();
+                return x * bessel.bessj0(x) / (1 + x * x);
             }
         }
         public void main_levex()

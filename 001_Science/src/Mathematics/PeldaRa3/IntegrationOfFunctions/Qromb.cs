@@ -1,6 +1,7 @@
 namespace Science.Mathematics.PeldaRa3.IntegrationOfFunctions
 {
     using Science.Mathematics.PeldaRa3.InterpolationAndExtrapolation;
+    using Trapzd = Science.Mathematics.VectorCalculus.Trapzd;
     using System;
     using System.Windows.Forms;
     #region Qromb Class Definition

@@ -1,5 +1,6 @@
 using System;
 using Science.Mathematics.PeldaRa3.RootFindingAndNonlinearSetsOfEquations;
+using Lnsrch = Science.Mathematics.VectorCalculus.Lnsrch;
 
 namespace Science.Mathematics.PeldaRa3.MinimizationOrMaximizationOfFunctions
 {

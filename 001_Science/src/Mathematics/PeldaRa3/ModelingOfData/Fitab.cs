@@ -30,7 +30,7 @@ namespace Science.Mathematics.PeldaRa3.ModelingOfData
 
         public Fitab(double[] x, double[] y, double[] sig)
         {
-            Science.Mathematics.PeldaRa3.SpecialFunctions.Gamma gam = new Science.Mathematics.PeldaRa3.SpecialFunctions.Gamma();
+            Science.Mathematics.PeldaRa.SpecialFunctions.Gammq gam = new Science.Mathematics.PeldaRa.SpecialFunctions.Gammq();
 
             int i, ndata = x.Length;
             double wt, t, sxoss, sx = 0.0, sy = 0.0, st2 = 0.0, ss = 0.0;

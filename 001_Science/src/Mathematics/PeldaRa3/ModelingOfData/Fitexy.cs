@@ -47,7 +47,7 @@ namespace Science.Mathematics.PeldaRa3.ModelingOfData
 			double PI=3.141592653589793;
 			double ACC=1.0e-6;
 
-			Gamma gamma = new Gamma();
+			Science.Mathematics.PeldaRa.SpecialFunctions.Gammq gamma = new Science.Mathematics.PeldaRa.SpecialFunctions.Gammq();
 			Brent brent = new Brent(ACC);
 
 			double al3,al1;

@@ -1,6 +1,6 @@
 namespace Science.Mathematics.PeldaRa3.RootFindingAndNonlinearSetsOfEquations
 {
-    using Science.Mathematics.PeldaRa3.Eigensystems;
+    using Unsymmeig = Science.Mathematics.LinearAlgebra.Unsymmeig;
     using System.Windows.Forms;
     #region Zrhqr Class Definition
     /// <summary>
@@ -33,7 +33,7 @@ namespace Science.Mathematics.PeldaRa3.RootFindingAndNonlinearSetsOfEquations
                 if (j != n - 1) hess[j + 1, j] = 1.0;
             }
             Unsymmeig obj = new Unsymmeig(hess, false, true);
-            for (j = 0; j < n; j++) rt[j] = obj.wri[j];
+            for (j = 0; j < n; j++) rt[j] = new Complex(obj.wri[j].Real, obj.wri[j].Imaginary);
         }
     }
     #endregion

@@ -1,4 +1,5 @@
 using System;
+using Science.Mathematics.PeldaRa.SpecialFunctions;
 
 namespace Science.Mathematics.PeldaRa3.SpecialFunctions
 {

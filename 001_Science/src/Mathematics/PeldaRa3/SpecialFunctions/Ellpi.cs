@@ -1,4 +1,5 @@
 using System;
+using Science.Mathematics.PeldaRa.SpecialFunctions;
 
 namespace Science.Mathematics.PeldaRa3.SpecialFunctions
 {
@@ -16,7 +17,6 @@ namespace Science.Mathematics.PeldaRa3.SpecialFunctions
 		{
 		
 			Rf rf = new Rf();
-			Rj rj = new Rj();
 			double cc,enss,q;
 			double s2 = Math.Sin(phi);
 			enss=en*s2*s2;
@@ -24,7 +24,7 @@ namespace Science.Mathematics.PeldaRa3.SpecialFunctions
 			q = (1.0-s2*ak)*(1.0+s2*ak);
 			// Pi uses the sign convention in which en * sin^2 phi is added in 1 + enss.
 			return s2*(rf.rf(cc,q,1.0)
-				-enss*rj.rj(cc,q,1.0,1.0+enss)/3.0);
+				-enss*Science.Mathematics.SpecialFunction.Elliptic.CarlsonThirdKind(cc,q,1.0,1.0+enss)/3.0);
 		}
 	}
 }

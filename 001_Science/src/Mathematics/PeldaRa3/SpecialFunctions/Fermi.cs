@@ -1,5 +1,6 @@
 using System;
 using Science.Mathematics.PeldaRa3.IntegrationOfFunctions;
+using Trapzd = Science.Mathematics.VectorCalculus.Trapzd;
 
 namespace Science.Mathematics.PeldaRa3.SpecialFunctions
 {

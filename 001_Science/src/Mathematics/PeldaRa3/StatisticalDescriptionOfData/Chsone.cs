@@ -37,8 +37,8 @@ namespace Science.Mathematics.PeldaRa3.StatisticalDescriptionOfData
         {
             int j;
             int nbins = bins.Length;
-		    Science.Mathematics.PeldaRa3.SpecialFunctions.Gamma gam =
-			    new Science.Mathematics.PeldaRa3.SpecialFunctions.Gamma();
+		    Science.Mathematics.PeldaRa.SpecialFunctions.Gammq gam =
+			    new Science.Mathematics.PeldaRa.SpecialFunctions.Gammq();
 		
             df=nbins-knstrn;
             chsq=0.0;

@@ -31,8 +31,8 @@ namespace Science.Mathematics.PeldaRa3.StatisticalDescriptionOfData
         {
             int j;
             int nbins = bins1.Length;
-		Science.Mathematics.PeldaRa3.SpecialFunctions.Gamma gam=
-			new Science.Mathematics.PeldaRa3.SpecialFunctions.Gamma();
+		Science.Mathematics.PeldaRa.SpecialFunctions.Gammq gam=
+			new Science.Mathematics.PeldaRa.SpecialFunctions.Gammq();
 	        df=nbins-knstrn;
 	        chsq=0.0;
 	        for (j=0;j<nbins;j++)

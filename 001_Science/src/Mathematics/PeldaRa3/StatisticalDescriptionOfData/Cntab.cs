@@ -34,8 +34,8 @@ namespace Science.Mathematics.PeldaRa3.StatisticalDescriptionOfData
             double TINY = 1.0E-30;	/* TINY is used to ensure against
 						 * division by zero. */
 
-            Science.Mathematics.PeldaRa3.SpecialFunctions.Gamma gam =
-                new Science.Mathematics.PeldaRa3.SpecialFunctions.Gamma();
+            Science.Mathematics.PeldaRa.SpecialFunctions.Gammq gam =
+                new Science.Mathematics.PeldaRa.SpecialFunctions.Gammq();
             int i, j, nnrow, nncol, minij;
             int ni = nn.GetLength(0);//Number of rows
             int nj = nn.GetLength(1);//number of columns

@@ -22,8 +22,8 @@ namespace Science.Mathematics.PeldaRa3.StatisticalDescriptionOfData
         public void ftest(double[] data1, double[] data2)
         {
             Avevar s = new Avevar();
-            Science.Mathematics.PeldaRa3.SpecialFunctions.Betai betai =
-			    new Science.Mathematics.PeldaRa3.SpecialFunctions.Betai();
+            Science.Mathematics.PeldaRa.SpecialFunctions.Betai betai =
+			    new Science.Mathematics.PeldaRa.SpecialFunctions.Betai();
             double var1;
 		    double var2;
 		    double df1;

@@ -28,8 +28,8 @@ namespace Science.Mathematics.PeldaRa3.StatisticalDescriptionOfData
             double TINY = 1.0E-20; //Will regularize unusual case of complete
 		        //correlation.
 
-            Science.Mathematics.PeldaRa.SpecialFunctions.Erfcc erf =
-                new Science.Mathematics.PeldaRa.SpecialFunctions.Erfcc();
+            Science.Mathematics.PeldaRa3.SpecialFunctions.Erfcc erf =
+                new Science.Mathematics.PeldaRa3.SpecialFunctions.Erfcc();
             Science.Mathematics.PeldaRa.SpecialFunctions.Betai betai =
 			    new Science.Mathematics.PeldaRa.SpecialFunctions.Betai();
 	

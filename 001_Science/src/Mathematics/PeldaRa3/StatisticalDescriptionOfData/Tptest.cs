@@ -31,8 +31,8 @@ namespace Science.Mathematics.PeldaRa3.StatisticalDescriptionOfData
             double df;
             int n=data1.Length;
 		    Avevar s=new Avevar();
-            Science.Mathematics.PeldaRa3.SpecialFunctions.Betai betai =
-			    new Science.Mathematics.PeldaRa3.SpecialFunctions.Betai();
+            Science.Mathematics.PeldaRa.SpecialFunctions.Betai betai =
+			    new Science.Mathematics.PeldaRa.SpecialFunctions.Betai();
             double cov=0.0;
             double ave1;
             double var1;

@@ -27,8 +27,8 @@ namespace Science.Mathematics.PeldaRa3.StatisticalDescriptionOfData
 
 		    Avevar s=new Avevar();
 		    
-		    Science.Mathematics.PeldaRa3.SpecialFunctions.Betai betai=
-			    new Science.Mathematics.PeldaRa3.SpecialFunctions.Betai();
+		    Science.Mathematics.PeldaRa.SpecialFunctions.Betai betai=
+			    new Science.Mathematics.PeldaRa.SpecialFunctions.Betai();
 
 		    double var1,var2,svar,df,ave1,ave2;
 

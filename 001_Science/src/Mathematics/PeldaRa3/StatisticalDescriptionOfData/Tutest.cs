@@ -34,8 +34,8 @@ namespace Science.Mathematics.PeldaRa3.StatisticalDescriptionOfData
             double var2;
             double df;
 
-            Science.Mathematics.PeldaRa3.SpecialFunctions.Betai betai=
-			    new Science.Mathematics.PeldaRa3.SpecialFunctions.Betai();
+            Science.Mathematics.PeldaRa.SpecialFunctions.Betai betai=
+			    new Science.Mathematics.PeldaRa.SpecialFunctions.Betai();
 
             s.avevar(data1);
 		    double ave1=s.Average;

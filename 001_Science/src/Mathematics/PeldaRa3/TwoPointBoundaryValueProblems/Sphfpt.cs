@@ -49,7 +49,7 @@ namespace Science.Mathematics.PeldaRa3.TwoPointBoundaryValueProblems
 				// before Shootf runs.
 				cc2 = rhs[k]; //Set global variable! Pass c2 to Derivs.
 				Shootf shootf = new Shootf(n2, ne, x1, x2, xf, load, load2, derive, score);
-				Science.Mathematics.PeldaRa3.RootFindingAndNonlinearSetsOfEquations.Newt newt = new Science.Mathematics.PeldaRa3.RootFindingAndNonlinearSetsOfEquations.Newt();
+				Science.Mathematics.VectorCalculus.Newt newt = new Science.Mathematics.VectorCalculus.Newt();
 				Function.ToLastType<double[], double[]> evaluate = shootf.Evaluate;
 				newt.newt(v, evaluate);
 				// newt.Check reports convergence to a spurious point; v is left holding that
