@@ -105,11 +105,11 @@ namespace Science.Mathematics
 				data[2*index+1]=d[index].Imaginary;
 			}
 
-			Science.Mathematics.PeldaRa.FastFourierTransform.Four1 fft=
-				new Science.Mathematics.PeldaRa.FastFourierTransform.Four1();
+			Science.Mathematics.PeldaRa3.FastFourierTransform.Four1 fft=
+				new Science.Mathematics.PeldaRa3.FastFourierTransform.Four1();
 
 			// isign 1 gives the forward transform, with no scaling applied.
-			fft.four1(data, (ulong)d.Length, 1);
+			fft.four1(data, d.Length, 1);
 			for(int index=0; index<d.Length; index++)
 			{
 				result[index]=new Complex(data[2*index], data[2*index+1]);
@@ -127,12 +127,12 @@ namespace Science.Mathematics
                 data[2*index+1]=d[index].Imaginary;
             }
 
-            Science.Mathematics.PeldaRa.FastFourierTransform.Four1 fft=
-                new Science.Mathematics.PeldaRa.FastFourierTransform.Four1();
+            Science.Mathematics.PeldaRa3.FastFourierTransform.Four1 fft=
+                new Science.Mathematics.PeldaRa3.FastFourierTransform.Four1();
 
             // isign -1 runs the unnormalised inverse, so each value is divided by N below to
             // recover the input.
-            fft.four1(data, (ulong)d.Length, -1);
+            fft.four1(data, d.Length, -1);
 
             for(int index=0; index<d.Length; index++)
             {
@@ -175,11 +175,11 @@ namespace Science.Mathematics
 				}
 			}
 
-			Science.Mathematics.PeldaRa.FastFourierTransform.Fourn fft=
-				new Science.Mathematics.PeldaRa.FastFourierTransform.Fourn();
+			Science.Mathematics.PeldaRa3.FastFourierTransform.Fourn fft=
+				new Science.Mathematics.PeldaRa3.FastFourierTransform.Fourn();
 
-			// The 2 is the number of dimensions. Each extent must be a power of two for fourn.
-			fft.fourn(data, n, 2, 1);
+			// The number of dimensions is n.Length. Each extent must be a power of two for fourn.
+			fft.fourn(data, System.Array.ConvertAll(n, v => (int)v), 1);
 
 			for(int index1=0; index1<(int)n[0]; index1++)
 			{
@@ -209,12 +209,12 @@ namespace Science.Mathematics
                 }
             }
 
-            Science.Mathematics.PeldaRa.FastFourierTransform.Fourn fft=
-                new Science.Mathematics.PeldaRa.FastFourierTransform.Fourn();
+            Science.Mathematics.PeldaRa3.FastFourierTransform.Fourn fft=
+                new Science.Mathematics.PeldaRa3.FastFourierTransform.Fourn();
 
             // The inverse is unnormalised, so every value is divided by the total element count
             // n[0]*n[1].
-            fft.fourn(data, n, 2, -1);
+            fft.fourn(data, System.Array.ConvertAll(n, v => (int)v), -1);
 
             for(int index1=0; index1<(int)n[0]; index1++)
             {
@@ -252,10 +252,10 @@ namespace Science.Mathematics
 				}
 			}
 
-			Science.Mathematics.PeldaRa.FastFourierTransform.Fourn fft=
-				new Science.Mathematics.PeldaRa.FastFourierTransform.Fourn();
+			Science.Mathematics.PeldaRa3.FastFourierTransform.Fourn fft=
+				new Science.Mathematics.PeldaRa3.FastFourierTransform.Fourn();
 
-			fft.fourn(data, n, 3, 1);
+			fft.fourn(data, System.Array.ConvertAll(n, v => (int)v), 1);
 
 			for(int index1=0; index1<(int)n[0]; index1++)
 			{
@@ -294,11 +294,11 @@ namespace Science.Mathematics
                 }
             }
 
-            Science.Mathematics.PeldaRa.FastFourierTransform.Fourn fft=
-                new Science.Mathematics.PeldaRa.FastFourierTransform.Fourn();
+            Science.Mathematics.PeldaRa3.FastFourierTransform.Fourn fft=
+                new Science.Mathematics.PeldaRa3.FastFourierTransform.Fourn();
 
             // Values are scaled below by 1/(n[0]*n[1]*n[2]) to undo the unnormalised inverse.
-            fft.fourn(data, n, 3, -1);
+            fft.fourn(data, System.Array.ConvertAll(n, v => (int)v), -1);
 
             for(int index1=0; index1<(int)n[0]; index1++)
             {
@@ -341,10 +341,10 @@ namespace Science.Mathematics
 				}
 			}
 
-			Science.Mathematics.PeldaRa.FastFourierTransform.Fourn fft=
-				new Science.Mathematics.PeldaRa.FastFourierTransform.Fourn();
+			Science.Mathematics.PeldaRa3.FastFourierTransform.Fourn fft=
+				new Science.Mathematics.PeldaRa3.FastFourierTransform.Fourn();
 
-			fft.fourn(data, n, 4, 1);
+			fft.fourn(data, System.Array.ConvertAll(n, v => (int)v), 1);
 
 			for(int index1=0; index1<(int)n[0]; index1++)
 			{
@@ -388,11 +388,11 @@ namespace Science.Mathematics
                 }
             }
 
-            Science.Mathematics.PeldaRa.FastFourierTransform.Fourn fft=
-                new Science.Mathematics.PeldaRa.FastFourierTransform.Fourn();
+            Science.Mathematics.PeldaRa3.FastFourierTransform.Fourn fft=
+                new Science.Mathematics.PeldaRa3.FastFourierTransform.Fourn();
 
             // Values are scaled below by the product of all four extents.
-            fft.fourn(data, n, 4, -1);
+            fft.fourn(data, System.Array.ConvertAll(n, v => (int)v), -1);
 
             for(int index1=0; index1<(int)n[0]; index1++)
             {

@@ -70,7 +70,7 @@ namespace Science.Mathematics.PeldaRa.Eigensystems
                                 // p + sign(p)*z avoids cancellation. The second root x - w/z comes
                                 // from the product of the roots rather than from subtracting
                                 // nearly equal numbers.
-                                z = p + Math.Sign(p) * z;
+                                z = p + Function.SIGN(z, p);
                                 wr[nn - 1] = wr[nn] = x + z;
                                 if (z != 0.0) wr[nn] = x - w / z;
                                 wi[nn - 1] = wi[nn] = 0.0;
@@ -154,7 +154,7 @@ namespace Science.Mathematics.PeldaRa.Eigensystems
                                     }
                                 }
                                 // A zero norm means there is nothing to reflect at this k.
-                                if ((s = Math.Sign(p) * Math.Sqrt(p * p + q * q + r * r)) == 0.0) continue;
+                                if ((s = Function.SIGN(Math.Sqrt(p * p + q * q + r * r), p)) == 0.0) continue;
                                 if (k == m)
                                 {
                                     if (l != m)

@@ -1,3 +1,4 @@
+using Gammln = Science.Mathematics.PeldaRa3.SpecialFunctions.Gammln;
 using Science.Mathematics.PeldaRa.SpecialFunctions;
 
 namespace Science.Mathematics.PeldaRa.IntegrationOfFunctions

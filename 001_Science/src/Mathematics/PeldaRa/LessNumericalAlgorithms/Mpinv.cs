@@ -1,5 +1,5 @@
 using Mpops = Science.Mathematics.PeldaRa.LessNumericalAlgorithms.Mpops;
-using Mpmul = Science.Mathematics.PeldaRa.LessNumericalAlgorithms.Mpmul;
+using Mpmul = Science.Mathematics.PeldaRa3.LessNumericalAlgorithms.Mpmul;
 using System;
 using System.Windows.Forms;
 

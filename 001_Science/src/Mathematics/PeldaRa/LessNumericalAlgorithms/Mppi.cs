@@ -15,9 +15,9 @@ namespace Science.Mathematics.PeldaRa.LessNumericalAlgorithms
 		public void mppi(int n)
 		{
 			LessNumericalAlgorithms.Mpops o=new LessNumericalAlgorithms.Mpops();
-			LessNumericalAlgorithms.Mpmul mu=new LessNumericalAlgorithms.Mpmul();
+			PeldaRa3.LessNumericalAlgorithms.Mpmul mu=new PeldaRa3.LessNumericalAlgorithms.Mpmul();
 			LessNumericalAlgorithms.Mpinv i=new LessNumericalAlgorithms.Mpinv();
-			LessNumericalAlgorithms.Mp2dfr fo=new LessNumericalAlgorithms.Mp2dfr();
+			PeldaRa3.LessNumericalAlgorithms.Mp2dfr fo=new PeldaRa3.LessNumericalAlgorithms.Mp2dfr();
 			LessNumericalAlgorithms.Mpsqrt q=new LessNumericalAlgorithms.Mpsqrt();
 			int j=0,m=0; 
 			char t; 

@@ -1,3 +1,4 @@
+using Mpmul = Science.Mathematics.PeldaRa3.LessNumericalAlgorithms.Mpmul;
 using System;
 
 namespace Science.Mathematics.PeldaRa.LessNumericalAlgorithms

@@ -83,7 +83,7 @@ namespace Science.Mathematics.PeldaRa.MinimizationOrMaximizationOfFunctions
 						// A trial point too near an end of the bracket is replaced by a tol1 step
 						// toward the midpoint.
 						if (u-a < tol2 || b-u < tol2)
-							d=Math.Sign(xm-x)*tol1;
+							d=Function.SIGN(tol1,xm-x);
 					}
 				} else {//too small stepper just act with the CGOLD golden distance ratio
 					d=CGOLD*(e=(x >= xm ? a-x : b-x));
@@ -91,7 +91,7 @@ namespace Science.Mathematics.PeldaRa.MinimizationOrMaximizationOfFunctions
 
 				// Each step is at least tol1 long, so f is never evaluated twice at nearly the
 				// same point.
-				u=(Math.Abs(d) >= tol1 ? x+d : x+Math.Sign(d)*tol1);
+				u=(Math.Abs(d) >= tol1 ? x+d : x+Function.SIGN(tol1,d));
 				fu=f.Invoke(u);//the one function evaluation per iteration
                 if (fu <= fx) {
                         if (u >= x) a = x; else b=x;

@@ -88,7 +88,7 @@ namespace Science.Mathematics.PeldaRa.MinimizationOrMaximizationOfFunctions
                             u = x + d;
                             // This keeps the trial point at least tol1 away from the bracket ends.
                             if (u - da < tol2 || db - u < tol2)
-                                d = System.Math.Sign(xm - x) * tol1;
+                                d = Function.SIGN(tol1, xm - x);
                         }
                         else {
                             // The bisection goes into the half of the bracket that the sign of the
@@ -114,7 +114,7 @@ namespace Science.Mathematics.PeldaRa.MinimizationOrMaximizationOfFunctions
                 else {
                     // f is never evaluated closer than tol1 to x, because such a small difference
                     // would not be meaningful.
-                    u = x + Math.Sign(d) * tol1;
+                    u = x + Function.SIGN(tol1, d);
                     fu = f.Invoke(u);
                     if (fu > fx)
                     {		// If the minimum step in the downhill direction takes us uphill,

@@ -16,7 +16,7 @@ namespace Science.Mathematics.PeldaRa.RandomNumbers
         }
 		
 		private Ran1 ob;
-		private Science.Mathematics.PeldaRa.SpecialFunctions.Gammln gam =new SpecialFunctions.Gammln();
+		private Science.Mathematics.PeldaRa3.SpecialFunctions.Gammln gam =new PeldaRa3.SpecialFunctions.Gammln();
 		private int nold = -1;
 		private double pold = -1.0;
 		private double pc,plog,pclog,en,oldg;

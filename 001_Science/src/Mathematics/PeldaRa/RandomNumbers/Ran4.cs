@@ -1,3 +1,4 @@
+using Psdes = Science.Mathematics.PeldaRa3.RandomNumbers.Psdes;
 using System;
 
 namespace Science.Mathematics.PeldaRa.RandomNumbers
@@ -9,18 +10,18 @@ namespace Science.Mathematics.PeldaRa.RandomNumbers
 		private ulong jflmsk = 0x007fffff;
         private Psdes ob = new Psdes();
 
+		private uint idum = 1;
 		public Ran4() { }
 		public double ran4()
 		{
+			// Each call hashes the next value of the counter idum.
+			ob.Lword = 0;
+			ob.Rword = idum++;
             ob.psdes();
-			// The left word supplies the exponent bits of 0x3f800000 and the right word supplies
-			// the mantissa bits.
-			ulong irword = (jflone & ob.Lword) | (jflmsk & ob.Rword);
-			string temp=irword.ToString();
-			int l=temp.Length;
-			// The value is divided by 10^(decimal digit count), so the result lies in [0.1, 1).
-			// For example, 1234 gives 0.1234.
-			double answer = irword/ Math.Pow(10.0,l);
+			// 0x3f800000 supplies the exponent of a float in [1,2) and the right word supplies
+			// the mantissa bits; the float minus 1 lies in [0,1).
+			ulong irword = jflone | (jflmsk & ob.Rword);
+			double answer = BitConverter.ToSingle(BitConverter.GetBytes((uint)irword), 0) - 1.0;
 			return answer;
 		}
 	}

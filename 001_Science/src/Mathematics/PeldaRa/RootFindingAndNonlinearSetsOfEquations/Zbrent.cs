@@ -115,7 +115,7 @@ namespace Science.Mathematics.PeldaRa.RootFindingAndNonlinearSetsOfEquations
                 if (Math.Abs(d) > tol1)
                     b += d;//Evaluate new trial root.
                 else
-                    b += Math.Sign(tol1) * xm;
+                    b += Function.SIGN(tol1, xm);
                 fb = func.Invoke(b);
             }
             try

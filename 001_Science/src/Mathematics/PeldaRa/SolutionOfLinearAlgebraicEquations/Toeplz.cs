@@ -11,15 +11,15 @@ namespace Science.Mathematics.PeldaRa.SolutionOfLinearAlgebraicEquations
         }
 
         /// <summary>
-        /// r has length 2n-1 and r[n-1] is the diagonal; for n = 3, r[1] is the diagonal, r[0] is
-        /// below it and r[2] is above it.
+        /// r has length 2n-1 and r[n-1] is the diagonal, A[i,j] = r[n-1+i-j]; for n = 3, r[2] is the
+        /// diagonal, r[0] and r[1] lie above it and r[3] and r[4] below it.
         /// </summary>
         public void toeplz(double[] r, double[] x, double[] y, int n)
         {
             // Solves the Toeplitz system defined by Equation (2.8.8).  The Toeplitz matrix need not be symmetric.    y[] and r[] are
             // input arrays of length 2*n−1, containing, respectively, the right-hand side and the matrix components as
             // defined in the above mentioned equation, but with r[n−1] intended to be the diagonal of the Toeplitz matrix, and
-            // r[0..(n−2)], r[n..(2*n−2)] the components of the matrix on its sub- and super-diagonals, respectively.  x[] is the
+            // r[0..(n−2)], r[n..(2*n−2)] the components of the matrix on its super- and sub-diagonals, respectively.  x[] is the
             // output array of length n, which contains the solution vector.
 
             int j, k, m, m1, m2;

@@ -1,3 +1,4 @@
+using Gammln = Science.Mathematics.PeldaRa3.SpecialFunctions.Gammln;
 using System;
 
 namespace Science.Mathematics.PeldaRa.SpecialFunctions

@@ -1,3 +1,4 @@
+using Gammln = Science.Mathematics.PeldaRa3.SpecialFunctions.Gammln;
 using System;
 using System.Windows.Forms;
 

@@ -1,3 +1,4 @@
+using Erfcc = Science.Mathematics.PeldaRa3.SpecialFunctions.Erfcc;
 using System;
 using Science.Mathematics.PeldaRa.SpecialFunctions;
 
