@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Science.Mathematics.PeldaRa.EigenAndCompatibleLinearTransformation;
 
 namespace Science.Mathematics.LinearAlgebra
 {

@@ -1,3 +1,4 @@
+using Science.Mathematics.PeldaRa3.SolutionOfLinearAlgebraicEquations;
 namespace Science.Mathematics.LinearAlgebra
 {
 	/// <summary>

@@ -1,4 +1,3 @@
-using Science.Mathematics.PeldaRa;
 namespace Science.Mathematics.LinearAlgebra
 {
 	/// <summary>
@@ -16,7 +15,7 @@ namespace Science.Mathematics.LinearAlgebra
 		/// </summary>
 		public FactorizationEAeqR(Matrix A)
 		{
-			E=new Matrix(A.SizeOfRow,A.SizeOfColumn);
+			E=new Matrix(A.SizeOfRow,A.SizeOfRow);
 			R=new Matrix(A.SizeOfRow,A.SizeOfColumn);
 			a=new double[A.SizeOfRow,A.SizeOfColumn];
 			ao=new double[A.SizeOfRow,A.SizeOfColumn];
@@ -41,10 +40,9 @@ namespace Science.Mathematics.LinearAlgebra
 		/// </summary>
 		public void Compute()
 		{
-			Gaussj gj=new Gaussj();
-			// gaussj overwrites a and b, which is why ao keeps the original A for forming R = E*A.
-			// For a square nonsingular A, E is A inverse and R comes out near the identity.
-			gj.gaussj(a,b);
+			// Reduce turns a into R and b into E; ao keeps the original A, and E*ao = R.
+			// For a square nonsingular A, E is A inverse and R is the identity.
+			Reduce();
 			for(int i=0;i<b.GetLength(0);i++)
 			{
 				for(int j=0;j<b.GetLength(1); j++)
@@ -53,16 +51,57 @@ namespace Science.Mathematics.LinearAlgebra
 			for(int i=0; i<b.GetLength(0);i++)
 			{
 				for(int j=0;j<a.GetLength(1);j++)
-				{
-					double f=0;;
-					for(int k=0;k<b.GetLength(1);k++)
-					{
-						f+=b[i,k]*ao[k,j];
-					}
-					R[i,j]=f;
-				}
+					R[i,j]=a[i,j];
 			}
 		}
+		/// <summary>
+		/// Gauss-Jordan elimination with partial pivoting on a rectangular a, column by column:
+		/// a column whose candidates are all below the tolerance is free and is skipped. The same
+		/// row operations are applied to b, which thus turns into E.
+		/// </summary>
+		private void Reduce()
+		{
+			int rows=a.GetLength(0), cols=a.GetLength(1);
+			double tol=0;
+			foreach(double x in a) tol=System.Math.Max(tol,System.Math.Abs(x));
+			tol*=1e-12;
+			int r=0;
+			for(int c=0;c<cols && r<rows;c++)
+			{
+				int p=r;
+				for(int i=r+1;i<rows;i++)
+					if(System.Math.Abs(a[i,c])>System.Math.Abs(a[p,c])) p=i;
+				if(System.Math.Abs(a[p,c])<=tol)
+				{
+					for(int i=r;i<rows;i++) a[i,c]=0;
+					continue;
+				}
+				SwapRows(a,p,r);
+				SwapRows(b,p,r);
+				double piv=a[r,c];
+				for(int j=0;j<cols;j++) a[r,j]/=piv;
+				for(int j=0;j<rows;j++) b[r,j]/=piv;
+				for(int i=0;i<rows;i++)
+				{
+					double f=a[i,c];
+					if(i==r || f==0) continue;
+					for(int j=0;j<cols;j++) a[i,j]-=f*a[r,j];
+					for(int j=0;j<rows;j++) b[i,j]-=f*b[r,j];
+					a[i,c]=0;
+				}
+				r++;
+			}
+		}
+
+		private static void SwapRows(double[,] x,int i,int k)
+		{
+			if(i==k) return;
+			for(int j=0;j<x.GetLength(1);j++)
+			{
+				double t=x[i,j]; x[i,j]=x[k,j]; x[k,j]=t;
+			}
+		}
+
 		/// <summary>
 		/// The matrix in "RREF"
 		/// </summary>

@@ -1,7 +1,6 @@
 namespace Science.Mathematics.LinearAlgebra
 {
 	using System.Windows.Forms;
-	using Science.Mathematics.LinearAlgebraBasic;
 
 	/// <summary>
 	/// Holds no state or members beyond an empty constructor.

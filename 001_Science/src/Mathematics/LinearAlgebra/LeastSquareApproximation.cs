@@ -1,7 +1,6 @@
 namespace Science.Mathematics.LinearAlgebra
 {
 	using System.Windows.Forms;
-	using Science.Mathematics.LinearAlgebraBasic;
 
 	/// <summary>
 	/// Solves the normal equations A^T A x = A^T b once, in the constructor.

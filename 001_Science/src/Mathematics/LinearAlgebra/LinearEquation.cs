@@ -22,7 +22,7 @@ namespace Science.Mathematics.LinearAlgebra
 		{
 			// Solve overwrites s in place, so Solution returns the solved x rather than b; the
 			// constructor's copies keep the caller's Matrix and Vector unchanged.
-			Science.Mathematics.PeldaRa.LinearAlgebraEquations.LUdcmp ludcmp = new Science.Mathematics.PeldaRa.LinearAlgebraEquations.LUdcmp(a);
+			Science.Mathematics.PeldaRa3.SolutionOfLinearAlgebraicEquations.LUdcmp ludcmp = new Science.Mathematics.PeldaRa3.SolutionOfLinearAlgebraicEquations.LUdcmp(a);
 			ludcmp.solve(s,s);
 		}
 		public double [] Solution{

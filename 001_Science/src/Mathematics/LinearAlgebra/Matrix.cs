@@ -1,6 +1,6 @@
 using System;
 using System.Windows.Forms;
-using Science.Mathematics.PeldaRa.LinearEquations;
+using Science.Mathematics.PeldaRa3.SolutionOfLinearAlgebraicEquations;
 
 namespace Science.Mathematics.LinearAlgebra
 {

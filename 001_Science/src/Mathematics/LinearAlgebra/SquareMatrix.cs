@@ -1,4 +1,5 @@
 using Science;
+using Science.Mathematics.PeldaRa3.SolutionOfLinearAlgebraicEquations;
 
 namespace Science.Mathematics.LinearAlgebra
 {

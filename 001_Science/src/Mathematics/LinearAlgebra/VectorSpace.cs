@@ -32,12 +32,12 @@ namespace Science.Mathematics.LinearAlgebra
 
 		/// <summary>
 		/// Prints one row per coordinate, with each basis vector as a column. Basis must be set and
-		/// Dimension must not exceed vector length.
+		/// hold at least one vector.
 		/// </summary>
 		public override string ToString()
 		{
 			string s="";
-			for(int i=0;i<this.Dimension;i++)
+			for(int i=0;i<this.Basis[0].Size;i++)
 			{
 				for(int j=0;j<this.Basis.Length;j++)
 					s+=this.Basis[j][i].ToString()+ "     ";
