@@ -53,7 +53,7 @@ namespace Science.Mathematics.Calculus
 			// Romberg integration over from1..to1. result is updated only when Net.Check returns
 			// true; otherwise the previous value stays.
 			Science.Mathematics.PeldaRa.IntegrationOfFunctions.Qromb qite=new Science.Mathematics.PeldaRa.IntegrationOfFunctions.Qromb();
-			if(Science.Mathematics.Net.Check())
+			if(Net.Check())
 			{
 				result=qite.qromb(del,from1,to1);
 			}

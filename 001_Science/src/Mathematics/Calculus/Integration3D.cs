@@ -1,4 +1,4 @@
-using Science.Mathematics.PeldaRa.IntegrationOfFunctions;
+using Science.Mathematics.PeldaRa3.IntegrationOfFunctions;
 namespace Science.Mathematics.Calculus
 {
 	/// Integrate a function of three variables.
@@ -14,8 +14,8 @@ namespace Science.Mathematics.Calculus
 	/// System.Double From = ?, To = ?;
 	/// Function.DoubleDoubleDoubleToDouble Function;
 	/// Science.Mathematics.Calculus.Integration3D Int3d;
-	/// Science.Mathematics.Calculus.Function.DoubleDoubleToDouble FromFunction, ToFunction;
-	/// Science.Mathematics.Calculus.Function.DoubleToDouble FromFunctionD, ToFunctionD;
+	/// Function.DoubleDoubleToDouble FromFunction, ToFunction;
+	/// Function.DoubleToDouble FromFunctionD, ToFunctionD;
 	/// 
 	/// // initialize here
 	/// Function = new Function.DoubleDoubleDoubleToDouble(?);
@@ -172,9 +172,9 @@ namespace Science.Mathematics.Calculus
 		/// </summary>
 		private double quad3d(double x3, double x4)
 		{
-			Function.DoubleToDouble int1;
+			Function.ToLastType<double,double> int1;
 
-			int1=new Function.DoubleToDouble(h);
+			int1=new Function.ToLastType<double,double>(h);
 			return obj.qgaus(int1, x3, x4);
 		}
 
@@ -183,9 +183,9 @@ namespace Science.Mathematics.Calculus
 		/// </summary>
 		private double h(double x)
 		{
-			Function.DoubleToDouble int2;
+			Function.ToLastType<double,double> int2;
 
-			int2=new Function.DoubleToDouble(g);
+			int2=new Function.ToLastType<double,double>(g);
 			// Must be stored before qgaus runs, because g and f read xsav for every y and z
 			// sample.
 			xsav=x;
@@ -197,9 +197,9 @@ namespace Science.Mathematics.Calculus
 		/// </summary>
 		private double g(double y)
 		{
-			Function.DoubleToDouble int3;
+			Function.ToLastType<double,double> int3;
 
-			int3=new Function.DoubleToDouble(f);
+			int3=new Function.ToLastType<double,double>(f);
 			// Must be stored before the innermost qgaus so f sees the current y.
 			ysav=y;
 			return obj.qgaus(int3, z1(xsav, y), z2(xsav, y));

@@ -1,6 +1,6 @@
 using System;
 using System.Windows.Forms;
-using Science.Mathematics.Function;
+using static Science.Mathematics.Function;
 
 namespace Science.Mathematics.Calculus
 {

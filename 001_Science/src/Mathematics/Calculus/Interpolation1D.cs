@@ -1,6 +1,6 @@
 using System;
 using System.Windows.Forms;
-using Science.Mathematics.Function;
+using static Science.Mathematics.Function;
 using Science.Mathematics.PeldaRa.InterpolationAndExtrapolation;
 
 namespace Science.Mathematics.Calculus
@@ -122,10 +122,11 @@ namespace Science.Mathematics.Calculus
                     MessageBox.Show("Please support our authors.", "Invalid user", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
-			// splint runs even when the check fails; y2 is then all zeros. This method never
-			// updates Result or Error.
+			// splint runs even when the check fails; y2 is then all zeros. Only Result is
+			// updated; Error keeps its earlier value.
 			Splint spli = new Splint();
 			spli.splint(xa,ya,y2,n,at);
+			y = spli.Y;
 		}
 
 		public void ComputePolynomialCoefficients()

@@ -1,5 +1,5 @@
 using System;
-using Function=Science.Mathematics.Calculus.Function;
+using Function=Science.Mathematics.Function;
 using Science.Mathematics.PeldaRa.MinimizationOrMaximizationOfFunctions;
 using System.Windows.Forms;
 

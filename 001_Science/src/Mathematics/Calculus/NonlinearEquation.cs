@@ -46,8 +46,8 @@ namespace Science.Mathematics.Calculus
         /// <summary>
         /// Constructor.
         /// </summary>
-        /// <param name="function">A function into double[] constructable to Science.Mathematics.Calculus.Function.DoubleAToDoubleA.</param>
-        /// <param name="jacobian">Jacobian of a function into double[] or double[,] constructable to Science.Mathematics.Calculus.Function.DoubleAToDoubleA or Science.Mathematics.Calculus.Function.DoubleAToDoubleM.</param>
+        /// <param name="function">A function into double[] constructable to Science.Mathematics.Function.DoubleAToDoubleA.</param>
+        /// <param name="jacobian">Jacobian of a function into double[] or double[,] constructable to Science.Mathematics.Function.DoubleAToDoubleA or Science.Mathematics.Function.DoubleAToDoubleM.</param>
         public NonlinearEquation(Function.DoubleAToDoubleA function, Function.DoubleAToDoubleM jacobian)
         {
             f = function;

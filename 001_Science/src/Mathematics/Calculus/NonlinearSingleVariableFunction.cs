@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using Science.Mathematics.PeldaRa.MinimizationOrMaximizationOfFunctions;
 using Science.Mathematics.PeldaRa.RootFindingAndNonlinearSetsOfEquations;
 using Science.Mathematics.PeldaRa.EvaluationOfFunctions;
+using Bracketmethod = Science.Mathematics.PeldaRa3.MinimizationOrMaximizationOfFunctions.Bracketmethod;
 
 namespace Science.Mathematics.Calculus
 {
@@ -52,13 +53,13 @@ namespace Science.Mathematics.Calculus
         /// <param name="upperLimit">Upper limit</param>
         public void FindMinimum(double lowerLimit, double upperLimit)
         {
-            Mnbrak bracketing = new Mnbrak();
+            Bracketmethod bracketing = new Bracketmethod();
 
             if (Net.Check())
             {
-                // The two limits seed the bracketing triple Ax, Bx, Cx, which the golden-section
+                // The two limits seed the bracketing triple ax, bx, cx, which the golden-section
                 // search then narrows.
-                bracketing.mnbrak(lowerLimit, upperLimit, f);
+                bracketing.bracket(lowerLimit, upperLimit, new Function.ToLastType<double, double>(f));
             }
             else
             {
@@ -75,7 +76,7 @@ namespace Science.Mathematics.Calculus
             Golden golden = new Golden();
             // golden returns the minimum value and leaves its position in Xmin; 1e-10 is the
             // tolerance passed to it.
-            minvalue = golden.golden(bracketing.Ax, bracketing.Bx, bracketing.Cx, f, 1e-10);
+            minvalue = golden.golden(bracketing.ax, bracketing.bx, bracketing.cx, f, 1e-10);
             minat = golden.Xmin;
         }
 

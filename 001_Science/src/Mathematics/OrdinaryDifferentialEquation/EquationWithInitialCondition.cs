@@ -34,8 +34,10 @@ namespace Science.Mathematics.OrdinaryDifferentialEquation
 			for(int i=0; i<yscale.Length; i++) yscale[i]=1.0; // Default value 
 		
 			Bsstep bs=new Bsstep();
+			// The step starts at ic.At; X then holds the point reached.
+			bs.X=ic.At;
 			bs.bsstep(y,dydx,y.Length,htry,1.0e-9,yscale,fdf);
-			xx=ic.At+bs.X;
+			xx=bs.X;
 			hdid=bs.Hdid;
 			hnext=bs.Hnext;
 		}

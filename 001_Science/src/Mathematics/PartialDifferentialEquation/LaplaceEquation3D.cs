@@ -3,6 +3,7 @@ namespace Science.Mathematics.PartialDifferentialEquation
 	using System;
 	using System.Collections;
 	using System.Windows.Forms;
+	using Science.Mathematics.VectorCalculus;
 	
 	/// <summary>
 	/// Provides the solver of the Laplace equation in three dimensional space.

@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Collections;
 using System.ComponentModel;
+using Science.Mathematics.VectorCalculus;
 
 namespace Science.Mathematics.PartialDifferentialEquation
 {

@@ -13,9 +13,9 @@ namespace Science.Mathematics.SpecialFunction
         static double dxsav = 0.0;
         static int nok = 0;
         static int nbad = 0;
-        static double xout;
-        static double hdid, hnext;
-        private delegate double[] Function(double y, double[] x);
+        internal static double xout;
+        internal static double hdid, hnext;
+        internal delegate double[] Function(double y, double[] x);
         static double[] yout, yerr;
         
         public Hypergeometric()
@@ -218,7 +218,7 @@ namespace Science.Mathematics.SpecialFunction
         /// Tries a Cash-Karp step and shrinks h until the scaled error is at most eps. On success
         /// it sets xout, hdid and hnext.
         /// </summary>
-        private static void rkqs(double[] y, double[] dydx, int n, double x, double htry, double eps, double[] yscal, Function derivs)
+        internal static void rkqs(double[] y, double[] dydx, int n, double x, double htry, double eps, double[] yscal, Function derivs)
         {
             const double SAFETY = 0.9, PGROW = -0.2, PSHRNK = -0.25, ERRCON = 1.89e-4;
             int i;

@@ -46,8 +46,12 @@ namespace Science.Mathematics.Statistics
         public Moment(double[] double1D, int length)
         {
             // Fully qualified because this class has the same name as the one it wraps.
-            Science.Mathematics.PeldaRa.StatisticalDescriptionOfData.Moment m = new Science.Mathematics.PeldaRa.StatisticalDescriptionOfData.Moment();
-            m.moment(double1D, length);
+            Science.Mathematics.PeldaRa3.StatisticalDescriptionOfData.Moment m = new Science.Mathematics.PeldaRa3.StatisticalDescriptionOfData.Moment();
+            // The routine takes its count from the array, so only the first length values are
+            // passed.
+            double[] data = new double[length];
+            System.Array.Copy(double1D, data, length);
+            m.moment(data);
             this.ave = m.Average;
             this.adev = m.AverageDeviation;
             this.sdev = m.StandardDeviation;

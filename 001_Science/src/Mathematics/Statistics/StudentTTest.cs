@@ -1,6 +1,7 @@
 using Science.Mathematics;
 using Science.Mathematics.PeldaRa;
 using Science.Mathematics.PeldaRa.StatisticalDescriptionOfData;
+using Tptest = Science.Mathematics.PeldaRa3.StatisticalDescriptionOfData.Tptest;
 
 namespace Science.Mathematics.Statistics
 {
@@ -56,7 +57,11 @@ namespace Science.Mathematics.Statistics
 		public void ForCorrelatedData(double[] data1, double[] data2, int n)
 		{
 			Tptest tptest = new Tptest();
-			tptest.tptest(data1,data2,(ulong)n);
+			// The routine takes its count from the arrays, so only the first n pairs are passed.
+			double[] d1=new double[n], d2=new double[n];
+			System.Array.Copy(data1,d1,n);
+			System.Array.Copy(data2,d2,n);
+			tptest.tptest(d1,d2);
 			t=tptest.T;
 			prob=tptest.Probability;
 		}

@@ -2,7 +2,7 @@ namespace Science.Physics.QuantumMechanics
 {
 	using System;
 	using Science.Mathematics;
-	using Science.Mathematics.Function;
+	using static Science.Mathematics.Function;
 	using Science.Mathematics.OrdinaryDifferentialEquation;
 
 	/// <summary>

@@ -1,7 +1,7 @@
 using System;
 using Science.Physics;
 using Science.Mathematics;
-using Science.Mathematics.Function;
+using static Science.Mathematics.Function;
 using Science.Mathematics.VectorCalculus;
 using Science.Mathematics.OrdinaryDifferentialEquation;
 
