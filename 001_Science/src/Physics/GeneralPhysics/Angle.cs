@@ -12,7 +12,7 @@ namespace Science.Physics.GeneralPhysics
 		}
 		public Angle(AngleVector theta) : base()
 		{
-			Magnitude=theta.Norm;
+			rad=theta.Norm;
 		}
 		
 		public double rad

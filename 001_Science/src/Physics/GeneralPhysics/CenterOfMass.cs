@@ -1,5 +1,4 @@
-using Science.Mathematics.Function;
-using Science.Mathematics.VectorCalculus;
+using static Science.Mathematics.Function;
 namespace Science.Physics.GeneralPhysics
 {
     /// <summary>
@@ -10,8 +9,8 @@ namespace Science.Physics.GeneralPhysics
 		Scalar.FunctionOfPosition fp;
         private void SetDim()
         {
-            this.DimensionMass = 1;
-            this.DimensionLength = 0;
+            this.DimensionMass = 0;
+            this.DimensionLength = 1;
             this.DimensionTime = 0;
         }
 		public CenterOfMass()

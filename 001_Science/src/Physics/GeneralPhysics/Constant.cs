@@ -198,6 +198,39 @@ namespace Science.Physics.GeneralPhysics
         }
 
         /// <summary>
+        /// This property gives pi.
+        /// </summary>
+        public static double PI
+        {
+            get
+            {
+                return System.Math.PI;
+            }
+        }
+
+        /// <summary>
+        /// This property gives radians per degree, pi/180.
+        /// </summary>
+        public static double RadianPerDegree
+        {
+            get
+            {
+                return System.Math.PI / 180.0;
+            }
+        }
+
+        /// <summary>
+        /// This property gives 4 pi/3, the volume of the unit sphere.
+        /// </summary>
+        public static double Four_Pi_Over3
+        {
+            get
+            {
+                return 4.0 * System.Math.PI / 3.0;
+            }
+        }
+
+        /// <summary>
         /// This property gives Hubble constant.
         /// </summary>
         public static double HubbleConstantLightYear

@@ -1,9 +1,6 @@
-using Science.Space;
-using Science.Generic;
-
 namespace Science.Physics.GeneralPhysics
 {
-    public class Displacement : Science.PhysicalQuantity.Vector
+    public class Displacement : Vector
     {
         private void SetDim()
         {

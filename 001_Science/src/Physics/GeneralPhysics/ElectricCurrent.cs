@@ -1,10 +1,6 @@
-using Science.ElectricCurrent;
-using Science.Resistance;
-using Science.ElectricPotentialDifference;
-
 namespace Science.Physics.GeneralPhysics
 {
-    public class ElectricCurrent : Science.PhysicalQuantity.Scalar
+    public class ElectricCurrent : Scalar
     {
         public ElectricCurrent()
         {
@@ -13,7 +9,7 @@ namespace Science.Physics.GeneralPhysics
         /// <summary>
         /// Ohm's law I = V/R: 12 V across 4 Ω gives 3 A.
         /// </summary>
-        public ElectricCurrent(Resistance.Resistance R, ElectricPotentialDifference.ElectricPotentialDifference V)
+        public ElectricCurrent(Resistance R, ElectricPotentialDifference V)
         {
             Magnitude = V.V / R.Ohm;
         }

@@ -1,4 +1,3 @@
-using Science.Mathematics.VectorCalculus;
 
 namespace Science.Physics.GeneralPhysics
 {
@@ -60,12 +59,11 @@ namespace Science.Physics.GeneralPhysics
 			}
 		}
 		/// <summary>
-		/// E = -grad V at time zero.
+		/// E = -grad V, from the potential's ScalarFunctionOfPosition.
 		/// </summary>
 		public ElectricField(ElectricPotential VStatic,Position x)	// Electric field from electric potential
 		{
-			Time t = new Time();
-			Vector gradient = VectorCalculus.Gradient(VStatic,x,t);
+			Vector gradient = VectorCalculus.Gradient(VStatic,x);
 			X = -gradient.X;
 			Y = -gradient.Y;
 			Z = -gradient.Z;

@@ -1,4 +1,3 @@
-using Science.Mathematics.ScalarAlgebra;
 
 namespace Science.Physics.GeneralPhysics
 {
@@ -9,7 +8,7 @@ namespace Science.Physics.GeneralPhysics
 	{
 		Position x0,xf;
 		ElectricField e;
-		Science.Mathematics.ScalarAlgebra.Scalar.FunctionOfPosition fp;
+		Scalar.FunctionOfPosition fp;
 		Position pp;
 		
 		void SetDim()
@@ -45,10 +44,10 @@ namespace Science.Physics.GeneralPhysics
 		public ElectricPotential(ElectricCharge q,Position r,Position p) : base()
 		{
 			Vector vec=(Vector)p-(Vector)r;
-			V=Constant.Constant.CoulombConstant*q.C/vec.Norm;
+			V=Constant.CoulombConstant*q.C/vec.Norm;
 		}
 		
-		public ElectricPotential(Science.Mathematics.ScalarAlgebra.Scalar.FunctionOfPosition VStatic) : base(VStatic)
+		public ElectricPotential(Scalar.FunctionOfPosition VStatic) : base(VStatic)
 		{
 			SetDim();
 		}
@@ -92,7 +91,7 @@ namespace Science.Physics.GeneralPhysics
 			l.ParameterStartValue=0;
 			l.ParameterEndValue=1;
 			Time t=new Time();
-			Scalar s=Science.Mathematics.VectorCalculus.VectorCalculus.LineIntegralDot(e,l,t);
+			Scalar s=VectorCalculus.LineIntegralDot(e,l,t);
 			
 			return -s.Magnitude+Vi;
 		}
@@ -119,10 +118,10 @@ namespace Science.Physics.GeneralPhysics
 			fp=rho.ScalarFunctionOfPosition;
 			pp=p;
 			Scalar rr=new Scalar();
-			rr.ScalarFunctionOfPosition=new Science.Mathematics.ScalarAlgebra.Scalar.FunctionOfPosition(rhoOVERr);
-			Scalar s=Science.Mathematics.VectorCalculus.VectorCalculus.VolumeIntegral(rr,v);
-			Magnitude=Constant.Constant.CoulombConstant*s.Magnitude;
-			StandardDeviation=Constant.Constant.CoulombConstant*s.StandardDeviation;
+			rr.ScalarFunctionOfPosition=new Scalar.FunctionOfPosition(rhoOVERr);
+			Scalar s=VectorCalculus.VolumeIntegral(rr,v);
+			Magnitude=Constant.CoulombConstant*s.Magnitude;
+			StandardDeviation=Constant.CoulombConstant*s.StandardDeviation;
 		}
 		
 		Scalar rhoOVERr(Position rr)

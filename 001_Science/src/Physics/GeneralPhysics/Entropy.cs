@@ -1,4 +1,4 @@
-using Science.Mathematics.Function;
+using static Science.Mathematics.Function;
 using Science.Mathematics.Calculus;
 
 namespace Science.Physics.GeneralPhysics

@@ -1,7 +1,5 @@
 namespace Science.Physics.GeneralPhysics
 {
-	using Science.Physics.ClassicalMechanics;
-
 	/// <summary>
 	/// Scalar in hertz; Hz is another name for Magnitude.
 	/// </summary>

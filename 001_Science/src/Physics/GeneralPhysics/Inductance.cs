@@ -2,8 +2,6 @@ using System;
 
 namespace Science.Physics.GeneralPhysics
 {
-	using Science.Physics.ClassicalMechanics;
-
 	public class Inductance:Scalar
 	{
 		/// <summary>

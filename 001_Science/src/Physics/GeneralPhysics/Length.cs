@@ -3,7 +3,7 @@ namespace Science.Physics.GeneralPhysics
     /// <summary>
     /// Scalar with dimension L; m reads and writes the value in metres.
     /// </summary>
-    public class Length : Science.PhysicalQuantity.Scalar
+    public class Length : Scalar
     {
         private void SetDim()
         {

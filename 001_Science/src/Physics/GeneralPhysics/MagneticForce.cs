@@ -32,12 +32,12 @@ namespace Science.Physics.GeneralPhysics
 		/// <param name="B"> 磁場 </param>
 		public MagneticForce(ElectricCurrent I, Line l, MagneticField B)
 		{
-			// The force on the wire is I·∮(dl × B), and the cross integral is done by
-			// VectorCalculus.
+			// The force on the wire is I·∮(dl × B). VectorCalculus.LineIntegralCross gives
+			// ∮(B × dl), so its sign is turned.
 			Vector integral = VectorCalculus.LineIntegralCross(B, l);
-			X = I.A * integral.X;
-			Y = I.A * integral.Y;
-			Z = I.A * integral.Z;
+			X = -I.A * integral.X;
+			Y = -I.A * integral.Y;
+			Z = -I.A * integral.Z;
 		}
 
 		/// <summary>
@@ -50,9 +50,9 @@ namespace Science.Physics.GeneralPhysics
 		public MagneticForce(ElectricCurrent I, Line l, MagneticField B, Time t)
 		{
 			Vector integral = VectorCalculus.LineIntegralCross(B, l, t);
-			X = I.A * integral.X;
-			Y = I.A * integral.Y;
-			Z = I.A * integral.Z;
+			X = -I.A * integral.X;
+			Y = -I.A * integral.Y;
+			Z = -I.A * integral.Z;
 		}
 
 		public override string ToString()

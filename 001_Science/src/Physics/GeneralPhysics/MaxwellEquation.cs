@@ -1,7 +1,3 @@
-using Science.Mathematics.VectorCalculus;
-using Science.Mathematics.VectorAlgebra;
-using Science.Mathematics.ScalarAlgebra;
-
 namespace Science.Physics.GeneralPhysics
 {
 	/// <summary>
@@ -69,7 +65,7 @@ namespace Science.Physics.GeneralPhysics
 		/// </summary>
 		public void CheckGaussLaw()
 		{
-			double x=VectorCalculus.Divergence(e,r,t).Magnitude-rho(r,t).Magnitude/Constant.Constant.PermittivityOfFreeSpace;
+			double x=VectorCalculus.Divergence(e,r,t).Magnitude-rho(r,t).Magnitude/Constant.PermittivityOfFreeSpace;
 			if(System.Math.Abs(x)<0.000001) 
 				result+="Good in Gauss Law!\r\n";
 			else
@@ -100,7 +96,7 @@ namespace Science.Physics.GeneralPhysics
 		{
 			// Residual is curl B minus mu0*eps0*dE/dt minus mu0*J; all three terms are printed
 			// separately on failure.
-			Vector x=VectorCalculus.Curl(b,r,t)-Constant.Constant.PermittivityOfFreeSpace*Constant.Constant.PermeabilityOfFreeSpace*VectorCalculus.TimePartialDerivative(e,r,t)-Science.Physics.GeneralPhysics.Constant.Constant.PermeabilityOfFreeSpace*J(r,t);
+			Vector x=VectorCalculus.Curl(b,r,t)-Constant.PermittivityOfFreeSpace*Constant.PermeabilityOfFreeSpace*VectorCalculus.TimePartialDerivative(e,r,t)-Constant.PermeabilityOfFreeSpace*J(r,t);
 			if(x.Norm<0.000001) 
 				result+="Good in Ampere Law!\r\n";
 			else

@@ -44,8 +44,8 @@ namespace Science.Physics.GeneralPhysics {
 		}
 
 		public Vector PoyntingVector {
-			// Computes the cross product of E and B, scaled by 1 over the permittivity constant.
-			get { return 1 / Constant.PermittivityOfFreeSpace * ((Vector)this.e % (Vector)this.b); }
+			// Computes the cross product of E and B, scaled by 1 over the permeability constant.
+			get { return 1 / Constant.PermeabilityOfFreeSpace * ((Vector)this.e % (Vector)this.b); }
 		}
 	}
 }

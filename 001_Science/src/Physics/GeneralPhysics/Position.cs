@@ -1,4 +1,4 @@
-using Science.Mathematics.Function;
+using static Science.Mathematics.Function;
 
 namespace Science.Physics.GeneralPhysics
 {
@@ -11,8 +11,8 @@ namespace Science.Physics.GeneralPhysics
 		int component;
         private void SetDim()
         {
-            this.DimensionMass = 1;
-            this.DimensionLength = 0;
+            this.DimensionMass = 0;
+            this.DimensionLength = 1;
             this.DimensionTime = 0;
         }
 		public Position()

@@ -1,12 +1,4 @@
-using Science.Mathematics.Function;
-using Science.Force;
-using Science.Work;
-using Science.Mathematics.VectorCalculus;
-using Science.Space;
-using Science.ElectricCharge;
-using Science.Capacitance;
-using Science.ElectricPotential;
-using Science.ElectricLength;
+using static Science.Mathematics.Function;
 
 namespace Science.Physics.GeneralPhysics
 {
@@ -14,7 +6,7 @@ namespace Science.Physics.GeneralPhysics
     /// Energy with dimension M L² T⁻², built from charge and potential, from capacitor data, or
     /// from a force and a reference point.
     /// </summary>
-    public class PotentialEnergy : Science.PhysicalQuantity.Scalar
+    public class PotentialEnergy : Scalar
     {
         private void SetDim()
         {
@@ -23,7 +15,7 @@ namespace Science.Physics.GeneralPhysics
             DimensionTime = -2;
         }
 
-        private Force.Force force;
+        private Force force;
         double[] x = new double[3];
         double Ui = 0.0;
 
@@ -34,20 +26,20 @@ namespace Science.Physics.GeneralPhysics
         {
             SetDim();
         }
-        public PotentialEnergy(ElectricCharge.ElectricCharge q0, ElectricPotential.ElectricPotential V)
+        public PotentialEnergy(ElectricCharge q0, ElectricPotential V)
         {
             SetDim();
             Magnitude = q0.C * V.V;
         }
 
-        public PotentialEnergy(Capacitance.Capacitance C, ElectricPotentialDifference.ElectricPotentialDifference V)
+        public PotentialEnergy(Capacitance C, ElectricPotentialDifference V)
         {
             SetDim();
             // Example: 2 F at 3 V gives 0.5·2·9 = 9 J.
             Magnitude = 0.5 * C.F * V.V * V.V;
         }
 
-        public PotentialEnergy(Capacitance.Capacitance C, ElectricCharge.ElectricCharge Q)
+        public PotentialEnergy(Capacitance C, ElectricCharge Q)
         {
             SetDim();
             // Q²/(2C): 4 C on 2 F gives 0.5·16/2 = 4 J.
@@ -83,7 +75,7 @@ namespace Science.Physics.GeneralPhysics
         /// <summary>
         /// ValueAt integrates this force along a straight segment that starts at referencePosition.
         /// </summary>
-        public PotentialEnergy(Force.Force f, Position referencePosition, PotentialEnergy referenceValue)
+        public PotentialEnergy(Force f, Position referencePosition, PotentialEnergy referenceValue)
         {
             SetDim();
             force = f;
@@ -105,14 +97,14 @@ namespace Science.Physics.GeneralPhysics
             xx[1] = r.Y;
             xx[2] = r.Z;
 
-            Science.Mathematics.VectorCalculus.Line.Parameterization param =
-                new Science.Mathematics.VectorCalculus.Line.Parameterization(rvst);
+            Line.Parameterization param =
+                new Line.Parameterization(rvst);
 
             Line l = new Line();
             l.ParameterToPosition = param;
             l.ParameterStartValue = 0.0;
             l.ParameterEndValue = 1.0;
-            Work.Work w = new Work.Work(force, l);
+            Work w = new Work(force, l);
             Uf = -w.J + Ui;
             return Uf;
         }

@@ -1,4 +1,4 @@
-using Science.Mathematics.Function;
+using static Science.Mathematics.Function;
 
 namespace Science.Physics.GeneralPhysics
 {

@@ -1,14 +1,6 @@
 using System;
-using Science.Mass;
-using Science.Geometry;
-using Science.Space;
-using Science.PhysicalQuantity;
 using Science.Mathematics.Calculus;
-using Science.Mathematics.Function;
-using Science.Force;
-using Science.Torque;
-using Science.Energy;
-using Science.Pressure;
+using static Science.Mathematics.Function;
 
 
 namespace Science.Physics.GeneralPhysics
@@ -30,7 +22,7 @@ namespace Science.Physics.GeneralPhysics
         {
         }
 
-        public RigidBody(Mass.Mass m)
+        public RigidBody(Mass m)
         {
             mass = m.kg;
         }
@@ -122,7 +114,7 @@ namespace Science.Physics.GeneralPhysics
         /// Each constraint returns a residual that should be zero at the solution; it is squared
         /// and added to the cost.
         /// </summary>
-        public delegate double ConstraintFunctionToBeZero(Position[] r, Force.Force[] f);
+        public delegate double ConstraintFunctionToBeZero(Position[] r, Force[] f);
         int cfnum = 0;
         ConstraintFunctionToBeZero[] cf;
 
@@ -140,14 +132,14 @@ namespace Science.Physics.GeneralPhysics
         #region SolveEquilibrium
 
         Position[] rr;
-        Force.Force[] ff;
+        Force[] ff;
 
         /// <summary>
         /// Solves by minimising the squared net force, net torque and constraint residuals over
         /// every coordinate flagged as variable. The arrays are kept and their flagged coordinates
         /// are overwritten in place, so afterwards they hold what the last cost evaluation wrote.
         /// </summary>
-        public void SolveStaticEquilibrium(Position[] r, Force.Force[] f)
+        public void SolveStaticEquilibrium(Position[] r, Force[] f)
         {
             rr = r;
             ff = f;
@@ -241,10 +233,10 @@ namespace Science.Physics.GeneralPhysics
             TotalForce tf = new TotalForce(ff);
 
             // Pairs r[i] with f[i], so r needs at least as many entries as f.
-            Torque.Torque[] tt = new Torque.Torque[ff.Length];
+            Torque[] tt = new Torque[ff.Length];
             for (int i = 0; i < ff.Length; i++)
             {
-                tt[i] = new Torque.Torque(rr[i], ff[i]);
+                tt[i] = new Torque(rr[i], ff[i]);
             }
 
             TotalTorque tt1 = new TotalTorque(tt);

@@ -67,7 +67,7 @@ namespace Science.Physics.GeneralPhysics
 		{
 			// Ef = h^2/(2 m_e) × (3 ne / 8π)^(2/3), so ne must be set first. Multiplying ne by 8
 			// multiplies Ef by 4.
-			Ef = Science.Physics.Constant.PlankConstant * Science.Physics.Constant.PlankConstant / 2.0 / Science.Physics.Constant.ElectronMass * System.Math.Pow(3.0 * ne / 8.0 / System.Math.PI, 2.0 / 3.0);
+			Ef = Constant.PlankConstant * Constant.PlankConstant / 2.0 / Constant.ElectronMass * System.Math.Pow(3.0 * ne / 8.0 / System.Math.PI, 2.0 / 3.0);
 		}
 	} // class Solid
 }

@@ -1,7 +1,5 @@
 namespace Science.Physics.GeneralPhysics
 {
-	using Science.Physics.ClassicalMechanics;
-
 	/// <summary>
 	/// Torque vector with dimension M L^2 T^-2.
 	/// </summary>

@@ -21,6 +21,11 @@ namespace Science.Physics.GeneralPhysics
 		private double fx=0.0e0, fy=0.0e0, fz=0.0e0;
 
 		/// <summary>
+		/// Constructor with no component forces; the sum is zero.
+		/// </summary>
+		public TotalForce() : this(new Force[0]) {}
+
+		/// <summary>
 		/// Constructor.
 		/// </summary>
 		public TotalForce(Force[] f1)

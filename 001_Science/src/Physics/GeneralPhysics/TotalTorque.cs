@@ -23,6 +23,8 @@ namespace Science.Physics.GeneralPhysics
 		private double ty = 0.0;
 		private double tz = 0.0;
 
+		public TotalTorque() : this(new Torque[0]) {}
+
 		public TotalTorque(Torque[] tau)
 		{
 			SetDim();

@@ -1,6 +1,6 @@
 using System;
 using Science.Mathematics.Calculus;
-using Science.Mathematics.Function;
+using static Science.Mathematics.Function;
 
 namespace Science.Physics.GeneralPhysics
 {
