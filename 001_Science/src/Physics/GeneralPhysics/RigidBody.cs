@@ -46,8 +46,8 @@ namespace Science.Physics.GeneralPhysics
         public void SetEllipticalSlab(Length a, Length b, Length height)
         {
             I.XX = 1.0 / 6.0 * mass * (3.0 * b.m * b.m + 4.0 * height.m * height.m);
-            I.YY = 1.0 / 5.0 * mass * (3.0 * b.m * b.m + 4.0 * height.m * height.m);
-            I.ZZ = 1.0 / 2.0 * mass * (a.m * a.m + b.m * b.m);
+            I.YY = 1.0 / 6.0 * mass * (3.0 * a.m * a.m + 4.0 * height.m * height.m);
+            I.ZZ = 1.0 / 4.0 * mass * (a.m * a.m + b.m * b.m);
         }
 
         public void SetRectangularParallelepiped(Length a, Length b, Length c)
@@ -96,8 +96,8 @@ namespace Science.Physics.GeneralPhysics
         public void SetTorus(Length radius, Length crossSectionRadius)
         {
             I.XX = 1.0 / 8.0 * mass * (4.0 * radius.m * radius.m + 5.0 * crossSectionRadius.m * crossSectionRadius.m);
-            I.YY = 1.0 / 3.0 * mass * (4.0 * radius.m * radius.m + 5.0 * crossSectionRadius.m * crossSectionRadius.m);
-            I.ZZ = 1.0 / 3.0 * mass * (radius.m * radius.m + 3.0 / 4.0 * crossSectionRadius.m * crossSectionRadius.m);
+            I.YY = 1.0 / 8.0 * mass * (4.0 * radius.m * radius.m + 5.0 * crossSectionRadius.m * crossSectionRadius.m);
+            I.ZZ = mass * (radius.m * radius.m + 3.0 / 4.0 * crossSectionRadius.m * crossSectionRadius.m);
         }
 
         public MomentOfInertia RigidBodyMomentOfInertia
