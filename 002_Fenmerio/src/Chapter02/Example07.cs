@@ -32,11 +32,11 @@ namespace Fenmerio.Chapter02 {
 			PolynomialFunction pnp = new PolynomialFunction();
 			pnp.MaximumPower = 1;
 			pnp.Which = 0;
-			// Builds 63 + 2t, whose root is t = -31.5; only the leading coefficient 2 is taken
-			// from t2.
+			// Builds v(t) = 63 - 31.5t, whose root t = 2 s is when the body stops; the
+			// coefficient of t is the acceleration given by Func.
 			pnp.Coefficient = v.X;
 			pnp.Which = 1;
-			pnp.Coefficient = t2.s;
+			pnp.Coefficient = this.Func(t2).X;
 			pnp.FindRoot();
 			for (int i  = 0 ; i < pnp.Root.Length ; i++)
 			result = result + Convert.ToString(pnp.Root[i].Real) + "==\r\n";

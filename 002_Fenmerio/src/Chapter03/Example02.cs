@@ -48,7 +48,7 @@ namespace Fenmerio.Chapter03
             result += Convert.ToString(C.Norm) + "     ";
 
             // C lies in the second quadrant, where Atan returns a negative angle. Adding pi gives
-            // the angle measured from +x, about 121 degrees.
+            // the angle measured from +x, about 129 degrees.
             result += Convert.ToString((Math.Atan(C.Y/C.X) + Math.PI ) * 180.0 / Math.PI );
  
        } //this ends method compute 

@@ -1,5 +1,4 @@
 using System;
-using System.Windows.Forms;
 using Science.Physics;
 using Science.Physics.GeneralPhysics;
 
@@ -27,9 +26,8 @@ namespace Fenmerio.Chapter09
 			
 			//a falling body from hight h with a velocity v
 			Velocity v = new Velocity();
-			// This is sqrt(g*h) rather than sqrt(2*g*h), so it matches the book setup only as
-			// written.
-			v.X = Math.Sqrt(Constant.AccelerationOfGravity*h.m);
+			// Speed after falling from rest through h, sqrt(2*g*h).
+			v.X = Math.Sqrt(2*Constant.AccelerationOfGravity*h.m);
 
 			//The mass of the body
 			Mass m = new Mass();

@@ -39,6 +39,8 @@ namespace Fenmerio.Chapter10
 			result+=Convert.ToString(v1.Y*4473)+"\r\n";
 			Time t=new Time();
 			t.s=4473;
+			// The average acceleration divides by the interval, which is the whole playing time.
+			t.Interval=4473;
 		
 			// Argument order is final, initial, time, so the result comes out negative.
 			AngularAcceleration alpha = new AngularAcceleration(omega2,omega1,t);

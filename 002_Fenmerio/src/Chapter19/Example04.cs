@@ -30,7 +30,7 @@ namespace Fenmerio.Chapter19 {
 			Length l = new Length();
 			l.m = 5e-6;
 			// Temperature at which the combined expansion a1*l1 + a2*l2 closes a 5e-6 m gap, added
-			// to 27 C; the result is about 34.6 C.
+			// to 27 C; the result is about 34.4 C.
 			r.C = l.m/(a1*l1.m + a2*l2.m) + t.C;
 			result += Convert.ToString(r.C);
 		}

@@ -27,6 +27,9 @@ namespace Fenmerio.Chapter24
 
         private double length = 1.0;
 
+        // The face that func maps onto, 0 to 5.
+        private int face;
+
         /// <summary>
         /// Constructor
         /// </summary>
@@ -44,8 +47,9 @@ namespace Fenmerio.Chapter24
             ElectricField e = new ElectricField();
             e.VectorField = ef;
 
-            // The six cube faces are laid end to end along parameter 1, each one length long, so
-            // func maps [0, 6L] by [0, L] onto the cube surface.
+            // The flux is summed over the six cube faces, each mapped by func from [0, L] by
+            // [0, L]. The numerical derivatives of the parameterization reach a whole unit away
+            // from the point, so a single parameterization jumping from face to face fails.
             Surface.Parameterization pr = new Surface.Parameterization(func);
             Surface s = new Surface();
 
@@ -54,9 +58,12 @@ namespace Fenmerio.Chapter24
             Length L = new Length();
             L.m = length;
 
+            double total = 0.0;
+            double variance = 0.0;
+            for (face = 0; face < 6; face++)
+            {
             s.Parameter1StartValue = 0.0;
-            // Six faces of side L give an end value of 6 m for L = 1 m.
-            s.Parameter1EndValue = 6.0 * L.m;
+            s.Parameter1EndValue = L.m;
 
             s.Parameter2StartValue = 0.0;
             s.Parameter2EndValue = L.m;
@@ -64,11 +71,14 @@ namespace Fenmerio.Chapter24
             Time t = new Time();
 
             ElectricFlux flux = new ElectricFlux(e,s,t);
+            total += flux.NmSQUAREPERC;
+            variance += flux.StandardDeviation * flux.StandardDeviation;
+            }
 
             // Result uses += and is never cleared, so calling Compute twice appends a second
             // answer.
-            result += Convert.ToString(flux.NmSQUAREPERC) + "  +/-   " +
-                Convert.ToString(flux.StandardDeviation);
+            result += Convert.ToString(total) + "  +/-   " +
+                Convert.ToString(Math.Sqrt(variance));
 
         } //this ends method Compute
 
@@ -84,49 +94,49 @@ namespace Fenmerio.Chapter24
         }
 
         /// <summary>
-        /// Parameter x picks the face by the interval it falls in, and y runs across that face.
-        /// Exact face boundaries such as x = 1 fail every strict test and fall to the sixth face.
+        /// The field face picks the face, and x and y run across it. Each face is oriented so
+        /// that r_x cross r_y points out of the cube.
         /// </summary>
         private Position func(double x, double y)
         {
 
             Position pr = new Position();
 
-            if (x < length && x > 0.0) //first face
+            if (face == 0) //first face
             {
                 pr.X = 0;
-                pr.Y = x;
-                pr.Z = y;
+                pr.Y = y;
+                pr.Z = x;
             }
-            else if (x < 2.0 * length && x > length) // second face
+            else if (face == 1) // second face
             {
                 // The far faces use 1.0 rather than length, so they only match the cube while
                 // length stays 1.
                 pr.X = 1.0;
-                pr.Y = x - length;
+                pr.Y = x;
                 pr.Z = y;
             }
-            else if (x < 3.0 * length && x > 2.0 * length) // third face
+            else if (face == 2) // third face
             {
-                pr.X = y;
+                pr.X = x;
                 pr.Y = 0;
-                pr.Z = x - 2.0 * length;
+                pr.Z = y;
             }
-            else if (x < 4.0 * length && x > 3.0 * length) // fourth face
+            else if (face == 3) // fourth face
             {
                 pr.X = y;
                 pr.Y = 1.0;
-                pr.Z = x - 3.0 * length;
+                pr.Z = x;
             }
-            else if (x < 5.0 * length && x > 4.0 * length) //fifth face
+            else if (face == 4) //fifth face
             {
-                pr.X = x - 4.0 * length;
-                pr.Y = y;
+                pr.X = y;
+                pr.Y = x;
                 pr.Z = 0.0;
             }
             else //sixth face
             {
-                pr.X = x - 5.0 * length;
+                pr.X = x;
                 pr.Y = y;
                 pr.Z = 1.0;
             }

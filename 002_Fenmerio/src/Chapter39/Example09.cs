@@ -41,8 +41,13 @@ namespace Fenmerio.Chapter39
 			// S vel
 			Velocity vel = new Velocity ();
 
+			// S moves at -0.75c relative to S', so the transformation from S' into S takes the
+			// opposite frame velocity.
+			Velocity SPvel = new Velocity ();
+			SPvel.X = -SSvel.X;
+
 			// solve the velocity in S coordinate system
-			Relativity.LorentzTransformationForVelocity (sVel, vel, SSvel);
+			Relativity.LorentzTransformationForVelocity (sVel, vel, SPvel);
 
 			// result 
 			result = result + Convert.ToString (vel.X / Constant.SpeedOfLightInVacuum) + "\r\n";

@@ -7,7 +7,7 @@ namespace Science.Mathematics.PeldaRa.MinimizationOrMaximizationOfFunctions
 	/// </summary>
 	class Amoeba
 	{
-		const int NMAX = 5000;
+		const int NMAX = 50000;
 		const double TINY = 1.0e-10;
 
 		public Amoeba()
