@@ -36,9 +36,9 @@ namespace Science.Mathematics.Calculus
 			double x = at[which];
 			if(Net.Check()){
 				del = new Function.DoubleToDouble(OneComponent);
-				// 1.0 is the initial step passed to dfridr. If the check fails, Result keeps its
+				// 1e-3 is the initial step passed to dfridr, as in Derivative. If the check fails, Result keeps its
 				// previous value.
-				result = dfridr.dfridr(del,x,1.0);
+				result = dfridr.dfridr(del,x,1.0E-3);
 			} else{
 				try{throw new System.Exception();}
 				catch(System.Exception){
