@@ -1,3 +1,5 @@
+using Science.Mathematics.LinearAlgebra;
+
 namespace Science.Mathematics.VectorCalculus
 {
 	/// <summary>

@@ -84,9 +84,7 @@ namespace Science.Mathematics.VectorCalculus {
 		///</summary>
 		public void FromCartesianToCylindrical () {
 			r = Math.Sqrt (x*x + y*y);
-			// Atan(y/x) returns only angles in (-π/2, π/2), so points with x < 0 get an angle off
-			// by π. At x = 0 the division gives ±infinity (±π/2) or NaN.
-			theta = Math.Atan (y/x);
+			theta = Math.Atan2 (y, x);
 			zc = z;
 		}
 		///<summary>
@@ -94,7 +92,7 @@ namespace Science.Mathematics.VectorCalculus {
 		///</summary>
 		public void FromCartesianToSpherical () {
 			rho = Math.Sqrt (x*x + y*y + z*z);
-			thetas = Math.Atan (y/x);
+			thetas = Math.Atan2 (y, x);
 			// At the origin, rho = 0 makes z/rho NaN, so phi is NaN.
 			phi = Math.Acos (z/rho);
 		}

@@ -1,4 +1,5 @@
 using Science.Mathematics;
+using Science.Mathematics.LinearAlgebra;
 
 namespace Science.Mathematics.VectorCalculus {
 	/// <summary>

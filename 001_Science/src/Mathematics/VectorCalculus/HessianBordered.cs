@@ -1,4 +1,6 @@
 using Science.Mathematics;
+using Science.Mathematics.PeldaRa3.SolutionOfLinearAlgebraicEquations;
+using MatrixSquare = Science.Mathematics.LinearAlgebra.SquareMatrix;
 
 namespace Science.Mathematics.VectorCalculus {
 	/// <summary>

@@ -1,3 +1,5 @@
+using MatrixSquare = Science.Mathematics.LinearAlgebra.SquareMatrix;
+
 namespace Science.Mathematics.VectorCalculus
 {
 	/// <summary>

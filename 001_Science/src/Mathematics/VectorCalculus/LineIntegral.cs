@@ -19,9 +19,9 @@ namespace Science.Mathematics.VectorCalculus
         }
         public void Compute()
         {
-            Function.ToLastType<double,double> ff = new Function.ToLastType<double,double>(this.ff);
+            Function.DoubleToDouble ff = new Function.DoubleToDouble(this.ff);
             // Midpoint rule, so the path's endpoints are never sampled.
-            IntegrationMidpoint midIntgr = new IntegrationMidpoint(ff, c.ParameterFrom, c.ParameterTo);
+            Calculus.IntegrationUsingMidpoint midIntgr = new Calculus.IntegrationUsingMidpoint(ff, c.ParameterFrom, c.ParameterTo);
             midIntgr.Compute();
             res = midIntgr.Result;
         }

@@ -1,5 +1,6 @@
 using System.Windows.Forms;
 using static Science.Mathematics.Function;
+using Science.Mathematics.LinearAlgebra;
 
 namespace Science.Mathematics.VectorCalculus
 {

@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using Science.Mathematics.LinearAlgebra;
+using Science.Mathematics.PeldaRa3.SolutionOfLinearAlgebraicEquations;
 using static Science.Mathematics.Function;
 
 namespace Science.Mathematics.VectorCalculus

@@ -1,4 +1,5 @@
 using Science.Mathematics.VectorCalculus;
+using MatrixSquare = Science.Mathematics.LinearAlgebra.SquareMatrix;
 
 namespace VectorCalculus5Ed.Chapter1.Section3
 {

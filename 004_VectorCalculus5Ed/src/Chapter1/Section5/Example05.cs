@@ -1,6 +1,7 @@
 using System;
 
 using Science.Mathematics.VectorCalculus;
+using Matrix = Science.Mathematics.LinearAlgebra.Matrix;
 
 namespace VectorCalculus5Ed.Chapter1.Section5
 {

@@ -1,5 +1,6 @@
 using System;
 using Science.Mathematics.VectorCalculus;
+using Matrix = Science.Mathematics.LinearAlgebra.Matrix;
 using static Science.Mathematics.Function;
 
 namespace VectorCalculus5Ed.Chapter1.Section5

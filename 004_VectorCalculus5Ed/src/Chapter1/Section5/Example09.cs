@@ -1,4 +1,5 @@
 using Science.Mathematics.VectorCalculus;
+using Matrix = Science.Mathematics.LinearAlgebra.Matrix;
 
 
 namespace VectorCalculus5Ed.Chapter1.Section5 {

@@ -1,4 +1,4 @@
-using MatrixSquare = Science.Mathematics.VectorCalculus.MatrixSquare;
+using MatrixSquare = Science.Mathematics.LinearAlgebra.SquareMatrix;
 
 namespace VectorCalculus5Ed.Chapter1.Section5
 {

@@ -24,8 +24,8 @@ namespace VectorCalculus5Ed.Chapter2.Section4
             Path C = new Path(f);
 
             TangentLine l = new TangentLine(C, 1.0);
-            // Parameter 3 is the distance along the line from the point at t = 1, not the curve's
-            // own t.
+            // Parameter 3 is the curve's own t on the line l(t) = c(1) + (t - 1)c'(1), so the point
+            // is c(1) + 2c'(1).
             l.Parameter = 3.0;
             Vector general = l.GetVectorOnLine();
 

@@ -1,4 +1,5 @@
 using Science.Mathematics.VectorCalculus;
+using Matrix = Science.Mathematics.LinearAlgebra.Matrix;
 using Function = Science.Mathematics.Function;
 
 namespace VectorCalculus5Ed.Chapter3.Section3

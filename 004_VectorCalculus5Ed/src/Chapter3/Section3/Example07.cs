@@ -1,5 +1,6 @@
 using System;
 using Science.Mathematics.VectorCalculus;
+using Matrix = Science.Mathematics.LinearAlgebra.Matrix;
 using Function = Science.Mathematics.Function;
 
 

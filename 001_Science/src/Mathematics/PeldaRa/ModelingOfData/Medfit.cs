@@ -114,7 +114,7 @@ namespace Science.Mathematics.PeldaRa.ModelingOfData
 			double sum=0.0,d;
 			double[] arr = new double[ndatat];
 			for (l=1;l<=ndatat;l++) arr[l-1]=yt[l-1]-b*xt[l-1];
-			if (ndatat%2 == 0) 
+			if (ndatat%2 != 0) 
 			{
 				aa=s.select((ulong)(ndatat+1 >> 1), (ulong)ndatat, arr);
 			} 
