@@ -25,8 +25,8 @@ namespace Fenmerio.Chapter17
 			double v=Vy.Speed(Water,density);
 			result+=Convert.ToString(v)+"\r\n";
 			double f=220;
-			// Prints f/v, which is 1/lambda and not lambda itself.
-			result+=Convert.ToString(f/v);
+			// Prints the wavelength v/f.
+			result+=Convert.ToString(v/f);
 		}
 	}
 }

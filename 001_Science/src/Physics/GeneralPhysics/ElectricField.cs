@@ -29,8 +29,7 @@ namespace Science.Physics.GeneralPhysics
 			this.Z = F.Z/testq.C;
 		}
 		/// <summary>
-		/// Coulomb field kq r_hat / r^2, written as kq r / |r|^3. p == r divides by zero. SetDim is
-		/// not called in this constructor.
+		/// Coulomb field kq r_hat / r^2, written as kq r / |r|^3. p == r divides by zero.
 		/// </summary>
 		public ElectricField(ElectricCharge q,Position r,Position p)
 		{
@@ -43,6 +42,7 @@ namespace Science.Physics.GeneralPhysics
 			this.X = E.X;
 			this.Y = E.Y;
 			this.Z = E.Z;
+			this.SetDim();
 		}
 		public double NPERC
 		{

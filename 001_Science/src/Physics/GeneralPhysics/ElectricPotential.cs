@@ -38,13 +38,13 @@ namespace Science.Physics.GeneralPhysics
 		}
 		
 		/// <summary>
-		/// Point-charge potential k*q/|p-r|; SetDim is not called here, and coincident points
-		/// divide by zero.
+		/// Point-charge potential k*q/|p-r|; coincident points divide by zero.
 		/// </summary>
 		public ElectricPotential(ElectricCharge q,Position r,Position p) : base()
 		{
 			Vector vec=(Vector)p-(Vector)r;
 			V=Constant.CoulombConstant*q.C/vec.Norm;
+			SetDim();
 		}
 		
 		public ElectricPotential(Scalar.FunctionOfPosition VStatic) : base(VStatic)

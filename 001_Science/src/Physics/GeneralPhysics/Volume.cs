@@ -37,6 +37,7 @@ namespace Science.Physics.GeneralPhysics
 		public Volume(Parameterization parameterToPosition)
 		{
 			this.g=parameterToPosition;
+			this.SetDim();
 		}
 		/// <summary>
 		/// The default parameterization maps (p1,p2,p3) directly to (x,y,z), so the parameter

@@ -56,6 +56,7 @@ namespace Science.Physics.GeneralPhysics
 			pDV.To = Vf.mCUBE;
 			pDV.Compute();
 			Magnitude = pDV.Result;
+			SetDim();
 		}
 		
 		/// <summary>Constructor. </summary>
