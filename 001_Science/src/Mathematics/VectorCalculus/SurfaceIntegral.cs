@@ -42,8 +42,10 @@ namespace Science.Mathematics.VectorCalculus
             chi2 = integral.ChiSQUARE;
         }
 
-        private double Func(double[] u)
+        private double Func(double[] x)
         {
+            // Vegas hands in its whole work array: the tangents are taken along the two parameters only.
+            double[] u = new double[] { x[0], x[1] };
             TangentVectorOnSurface tangent = new TangentVectorOnSurface(s, u);
             tangent.Compute();
             Vector n = tangent.Result[0] % tangent.Result[1];
