@@ -64,10 +64,12 @@ namespace Science.Tests
       [Theory]
       [InlineData( "01.06.04", 1200, "MPC | 1200ms | Antennas: In (1 3), Out (2 4)" )]
       [InlineData( "01.06.03", 1300, "MPC | 1300ms | Antennas: In (1 3), Out (2 4)" )]
+      [InlineData( "01.10.00", 1200, "MPC | 1200ms | Antennas: In (1 3), Out (2 4)" )]
       public void MpcParameterBytesAreDecodedAndWrittenBack( string firmware, int timeSlotMs, string decoded )
       {
          PCanReaderInfo reader = new PCanReaderInfo();
-         reader.SetGetHwInfoAnswer( new byte[] { 0, 0, 0, 0, 0x01, 0x06, (byte)(firmware == "01.06.04" ? 0x04 : 0x03) } );
+         byte[] fw = Array.ConvertAll( firmware.Split( '.' ), part => Convert.ToByte( part, 16 ) );
+         reader.SetGetHwInfoAnswer( new byte[] { 0, 0, 0, 0, fw[0], fw[1], fw[2] } );
          reader.SetNumOfAntennas( new byte[] { 4 } );
          byte[] mpc = new byte[17];
          mpc[0] = 1;       // mode 1 (MPC)

@@ -115,8 +115,8 @@ namespace Science.HelperClasses
 
             if ((!string.IsNullOrEmpty(this.FwInfo)) && (FwInfo.Length >= 5))
             {
-                // "01.06.04".Substring(4) is "6.04"; this compares as text, not as a number.
-                if (FwInfo.Substring(4).CompareTo("6.04") < 0)
+                // Every part has two hex digits, so the whole text compares in version order.
+                if (FwInfo.CompareTo("01.06.04") < 0)
                 {
                     // Here 1250 ms stores 11, which GetMpc_TimeSlotMs reads back as 1200 ms.
                     _tSlotIn100ms = _valueInMs / 100 - 1; //In versions before 604 (excluding!) the time-slot-parameter was increased by one. Offset needed to read out!
@@ -281,7 +281,7 @@ namespace Science.HelperClasses
 
             if ((!string.IsNullOrEmpty(this.FwInfo)) && (FwInfo.Length >= 5))
             {
-                if (FwInfo.Substring(4).CompareTo("6.04") < 0)
+                if (FwInfo.CompareTo("01.06.04") < 0)
                 {
                     return (_mpcBytes[1] + (_mpcBytes[2] * 256) + 1) * 100; //In versions before 604 (excluding!) the time-slot-parameter was increased by one. Offset needed!
                 }

@@ -216,6 +216,7 @@ namespace Science.HelperControls
             try
             {
                 PCanReaderInfo _readerInfoUi = new PCanReaderInfo();
+                _readerInfoUi.FwInfo = m_ReaderInfo.FwInfo;
                 // Drops the "0x" prefix, e.g. "0x12" becomes "12".
                 _readerInfoUi.PCanAddressHex = ((string)this.comboBox_BusAddr.SelectedItem).Substring(2);
                 _readerInfoUi.UhfParamsHex = this.textBox_UhfParamHEX.Text;

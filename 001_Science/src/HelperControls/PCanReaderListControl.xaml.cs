@@ -39,6 +39,7 @@ namespace Science.HelperControls
 
                         ca.Duration = new Duration(TimeSpan.FromSeconds(2));
                         // An animation error is swallowed; the data was already reloaded above.
+                        _pcanReaderControl.Background = new System.Windows.Media.SolidColorBrush(System.Windows.Media.Colors.Transparent);
                         _pcanReaderControl.Background.BeginAnimation(System.Windows.Media.SolidColorBrush.ColorProperty, ca);
                     }
                     catch{}

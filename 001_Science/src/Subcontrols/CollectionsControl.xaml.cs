@@ -31,6 +31,7 @@ namespace Science.Subcontrols
 		private readonly System.Windows.Shell.TaskbarItemInfo m_WindowTaskbarProgress;
 
 		private InterfaceControl m_IntControl;
+		private bool m_DisposeQueued;
 		private CollectionsSettings m_CollectionsSettings;
 		private ObservableCollection<TagObservableCollection> m_CollectionsObservable;
 		private int m_SelectedCollectionToEditIndex;
@@ -191,8 +192,10 @@ namespace Science.Subcontrols
 
 			if (this.m_IntControl != null)
 			{
-				if (m_IntControl.IsOpen)
+				// Back and then Unloaded both call this; RESTART and DISPOSE are queued once.
+				if (m_IntControl.IsOpen && !this.m_DisposeQueued)
 				{
+					this.m_DisposeQueued = true;
 					// The reader is restarted before DISPOSE; ControlDisposedEvent is then raised
 					// from the DISPOSE result in InterfaceControl_CommandResultChanged.
 					this.m_IntControl.StartSendingCommands(new List<Command>()
@@ -259,7 +262,7 @@ namespace Science.Subcontrols
 						sw.WriteLine("iID® BEE suite tools");
 						sw.WriteLine("");
 						sw.WriteLine("iID® science collections");
-						sw.WriteLine($"Version;v{this.m_SwVersion}");
+						sw.WriteLine($"Version{listSep}v{this.m_SwVersion}");
 						sw.WriteLine($"Save time{listSep}{DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss")}");
 						foreach (CollectionInfo collectionInfo in this.m_CollectionsSettings.CollectionList)
 						{
@@ -366,9 +369,9 @@ namespace Science.Subcontrols
 				{
 					this.comboBox_UsbDrives.SelectedIndex = driveIndex;
 					// The handler is attached only after a drive loads, so the SelectedIndex set
-					// just above does not reload the same drive. Each successful call adds the
-					// handler again, so a later refresh that succeeds again attaches it a second
-					// time.
+					// just above does not reload the same drive; it is removed first so that it
+					// is attached only once.
+					this.comboBox_UsbDrives.SelectionChanged -= this.ComboBox_UsbDrives_SelectionChanged;
 					this.comboBox_UsbDrives.SelectionChanged += this.ComboBox_UsbDrives_SelectionChanged;
 					return true;
 				}

@@ -270,8 +270,8 @@ namespace Science.Subcontrols
             //Checks before save:
             if (comboBox_UsbDrives.SelectedIndex<0)
             {
-                if (MessageBox.Show(m_WindowOwner, "Please select the desired iID®BEE storage (USB drive)...", "!!!", MessageBoxButton.YesNo) == MessageBoxResult.No)
-                    return;
+                MessageBox.Show(m_WindowOwner, "Please select the desired iID®BEE storage (USB drive)...", "!!!");
+                return;
             }
 
             //Change values from UI in 3 settings (if available)
@@ -405,7 +405,7 @@ namespace Science.Subcontrols
                         microsensys.DevTools.Tracer.WriteLine("Error saving...");
                         // When UDP settings fail to save, answering Yes goes on to cloud settings.
                         // The controller settings have already been written by this point.
-                        if (MessageBox.Show(m_WindowOwner, "!!!", "Error saving UdpSettings...", MessageBoxButton.YesNo) == MessageBoxResult.No)
+                        if (MessageBox.Show(m_WindowOwner, "Error saving UdpSettings...", "!!!", MessageBoxButton.YesNo) == MessageBoxResult.No)
                             return;
                     }
                     microsensys.DevTools.Tracer.WriteLine("UDPlogging Settings saved");
@@ -414,7 +414,7 @@ namespace Science.Subcontrols
                 {
                     // In this catch the prompt comes before the trace, so answering No skips the
                     // logging.
-                    if (MessageBox.Show(m_WindowOwner, "!!!", "Error saving UdpSettings...", MessageBoxButton.YesNo) == MessageBoxResult.No)
+                    if (MessageBox.Show(m_WindowOwner, "Error saving UdpSettings...", "!!!", MessageBoxButton.YesNo) == MessageBoxResult.No)
                         return;
 
                     microsensys.DevTools.Tracer.WriteLine(ex.ToString());
@@ -435,14 +435,14 @@ namespace Science.Subcontrols
                     if (!m_CloudSettings.Save($"{m_InitializedRemovableDrives[comboBox_UsbDrives.SelectedIndex].Name}iID®DataCaptureSoftware\\Settings\\"))
                     {
                         microsensys.DevTools.Tracer.WriteLine("Error saving...");
-                        if (MessageBox.Show(m_WindowOwner, "!!!", "Error saving CloudSettings...", MessageBoxButton.YesNo) == MessageBoxResult.No)
+                        if (MessageBox.Show(m_WindowOwner, "Error saving CloudSettings...", "!!!", MessageBoxButton.YesNo) == MessageBoxResult.No)
                             return;
                     }
                     microsensys.DevTools.Tracer.WriteLine("Cloud settings saved");
                 }
                 catch (Exception ex)
                 {
-                    if (MessageBox.Show(m_WindowOwner, "!!!", "Error saving CloudSettings...", MessageBoxButton.YesNo) == MessageBoxResult.No)
+                    if (MessageBox.Show(m_WindowOwner, "Error saving CloudSettings...", "!!!", MessageBoxButton.YesNo) == MessageBoxResult.No)
                         return;
 
                     microsensys.DevTools.Tracer.WriteLine(ex.ToString());
