@@ -1,44 +1,29 @@
 using System;
 using System.Linq;
-using System.Reflection;
 using Science.Mathematics;
+using Science.Mathematics.PeldaRa.LessNumericalAlgorithms;
+using Science.Mathematics.PeldaRa.MinimizationOrMaximizationOfFunctions;
+using Science.Mathematics.PeldaRa.SpecialFunctions;
 using Xunit;
 
 namespace Science.Tests
 {
    public class PeldaRaTests
    {
-      // The PeldaRa routines are internal classes: they are reached by reflection.
-      static object New( string name, params object[] args )
-      {
-         Type t = typeof( Function ).Assembly.GetType( "Science.Mathematics.PeldaRa." + name, true );
-         return Activator.CreateInstance( t, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, args, null );
-      }
-
-      static object Call( object o, string method, params object[] args )
-      {
-         return o.GetType().GetMethods().First( m => m.Name == method && m.GetParameters().Length == args.Length ).Invoke( o, args );
-      }
-
-      static double Get( object o, string property )
-      {
-         return (double)o.GetType().GetProperty( property ).GetValue( o );
-      }
-
       [Fact]
       public void IncompleteGammaAndErfMatchClosedForms()
       {
-         object gammp = New( "SpecialFunctions.Gammp" );
+         Gammp gammp = new Gammp();
          // P(1,x) = 1 - exp(-x): x = 0.5 takes the series, x = 3 the continued fraction.
-         Assert.Equal( 1 - Math.Exp( -0.5 ), (double)Call( gammp, "gammp", 1.0, 0.5 ), 6 );
-         Assert.Equal( 1 - Math.Exp( -3.0 ), (double)Call( gammp, "gammp", 1.0, 3.0 ), 6 );
-         object gammq = New( "SpecialFunctions.Gammq" );
+         Assert.Equal( 1 - Math.Exp( -0.5 ), gammp.gammp( 1.0, 0.5 ), 6 );
+         Assert.Equal( 1 - Math.Exp( -3.0 ), gammp.gammp( 1.0, 3.0 ), 6 );
+         Gammq gammq = new Gammq();
          // Q(2,x) = (1 + x) exp(-x).
-         Assert.Equal( 4 * Math.Exp( -3.0 ), (double)Call( gammq, "gammq", 2.0, 3.0 ), 6 );
-         Assert.Equal( 1.5 * Math.Exp( -0.5 ), (double)Call( gammq, "gammq", 2.0, 0.5 ), 6 );
-         object erf = New( "SpecialFunctions.Erff" );
-         Assert.Equal( 0.5204998778, (double)Call( erf, "erff", 0.5 ), 6 );
-         Assert.Equal( -0.9953222650, (double)Call( erf, "erff", -2.0 ), 6 );
+         Assert.Equal( 4 * Math.Exp( -3.0 ), gammq.gammq( 2.0, 3.0 ), 6 );
+         Assert.Equal( 1.5 * Math.Exp( -0.5 ), gammq.gammq( 2.0, 0.5 ), 6 );
+         Erff erf = new Erff();
+         Assert.Equal( 0.5204998778, erf.erff( 0.5 ), 6 );
+         Assert.Equal( -0.9953222650, erf.erff( -2.0 ), 6 );
       }
 
       [Fact]
@@ -47,12 +32,12 @@ namespace Science.Tests
          Function.DoubleToDouble f = x => ( x - 1.3 ) * ( x - 1.3 ) + 0.5;
          Function.DoubleToDouble df = x => 2 * ( x - 1.3 );
          // The middle point of the bracket is the minimum itself, where the derivative is 0.
-         object dbrent = New( "MinimizationOrMaximizationOfFunctions.Dbrent" );
-         Assert.Equal( 0.5, (double)Call( dbrent, "dbrent", 0.0, 1.3, 3.0, f, df, 1e-8 ), 10 );
-         Assert.Equal( 1.3, Get( dbrent, "Minimum" ), 6 );
-         object brent = New( "MinimizationOrMaximizationOfFunctions.Brent" );
-         Assert.Equal( 0.5, (double)Call( brent, "brent", 0.0, 1.3, 3.0, f, 1e-8 ), 10 );
-         Assert.Equal( 1.3, Get( brent, "Minimum" ), 6 );
+         Dbrent dbrent = new Dbrent();
+         Assert.Equal( 0.5, dbrent.dbrent( 0.0, 1.3, 3.0, f, df, 1e-8 ), 10 );
+         Assert.Equal( 1.3, dbrent.Minimum, 6 );
+         Brent brent = new Brent();
+         Assert.Equal( 0.5, brent.brent( 0.0, 1.3, 3.0, f, 1e-8 ), 10 );
+         Assert.Equal( 1.3, brent.Minimum, 6 );
       }
 
       [Fact]
@@ -105,27 +90,27 @@ namespace Science.Tests
       [Fact]
       public void DecchkCheckDigitCatchesSingleErrorsAndAdjacentSwaps()
       {
-         object decchk = New( "LessNumericalAlgorithms.Decchk" );
+         Decchk decchk = new Decchk();
          Random r = new Random( 3 );
          for( int t = 0; t < 300; t++ )
          {
             char[] s = Enumerable.Range( 0, 2 + r.Next( 8 ) ).Select( i => (char)( '0' + r.Next( 10 ) ) ).ToArray();
-            Call( decchk, "decchk", s, s.Length );
-            char check = (char)decchk.GetType().GetProperty( "CheckDigit" ).GetValue( decchk );
+            decchk.decchk( s, s.Length );
+            char check = decchk.CheckDigit;
             Assert.InRange( check, '0', '9' );
             char[] full = s.Concat( new[] { check } ).ToArray();
-            Assert.True( (bool)Call( decchk, "decchk", full, full.Length ) );
+            Assert.True( decchk.decchk( full, full.Length ) );
             for( int i = 0; i + 1 < full.Length; i++ )
             {
                if( full[i] == full[i + 1] ) continue;
                char[] swapped = (char[])full.Clone();
                swapped[i] = full[i + 1];
                swapped[i + 1] = full[i];
-               Assert.False( (bool)Call( decchk, "decchk", swapped, swapped.Length ) );
+               Assert.False( decchk.decchk( swapped, swapped.Length ) );
             }
             char[] changed = (char[])full.Clone();
             changed[0] = (char)( '0' + ( changed[0] - '0' + 1 ) % 10 );
-            Assert.False( (bool)Call( decchk, "decchk", changed, changed.Length ) );
+            Assert.False( decchk.decchk( changed, changed.Length ) );
          }
       }
    }
