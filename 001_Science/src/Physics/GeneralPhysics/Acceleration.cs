@@ -49,8 +49,6 @@ namespace Science.Physics.GeneralPhysics
 			Z=F.Z/m.kg;
 		}
 
-		public double mPERsSQUARE {get{return Norm;}}
-
 		public override string ToString()
 		{
 			return base.ToString()+"(m/s^2)";

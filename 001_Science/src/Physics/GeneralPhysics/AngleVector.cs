@@ -27,8 +27,6 @@ namespace Science.Physics.GeneralPhysics
 			Z=thetaInitial.Z+dTheta.Z;
 		}
 
-		public double rad {get{return Norm;}}
-
 		public override string ToString()
 		{
 			return base.ToString()+"(rad)";

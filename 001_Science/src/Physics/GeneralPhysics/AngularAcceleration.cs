@@ -25,8 +25,6 @@ namespace Science.Physics.GeneralPhysics
 			Z=(omegaFinal.Z-omegaInitial.Z)/t.Interval;
 		}
 
-		public double radPERsSQUARE {get{return Norm;}}
-
 		public override string ToString()
 		{
 			return base.ToString()+"(rad/s^2)";

@@ -38,8 +38,6 @@ namespace Science.Physics.GeneralPhysics
 			Z=l.Z;
 		}
 
-		public double kgmSQUAREPERs {get{return Norm;}}
-
 		public override string ToString()
 		{
 			return base.ToString()+"(kgm^2/s)";

@@ -15,12 +15,6 @@ namespace Science.Physics.GeneralPhysics
 
 		public ChargeDensity() {SetDim();}
 
-		public double CPERmCUBE
-		{
-			get{return Magnitude;}
-			set{Magnitude=value;}
-		}
-
 		public override string ToString()
 		{
 			return base.ToString()+"(C/m^3)";

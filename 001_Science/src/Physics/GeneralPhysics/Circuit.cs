@@ -177,48 +177,17 @@ namespace Science.Physics.GeneralPhysics
 				}
 			}
 
-			// Normal equations (A^T A) x = A^T b, solved by Gaussian elimination with partial
-			// pivoting.
-			double[,] ata = new double[n, n + 1];
-
-			for (int i = 0; i < n; i++)
-			{
-				for (int j = 0; j < n; j++)
-				{
-					for (int r = 0; r < m; r++) ata[i, j] += a[r, i] * a[r, j];
-				}
-				for (int r = 0; r < m; r++) ata[i, n] += a[r, i] * b[r];
-			}
-
-			for (int col = 0; col < n; col++)
-			{
-				int pivot = col;
-
-				for (int i = col + 1; i < n; i++)
-				{
-					if (Math.Abs(ata[i, col]) > Math.Abs(ata[pivot, col])) pivot = i;
-				}
-				for (int j = col; j <= n; j++)
-				{
-					double t = ata[col, j];
-					ata[col, j] = ata[pivot, j];
-					ata[pivot, j] = t;
-				}
-				for (int i = 0; i < n; i++)
-				{
-					if (i == col) continue;
-					double factor = ata[i, col] / ata[col, col];
-					for (int j = col; j <= n; j++) ata[i, j] -= factor * ata[col, j];
-				}
-			}
+			// Least squares through the singular value decomposition.
+			double[] x = new double[n];
+			new Science.Mathematics.PeldaRa3.SolutionOfLinearAlgebraicEquations.SVD(a).solve(b, x);
 
 			for (int j = 0; j < numberOfJunctions; j++)
 			{
-				if (potentialIndex[j] >= 0) potential[j].V = ata[potentialIndex[j], n] / ata[potentialIndex[j], potentialIndex[j]];
+				if (potentialIndex[j] >= 0) potential[j].V = x[potentialIndex[j]];
 			}
 			for (int k = 0; k < numberOfSegments; k++)
 			{
-				if (currentIndex[k] >= 0) current[k].A = ata[currentIndex[k], n] / ata[currentIndex[k], currentIndex[k]];
+				if (currentIndex[k] >= 0) current[k].A = x[currentIndex[k]];
 			}
 		}
 	}

@@ -36,8 +36,6 @@ namespace Science.Physics.GeneralPhysics
 			return t;
 		}
 
-		public double AmSQUARE {get{return Norm;}}
-
 		/// <summary>String with units of magnetic dipole moment </summary>
 		public override string ToString()
 		{

@@ -49,8 +49,6 @@ namespace Science.Physics.GeneralPhysics
 			return (1.0/(dist*dist*dist))*d;
 		}
 
-		public double T {get{return Norm;}}
-
 		public override string ToString()
 		{
 			return base.ToString()+"(T)";

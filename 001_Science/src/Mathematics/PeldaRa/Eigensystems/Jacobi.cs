@@ -12,7 +12,6 @@ namespace Science.Mathematics.PeldaRa.Eigensystems
 	{
 		private double[] d;
 		private double[,] v;
-		private int nrot;
 
 		public Jacobi()
 		{
@@ -47,7 +46,6 @@ namespace Science.Mathematics.PeldaRa.Eigensystems
 				v[ip, ip] = 1.0;
 				b[ip] = d[ip] = a[ip, ip];
 			}
-			nrot = 0;
 			for (i = 1; i <= 50; i++) {
 				sm = 0.0;
 				for (ip = 0; ip < n - 1; ip++)
@@ -87,7 +85,6 @@ namespace Science.Mathematics.PeldaRa.Eigensystems
 							for (j = ip + 1; j < iq; j++) rotate(a, s, tau, ip, j, j, iq);
 							for (j = iq + 1; j < n; j++) rotate(a, s, tau, ip, j, iq, j);
 							for (j = 0; j < n; j++) rotate(v, s, tau, j, ip, j, iq);
-							++nrot;
 						}
 					}
 				}

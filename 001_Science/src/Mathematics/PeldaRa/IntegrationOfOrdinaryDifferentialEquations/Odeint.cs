@@ -45,8 +45,8 @@ namespace Science.Mathematics.PeldaRa.IntegrationOfOrdinaryDifferentialEquations
             double[] dydx = new double[nvar];
 
             x = x1;
-            // A negative h1 is undone by Math.Sign, so the direction always comes from x2 - x1.
-            h = System.Math.Sign(x2 - x1) * h1;	// Set step size to initial trial value.
+            // The step takes the size of h1 and the direction of x2 - x1.
+            h = Function.SIGN(h1, x2 - x1);	// Set step size to initial trial value.
             nok = nbad = 0;	// Initialize count of good and bad steps.
             for (i = 0; i < nvar; i++) y[i] = ystart[i];	// Dependent variable(s).
             // This makes the first point pass the spacing test and always get saved.

@@ -18,7 +18,6 @@ namespace Science.Mathematics.PeldaRa.SpecialFunctions
 		}
 
 		public double Gammcf { get { return gammcf; } }
-		public double Gln { get { return gln; } }
 
 		public void gcf(double a, double x)
 		{

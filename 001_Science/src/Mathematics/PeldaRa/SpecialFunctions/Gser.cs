@@ -18,7 +18,6 @@ namespace Science.Mathematics.PeldaRa.SpecialFunctions
 		}
 
 		public double Gamser { get { return gamser; } }
-		public double Gln { get { return gln; } }
 
 		public void gser(double a, double x)
 		{

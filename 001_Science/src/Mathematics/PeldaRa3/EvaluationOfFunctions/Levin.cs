@@ -10,18 +10,18 @@ namespace Science.Mathematics.PeldaRa3.EvaluationOfFunctions
 	public class Levin
 	{
 		private double[] numer, denom;
-		private int n, ncv;
-		private double small, eps, lastval;
-		public bool cnvgd;
+		private int n;
+		private double small, lastval;
 
+		/// <summary>
+		/// nmax bounds the number of calls of next(); epss, a convergence tolerance, is not used,
+		/// since no caller reads a convergence flag.
+		/// </summary>
 		public Levin(int nmax, double epss)
 		{
 			numer = new double[nmax];
 			denom = new double[nmax];
 			n = 0;
-			ncv = 0;
-			cnvgd = false;
-			eps = epss;
 			lastval = 0.0;
 			small = double.Epsilon * 10.0;
 		}
@@ -46,9 +46,6 @@ namespace Science.Mathematics.PeldaRa3.EvaluationOfFunctions
 			}
 			n++;
 			val = Math.Abs(denom[0]) < small ? lastval : numer[0] / denom[0];
-			// Converged once two successive estimates agree to eps.
-			if (Math.Abs(val - lastval) <= eps) ncv++;
-			if (ncv >= 2) cnvgd = true;
 			return (lastval = val);
 		}
 	}

@@ -23,7 +23,7 @@ namespace Science.Mathematics.PeldaRa3.RandomNumbers
         /// <summary>
         /// Ranq1 64-bit integer random number generator
         /// </summary>
-        public ulong int64()
+        private ulong int64()
         {
             v ^= v >> 21;
             v ^= v << 35;

@@ -64,29 +64,15 @@ namespace Science.Mathematics.PeldaRa3.SolutionOfLinearAlgebraicEquations {
 		/// Solves A.x=b; b and x may be the same array.
 		/// </summary>
 		public void solve(double [] b, double [] x) {
-			int ii=0;
-			double sum;
 			if (b.Length!=n || x.Length!=n) throw new ArgumentException("LUdcmp::solve bad sizes");
 			for (int i=0;i<n;i++) x[i]=b[i];
-			for (int i=0;i<n;i++) {
-				int ip=indx[i];
-				sum=x[ip];
-				x[ip]=x[i];
-				if (ii!=0) for (int j=ii-1;j<i;j++) sum-=lu[i,j]*x[j];
-				else if (sum!=0.0) ii=i+1;
-				x[i]=sum;
-			}
-			for (int i=n-1;i>=0;i--) {
-				sum=x[i];
-				for (int j=i+1;j<n;j++) sum-=lu[i,j]*x[j];
-				x[i]=sum/lu[i,i];
-			}
+			new Science.Mathematics.PeldaRa.SolutionOfLinearAlgebraicEquations.Lubksb().lubksb(lu,indx,x);
 		}
 
 		/// <summary>
 		/// Solves A.X=B column by column.
 		/// </summary>
-		public void solve(double [,] b, double [,] x) {
+		private void solve(double [,] b, double [,] x) {
 			int m=b.GetLength(1);
 			if (b.GetLength(0)!=n || x.GetLength(0)!=n || x.GetLength(1)!=m) throw new ArgumentException("LUdcmp::solve bad sizes");
 			double [] xx=new double[n];
@@ -122,14 +108,7 @@ namespace Science.Mathematics.PeldaRa3.SolutionOfLinearAlgebraicEquations {
 		/// residual formed from the original matrix, and subtracts δ from x.
 		/// </summary>
 		public void mprove(double [] b, double [] x) {
-			double [] r=new double[n];
-			for (int i=0;i<n;i++) {
-				double sdp=-b[i];
-				for (int j=0;j<n;j++) sdp+=aref[i,j]*x[j];
-				r[i]=sdp;
-			}
-			solve(r,r);
-			for (int i=0;i<n;i++) x[i]-=r[i];
+			new Science.Mathematics.PeldaRa.SolutionOfLinearAlgebraicEquations.Mprove().mprove(aref,lu,indx,b,x);
 		}
 	}
 }

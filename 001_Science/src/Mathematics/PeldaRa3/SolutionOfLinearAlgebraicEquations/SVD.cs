@@ -2,10 +2,8 @@ namespace Science.Mathematics.PeldaRa3.SolutionOfLinearAlgebraicEquations {
 	using System;
 
 	/// <summary>
-	/// Singular value decomposition A = U.diag(w).V^T of an m×n matrix a (left unchanged), by
-	/// one-sided Jacobi rotations: the columns of a copy of A are rotated pairwise until they are
-	/// mutually orthogonal; the rotations accumulate in V, the column norms are w, and the
-	/// normalised columns are U. w is sorted in decreasing order. Columns of u for (near) zero
+	/// Singular value decomposition A = U.diag(w).V^T of an m×n matrix a (left unchanged), by the
+	/// PeldaRa svdcmp on a copy of A. w is sorted in decreasing order. Columns of u for (near) zero
 	/// singular values are completed to an orthonormal set while m allows.
 	/// </summary>
 	public class SVD {
@@ -21,7 +19,7 @@ namespace Science.Mathematics.PeldaRa3.SolutionOfLinearAlgebraicEquations {
 			v=new double[n,n];
 			w=new double[n];
 			eps=2.220446049250313e-16;
-			decompose();
+			new Science.Mathematics.PeldaRa.SolutionOfLinearAlgebraicEquations.Svdcmp().svdcmp(u,m,n,w,v);
 			reorder();
 			tsh=0.5*Math.Sqrt(m+n+1.0)*w[0]*eps;
 			complete();
@@ -43,45 +41,6 @@ namespace Science.Mathematics.PeldaRa3.SolutionOfLinearAlgebraicEquations {
 				double s=0.0;
 				for (int jj=0;jj<n;jj++) s+=v[j,jj]*tmp[jj];
 				x[j]=s;
-			}
-		}
-
-		private void decompose() {
-			for (int i=0;i<n;i++) v[i,i]=1.0;
-			for (int sweep=0;sweep<100;sweep++) {
-				bool rotated=false;
-				for (int p=0;p<n-1;p++) {
-					for (int q=p+1;q<n;q++) {
-						double alpha=0.0, beta=0.0, gamma=0.0;
-						for (int i=0;i<m;i++) {
-							alpha+=u[i,p]*u[i,p];
-							beta+=u[i,q]*u[i,q];
-							gamma+=u[i,p]*u[i,q];
-						}
-						if (Math.Abs(gamma)<=eps*Math.Sqrt(alpha*beta)) continue;
-						rotated=true;
-						double zeta=(beta-alpha)/(2.0*gamma);
-						double t=(zeta>=0.0 ? 1.0 : -1.0)/(Math.Abs(zeta)+Math.Sqrt(1.0+zeta*zeta));
-						double c=1.0/Math.Sqrt(1.0+t*t), s=c*t;
-						rotate(u,m,p,q,c,s);
-						rotate(v,n,p,q,c,s);
-					}
-				}
-				if (!rotated) break;
-			}
-			for (int j=0;j<n;j++) {
-				double s=0.0;
-				for (int i=0;i<m;i++) s+=u[i,j]*u[i,j];
-				w[j]=Math.Sqrt(s);
-				if (w[j]>0.0) for (int i=0;i<m;i++) u[i,j]/=w[j];
-			}
-		}
-
-		private static void rotate(double [,] x, int rows, int p, int q, double c, double s) {
-			for (int i=0;i<rows;i++) {
-				double xp=x[i,p], xq=x[i,q];
-				x[i,p]=c*xp-s*xq;
-				x[i,q]=s*xp+c*xq;
 			}
 		}
 
