@@ -1,7 +1,5 @@
 namespace Science.Physics.GeneralPhysics
 {
-	using System;
-
 	/// <summary>
 	/// A direct-current circuit of junctions joined by segments; each segment carries one current
 	/// through its sources and resistances in series.
