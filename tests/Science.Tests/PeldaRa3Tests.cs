@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using Science.Mathematics.PeldaRa3.FastFourierTransform;
+using Science.Mathematics.PeldaRa3.IntegrationOfOrdinaryDifferentialEquations;
 using Science.Mathematics.PeldaRa3.RandomNumbers;
 using Xunit;
 using P3Complex = Science.Mathematics.PeldaRa3.Complex;
@@ -48,6 +49,18 @@ namespace Science.Tests
             Assert.Equal( input[k], data[k].Real / 4, 10 );
             Assert.Equal( 0, data[k].Imaginary / 4, 10 );
          }
+      }
+
+      [Fact]
+      public void OdeintReturnsTheEndValuesInTheCallersArray()
+      {
+         // y' = y from 0 to 1 with y(0) = 1, no saves: ystart ends at e.
+         double[] y = { 1.0 };
+         StepperDopr5 s = new StepperDopr5( 1 );
+         s.derivs = ( x, v ) => new[] { v[0] };
+         Odeint ode = new Odeint( y, 0.0, 1.0, 1e-10, 1e-10, 0.01, 0.0, new Output(), s );
+         ode.integrate();
+         Assert.Equal( Math.E, y[0], 7 );
       }
 
       [Fact]

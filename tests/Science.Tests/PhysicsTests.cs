@@ -86,6 +86,17 @@ namespace Science.Tests
          Assert.Equal( 80.0 + 26.0 * 4.0, I.YY, 12 );
          Assert.Equal( 294.0, I.XX, 12 );
          Assert.Equal( 374.0, I.ZZ, 12 );
+
+         // A thin disc (elliptical slab with a = b = 1 m, height 0) of 1 kg: XX = YY = MR^2/4, ZZ = XX + YY.
+         Mass one = new Mass();
+         one.kg = 1.0;
+         Length radius = new Length();
+         radius.m = 1.0;
+         RigidBody disc = new RigidBody( one );
+         disc.SetEllipticalSlab( radius, radius, new Length() );
+         Assert.Equal( 0.25, disc.RigidBodyMomentOfInertia.XX, 12 );
+         Assert.Equal( 0.25, disc.RigidBodyMomentOfInertia.YY, 12 );
+         Assert.Equal( 0.5, disc.RigidBodyMomentOfInertia.ZZ, 12 );
       }
 
       [Fact]

@@ -2,6 +2,7 @@ using System;
 using Science.Mathematics;
 using Science.Mathematics.VectorCalculus;
 using Xunit;
+using Derivative = Science.Mathematics.Calculus.Derivative;
 
 namespace Science.Tests
 {
@@ -60,6 +61,11 @@ namespace Science.Tests
          JacobianDeterminant j = new JacobianDeterminant( u => new[] { u[ 0 ] * Math.Cos( u[ 1 ] ), u[ 0 ] * Math.Sin( u[ 1 ] ) }, new double[] { 2, 3 } );
          j.Compute();
          Assert.Equal( 2.0, j.Result, 8 );
+
+         // Where the function does not exist the derivative is NaN, not 0.
+         Derivative d = new Derivative( x => Math.Sqrt( x ), -1.0 );
+         d.Compute();
+         Assert.True( double.IsNaN( d.Result ) );
       }
 
       [Fact]

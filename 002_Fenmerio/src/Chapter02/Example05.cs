@@ -37,7 +37,7 @@ public class Example05 {
 		Velocity vOft = new Velocity(vOfTime);
 		
 		t.s = 2.0;
-		// Instantaneous acceleration at t=2 s, derived from the position function.
+		// Instantaneous acceleration at t=2 s, derived from the velocity function vOfTime.
 		Acceleration ainst = new Acceleration (vOft, t);
 		result = result + Convert.ToString(ainst.X);
 		

@@ -48,8 +48,8 @@ namespace Fenmerio.Chapter24
             e.VectorField = ef;
 
             // The flux is summed over the six cube faces, each mapped by func from [0, L] by
-            // [0, L]. The numerical derivatives of the parameterization reach a whole unit away
-            // from the point, so a single parameterization jumping from face to face fails.
+            // [0, L]. One parameterization jumping from face to face would give the numerical
+            // derivatives of the parameterization wrong values near each jump.
             Surface.Parameterization pr = new Surface.Parameterization(func);
             Surface s = new Surface();
 

@@ -50,7 +50,7 @@ namespace Science.Mathematics.Calculus
 				}
 			}
 			else
-				result = g.dfridr(del, at1, 1.0E-3);
+				result = double.IsNaN(del(at1)) ? double.NaN : g.dfridr(del, at1, 1.0E-3);
 		}
 		
 		/// <summary>Function whose derivative is to be computed </summary> 

@@ -45,8 +45,8 @@ namespace Science.Physics.GeneralPhysics
 
         public void SetEllipticalSlab(Length a, Length b, Length height)
         {
-            I.XX = 1.0 / 6.0 * mass * (3.0 * b.m * b.m + 4.0 * height.m * height.m);
-            I.YY = 1.0 / 6.0 * mass * (3.0 * a.m * a.m + 4.0 * height.m * height.m);
+            I.XX = 1.0 / 12.0 * mass * (3.0 * b.m * b.m + 4.0 * height.m * height.m);
+            I.YY = 1.0 / 12.0 * mass * (3.0 * a.m * a.m + 4.0 * height.m * height.m);
             I.ZZ = 1.0 / 4.0 * mass * (a.m * a.m + b.m * b.m);
         }
 

@@ -41,9 +41,7 @@ namespace Science.Mathematics.PeldaRa3.IntegrationOfOrdinaryDifferentialEquation
             nvar = ystartt.Length;
             y = new double[nvar];
             dydx = new double[nvar];
-            ystart = new double[nvar];
-            for (int i = 0; i < nvar; i++)
-                ystart[i] = ystartt[i];
+            ystart = ystartt;
             x = xx1;
             nok = 0;
             nbad = 0;
