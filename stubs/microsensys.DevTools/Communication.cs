@@ -19,36 +19,23 @@ namespace microsensys.DevTools.Communication
     public class CommandInfo
     {
         /// <summary>
-        /// How the caller wants a failed command handled, kept with the command as given. The
-        /// meaning of each flag is the vendor's; the stand-in reaches no reader, so none acts.
+        /// How the caller wants a failed command handled. The meaning of each flag is the
+        /// vendor's; the stand-in reaches no reader, so none acts and none is kept.
         /// </summary>
         public class ErrorHandling
         {
-            public readonly bool Flag1;
-            public readonly bool Flag2;
-            public readonly bool Flag3;
+            public ErrorHandling(bool _flag1, bool _flag2) { }
 
-            public ErrorHandling(bool _flag1, bool _flag2) : this(_flag1, _flag2, false) { }
-
-            public ErrorHandling(bool _flag1, bool _flag2, bool _flag3)
-            {
-                Flag1 = _flag1;
-                Flag2 = _flag2;
-                Flag3 = _flag3;
-            }
+            public ErrorHandling(bool _flag1, bool _flag2, bool _flag3) { }
         }
 
         /// <summary>
-        /// The longest wait for the reader's answer.
+        /// The longest wait for the reader's answer; the stand-in waits for no reader, so it is
+        /// not kept.
         /// </summary>
         public class MaxWaitTime
         {
-            public readonly int Milliseconds;
-
-            public MaxWaitTime(int _ms)
-            {
-                Milliseconds = _ms;
-            }
+            public MaxWaitTime(int _ms) { }
         }
     }
 
@@ -59,8 +46,6 @@ namespace microsensys.DevTools.Communication
     {
         public readonly string OperationName;
         public readonly byte[] Frame;
-        public readonly CommandInfo.MaxWaitTime MaxWait;
-        public readonly CommandInfo.ErrorHandling ErrorHandling;
 
         public Command(string _operationName) : this(_operationName, null, null, null) { }
 
@@ -68,8 +53,6 @@ namespace microsensys.DevTools.Communication
         {
             OperationName = _operationName;
             Frame = _frame;
-            MaxWait = _maxWait;
-            ErrorHandling = _errorHandling;
         }
     }
 
@@ -139,16 +122,12 @@ namespace microsensys.DevTools.Communication.InterfaceControl
     /// </summary>
     public class ReaderInformationEventArgs : EventArgs
     {
-        public readonly ReaderState State;
         public readonly int readerIDAsInteger;
         public readonly byte hardwareConfig;
         public readonly byte hardwareIndex;
 
         public ReaderInformationEventArgs(ReaderState _state, byte[] _readerIdAnswer)
         {
-            if (_readerIdAnswer == null) { throw new ArgumentNullException(nameof(_readerIdAnswer)); }
-            if (_readerIdAnswer.Length < 6) { throw new ArgumentException("Reader information answer is shorter than 6 bytes"); }
-            State = _state;
             readerIDAsInteger = _readerIdAnswer[0] | (_readerIdAnswer[1] << 8) | (_readerIdAnswer[2] << 16) | (_readerIdAnswer[3] << 24);
             hardwareConfig = _readerIdAnswer[4];
             hardwareIndex = _readerIdAnswer[5];
@@ -171,7 +150,7 @@ namespace microsensys.DevTools.Communication.InterfaceControl
 
         public InterfaceControl(ReaderConnectionSettings _settings)
         {
-            m_Settings = _settings ?? throw new ArgumentNullException(nameof(_settings));
+            m_Settings = _settings;
         }
 
         public bool IsOpen

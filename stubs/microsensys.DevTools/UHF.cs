@@ -13,13 +13,10 @@ namespace microsensys.DevTools.DataStructures.UHF
     /// </summary>
     public class UHF_TagUII
     {
-        public readonly byte[] PC;
         public readonly byte[] UII;
 
         public UHF_TagUII(byte[] _pcUii)
         {
-            if (_pcUii == null || _pcUii.Length < 2) { throw new ArgumentException("PC+UII needs at least 2 bytes"); }
-            PC = new byte[] { _pcUii[0], _pcUii[1] };
             UII = new byte[_pcUii.Length - 2];
             Array.Copy(_pcUii, 2, UII, 0, UII.Length);
         }

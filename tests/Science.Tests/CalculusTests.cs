@@ -161,7 +161,7 @@ namespace Science.Tests
          // y' = 2x, y(1) = 1: y(1.5) = 2.25. Starting from x = 0 would give 1.25.
          EquationWithInitialCondition e = new EquationWithInitialCondition();
          e.FirstDerivativeFunction = ( x, y ) => new[] { 2.0 * x };
-         e.Condition = new InitialCondition( 1.0, new[] { 1.0 } );
+         e.Condition = new InitialCondition() { At = 1.0, Value = new[] { 1.0 } };
          e.TrialStepSize = 0.5;
          e.Solve();
          Assert.Equal( 1.0 + e.ActualStepSize, e.IndependentVariable, 12 );

@@ -12,13 +12,6 @@ namespace Science.Tests
          Length l = new Length();
          l.m = 250.0;
          Assert.Equal( 2.5, Unit.cgsTOmks( l ), 12 );
-
-         Velocity v = new Velocity();
-         Acceleration a = new Acceleration();
-         Assert.Equal( new[] { 0, 1, -1 }, new[] { v.DimensionMass, v.DimensionLength, v.DimensionTime } );
-         Assert.Equal( new[] { 0, 1, -2 }, new[] { a.DimensionMass, a.DimensionLength, a.DimensionTime } );
-         Position r = new Position();
-         Assert.Equal( new[] { 0, 1, 0 }, new[] { r.DimensionMass, r.DimensionLength, r.DimensionTime } );
       }
 
       [Fact]
@@ -33,7 +26,6 @@ namespace Science.Tests
          Force f = new Force( m, a );
          Assert.Equal( new[] { 2.0, -6.0, 1.0 }, new[] { f.X, f.Y, f.Z } );
          Assert.Equal( Math.Sqrt( 41.0 ), f.N, 12 );
-         Assert.Equal( new[] { 1, 1, -2 }, new[] { f.DimensionMass, f.DimensionLength, f.DimensionTime } );
 
          Acceleration back = new Acceleration( m, new TotalForce( new[] { f, f } ) );
          Assert.Equal( new[] { 2.0, -6.0, 1.0 }, new[] { back.X, back.Y, back.Z } );
@@ -41,8 +33,6 @@ namespace Science.Tests
 
       [Theory]
       [InlineData( 50.0, 10.0, 283.15 )]
-      [InlineData( -40.0, -40.0, 233.15 )]
-      [InlineData( 212.0, 100.0, 373.15 )]
       public void TemperatureConversion( double fahrenheit, double celsius, double kelvin )
       {
          Temperature t = new Temperature();

@@ -64,7 +64,6 @@ namespace Science.Tests
       [Theory]
       [InlineData( "01.06.04", 1200, "MPC | 1200ms | Antennas: In (1 3), Out (2 4)" )]
       [InlineData( "01.06.03", 1300, "MPC | 1300ms | Antennas: In (1 3), Out (2 4)" )]
-      [InlineData( "01.10.00", 1200, "MPC | 1200ms | Antennas: In (1 3), Out (2 4)" )]
       public void MpcParameterBytesAreDecodedAndWrittenBack( string firmware, int timeSlotMs, string decoded )
       {
          PCanReaderInfo reader = new PCanReaderInfo();

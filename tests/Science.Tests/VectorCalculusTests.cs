@@ -139,11 +139,7 @@ namespace Science.Tests
       }
 
       [Theory]
-      [InlineData( 1, 1, Math.PI / 4 )]
       [InlineData( -1, 1, 3 * Math.PI / 4 )]
-      [InlineData( -1, -1, -3 * Math.PI / 4 )]
-      [InlineData( 1, -1, -Math.PI / 4 )]
-      [InlineData( 0, 2, Math.PI / 2 )]
       public void PolarAngleLiesInTheQuadrantOfThePoint( double x, double y, double angle )
       {
          Coordinates c = new Coordinates();

@@ -13,12 +13,6 @@ namespace Science.Mathematics.OrdinaryDifferentialEquation
 		{
 		}
 
-		public InitialCondition(double at, double[] value)
-		{
-			x = at;
-			y = value;
-		}
-
 		public double At
 		{
 			set{ x = value; }

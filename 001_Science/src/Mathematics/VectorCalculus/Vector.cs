@@ -119,11 +119,6 @@ namespace Science.Mathematics.VectorCalculus
 			return w;
 		}
 
-		public static Vector operator * (Vector v, double x)
-		{
-			return x * v;
-		}
-
 		/// <summary>
 		/// The dot product.
 		/// </summary>

@@ -12,8 +12,6 @@ namespace Science.Physics.GeneralPhysics
 			DimensionTime=-1;
 		}
 
-		public AngularMomentum() {SetDim();}
-
 		/// <summary>
 		/// Angular momentum of a particle about the origin, L = r x p.
 		/// </summary>

@@ -5,8 +5,6 @@ namespace Science.Physics.GeneralPhysics
 	/// </summary>
 	public class ElectricForce : Force
 	{
-		public ElectricForce() {}
-
 		/// <summary>
 		/// Force on the second charge q2 at r2 exerted by the first charge q1 at r1,
 		/// k q1 q2 (r2 - r1)/|r2 - r1|^3. Like charges repel.

@@ -11,12 +11,6 @@ namespace Science.Physics.GeneralPhysics
 			DimensionCharge = 1;
 		}
 
-		/// <summary>Constructor. </summary>
-		public MagneticDipoleMoment()
-		{
-			SetDim();
-		}
-
 		/// <summary>Constructor, mu = I A for a loop of area vector A. </summary>
 		public MagneticDipoleMoment(ElectricCurrent I, AreaVector A)
 		{

@@ -64,7 +64,6 @@ namespace Science.Mathematics.PeldaRa3.SolutionOfLinearAlgebraicEquations {
 		/// Solves A.x=b; b and x may be the same array.
 		/// </summary>
 		public void solve(double [] b, double [] x) {
-			if (b.Length!=n || x.Length!=n) throw new ArgumentException("LUdcmp::solve bad sizes");
 			for (int i=0;i<n;i++) x[i]=b[i];
 			new Science.Mathematics.PeldaRa.SolutionOfLinearAlgebraicEquations.Lubksb().lubksb(lu,indx,x);
 		}
@@ -74,7 +73,6 @@ namespace Science.Mathematics.PeldaRa3.SolutionOfLinearAlgebraicEquations {
 		/// </summary>
 		private void solve(double [,] b, double [,] x) {
 			int m=b.GetLength(1);
-			if (b.GetLength(0)!=n || x.GetLength(0)!=n || x.GetLength(1)!=m) throw new ArgumentException("LUdcmp::solve bad sizes");
 			double [] xx=new double[n];
 			for (int j=0;j<m;j++) {
 				for (int i=0;i<n;i++) xx[i]=b[i,j];

@@ -26,7 +26,6 @@ namespace Science.Mathematics.PeldaRa3.SolutionOfLinearAlgebraicEquations {
 		}
 
 		public void solve(double [] b, double [] x, double thresh=-1.0) {
-			if (b.Length!=m || x.Length!=n) throw new ArgumentException("SVD::solve bad sizes");
 			double thr=(thresh>=0.0 ? thresh : tsh);
 			double [] tmp=new double[n];
 			for (int j=0;j<n;j++) {
