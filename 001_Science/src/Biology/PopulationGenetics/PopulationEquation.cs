@@ -386,7 +386,7 @@ namespace Science.Biology.PopulationGenetics
 			int[] izrov,iposv;
 
 			int m1,m2;
-			if (this.adultXX.Length==this.adultXY.Length)
+			if (this.adultXX.Length==this.adultXY.Length && pf.Length==pm.Length)
 			{
 				// Rows: objective, one per female, one per pair i>j forcing symmetry, plus an
 				// auxiliary row that simplx needs at index m+1.
