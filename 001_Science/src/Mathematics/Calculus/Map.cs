@@ -55,8 +55,9 @@ public double[] FixedPoint
 				do
 				{
 					r=0;
+					double[] prev=(double[])pp.Clone();
 					np=ff(pp);
-					for (int i=0;i<np.Length;i++) r+=System.Math.Abs(np[i]-pp[i]);
+					for (int i=0;i<np.Length;i++) r+=System.Math.Abs(np[i]-prev[i]);
 					pp=np;
 					count++;
 				} while (r>0.0000000001&count<100000);
