@@ -48,11 +48,11 @@ namespace Science.Tests
          Assert.Equal( -2.0, m.MinimumAT[1], 4 );
          Assert.Equal( 3.0, m.MinimumValue, 8 );
 
-         // The starting interval does not contain the minimum: bracketing must walk out to it.
+         // The function falls beyond the upper limit: the minimum in the range is at that limit.
          NonlinearSingleVariableFunction f = new NonlinearSingleVariableFunction( x => ( x - 2.0 ) * ( x - 2.0 ) + 1.0 );
          f.FindMinimum( 0.0, 1.0 );
-         Assert.Equal( 2.0, f.MinimumAt, 6 );
-         Assert.Equal( 1.0, f.MinimumValue, 10 );
+         Assert.Equal( 1.0, f.MinimumAt, 6 );
+         Assert.Equal( 2.0, f.MinimumValue, 10 );
       }
 
       [Fact]

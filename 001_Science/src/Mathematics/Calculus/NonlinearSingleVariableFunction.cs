@@ -78,6 +78,11 @@ namespace Science.Mathematics.Calculus
             // tolerance passed to it.
             minvalue = golden.golden(bracketing.ax, bracketing.bx, bracketing.cx, f, 1e-10);
             minat = golden.Xmin;
+            if (minat < lowerLimit || minat > upperLimit)
+            {
+                minat = Math.Max(lowerLimit, Math.Min(upperLimit, minat));
+                minvalue = f(minat);
+            }
         }
 
         /// <summary>
