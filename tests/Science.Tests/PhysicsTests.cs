@@ -27,7 +27,9 @@ namespace Science.Tests
          Assert.Equal( new[] { 2.0, -6.0, 1.0 }, new[] { f.X, f.Y, f.Z } );
          Assert.Equal( Math.Sqrt( 41.0 ), f.N, 12 );
 
-         Acceleration back = new Acceleration( m, new TotalForce( new[] { f, f } ) );
+         TotalForce total = new TotalForce( new[] { f, f } );
+         Assert.Equal( 2.0 / Math.Sqrt( 41.0 ), new UnitVector( total ).X, 12 );
+         Acceleration back = new Acceleration( m, total );
          Assert.Equal( new[] { 2.0, -6.0, 1.0 }, new[] { back.X, back.Y, back.Z } );
       }
 

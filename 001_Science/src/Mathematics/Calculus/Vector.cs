@@ -382,7 +382,7 @@ namespace Science.Mathematics.Calculus
 			if(complexq)
 			{
 				for(int i=0;i<a.Size;i++)
-					result[true, i] = a[true, i] + b[true, i];
+					result[true, i] = (a.ComplexQ ? a[true, i] : new Complex(a[i], 0.0)) + (b.ComplexQ ? b[true, i] : new Complex(b[i], 0.0));
 			}
 			else
 			{
@@ -402,7 +402,7 @@ namespace Science.Mathematics.Calculus
 			if(complexq)
 			{
 				for(int i=0;i<a.Size;i++)
-					result[true, i] = a[true, i] - b[true, i];
+					result[true, i] = (a.ComplexQ ? a[true, i] : new Complex(a[i], 0.0)) - (b.ComplexQ ? b[true, i] : new Complex(b[i], 0.0));
 			}
 			else
 			{
