@@ -97,6 +97,7 @@ namespace Science.Mathematics
 					digit=n2%bbase;
 					// Subtracting the digit first makes the division exact.
 					n2=(n2-digit)/bbase;
+					digit=Math.Abs(digit);
 
 					if(digit<10) container.Add(digit);
 					else
@@ -154,6 +155,7 @@ namespace Science.Mathematics
 		{
 			int n=0;
 			int n1=x;
+			if((b==1 || b==-1) && n1!=0) throw new ArgumentException("Base of the exponent must not be 1 or -1.", "b");
 			int rem=n1%b;
 
 			while(rem==0 && n1!=0)
