@@ -33,7 +33,7 @@ namespace Science.Mathematics.LinearAlgebra
 
 		/// <summary>
 		/// Compares each element with its transpose; any mismatch shows an error box and the
-		/// constructor still completes.
+		/// constructor then throws.
 		/// </summary>
 		private void Check()
 		{
@@ -53,6 +53,7 @@ namespace Science.Mathematics.LinearAlgebra
 						{
 							MessageBox.Show("Square matrix should be considered.",
 								"Invalid",MessageBoxButtons.OK,MessageBoxIcon.Error);
+							throw;
 						}
 					}
 				}
