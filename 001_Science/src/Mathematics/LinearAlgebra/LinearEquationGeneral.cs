@@ -112,6 +112,7 @@ namespace Science.Mathematics.LinearAlgebra
 				catch (Exception e)
 				{
 					MessageBox.Show("No Solution", "Invalid", MessageBoxButtons.OK, MessageBoxIcon.Error);
+					return;
 				}
 			}
 
