@@ -18,8 +18,8 @@ namespace Science.Mathematics.LinearAlgebra
 		}
 
 		/// <summary>
-		/// Requires every column sum to equal exactly 1.0; rounding, e.g. 0.1+0.2+0.7, can fail the
-		/// test. A failure only shows a message and the object is still built.
+		/// Requires every column sum to equal 1.0 within the rounding error of double arithmetic,
+		/// e.g. 0.1+0.2+0.7 passes. A failure only shows a message and the object is still built.
 		/// </summary>
 		private void Check()
 		{
@@ -27,7 +27,7 @@ namespace Science.Mathematics.LinearAlgebra
 			{
 				double sum=0.0;
 				for(int i=0;i<sr;i++) sum += el[i,j];
-				if(sum != 1.0) { try{ throw new System.Exception(); } 
+				if(Math.Abs(sum - 1.0) > sr * Math.Pow(2, -52)) { try{ throw new System.Exception(); } 
 								 catch(System.Exception e){ System.Windows.Forms.MessageBox.Show("It is not Markov matrix.","Invalid", MessageBoxButtons.OK,MessageBoxIcon.Hand); } }
 			}
 		}
