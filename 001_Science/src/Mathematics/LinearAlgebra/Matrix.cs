@@ -177,6 +177,7 @@ namespace Science.Mathematics.LinearAlgebra
 					catch (Exception Ex)
 					{
 						MessageBox.Show("Square matrix should be considered.", "Invalid", MessageBoxButtons.OK, MessageBoxIcon.Error );
+						throw;
 					}
 				}
 					
@@ -211,6 +212,7 @@ namespace Science.Mathematics.LinearAlgebra
 					catch (Exception ex)
 					{
 						MessageBox.Show("Square matrix should be considered.", "Invalid", MessageBoxButtons.OK, MessageBoxIcon.Error );
+						throw;
 					}
 				}
 					
@@ -239,6 +241,7 @@ namespace Science.Mathematics.LinearAlgebra
 					catch (Exception ex)
 					{
 						MessageBox.Show("Square matrix should be considered.", "Invalid", MessageBoxButtons.OK, MessageBoxIcon.Error );
+						throw;
 					}
 				}
 					
@@ -321,6 +324,7 @@ namespace Science.Mathematics.LinearAlgebra
 				catch (Exception ex)
 				{
 					MessageBox.Show("Square matrix should be considered.", "Invalid", MessageBoxButtons.OK, MessageBoxIcon.Error );
+					throw;
 				}
 			}
 
