@@ -330,7 +330,7 @@ namespace Science.Mathematics.LinearAlgebra
 						if (its == 30)
 						{
 							// On the 30th iteration a message box is shown, and the iteration
-							// carries on.
+							// ends with an exception.
 							try
 							{
 								throw new System.Exception();
@@ -338,6 +338,7 @@ namespace Science.Mathematics.LinearAlgebra
 							catch (System.Exception)
 							{
 								System.Windows.Forms.MessageBox.Show("Too many iterations in hqr", "Invalid method", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+								throw;
 							}
 						}
 						
@@ -589,6 +590,7 @@ namespace Science.Mathematics.LinearAlgebra
 							catch (System.Exception)
 							{
 								System.Windows.Forms.MessageBox.Show("Too many iterations in hqr", "Invalid method", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+								throw;
 							}
 						}
 						
