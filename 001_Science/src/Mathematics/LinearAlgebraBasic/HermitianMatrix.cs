@@ -11,13 +11,14 @@ namespace Science.Mathematics.LinearAlgebraBasic {
 			for (int i = 0; i < x.GetLength(0); ++i) {
 				for (int j = i; j < x.GetLength(1); ++j) {
 					// A Hermitian matrix needs equal real parts across the diagonal and opposite
-					// imaginary parts; a mismatch only shows a message box, and construction still
-					// completes.
+					// imaginary parts; a mismatch shows a message box, and construction then
+					// throws.
 					if (x[j, i].Real != x[i, j].Real) {
 						try {
 							throw new System.Exception();
 						} catch (System.Exception) {
 							System.Windows.Forms.MessageBox.Show("Something Wrong", "Invalid method", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+							throw;
 						}
 					}
 					if (x[j, i].Imaginary != -x[i, j].Imaginary) {
@@ -25,6 +26,7 @@ namespace Science.Mathematics.LinearAlgebraBasic {
 							throw new System.Exception();
 						} catch (System.Exception) {
 							System.Windows.Forms.MessageBox.Show("Something Wrong", "Invalid method", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+							throw;
 						}
 					}
 				}
