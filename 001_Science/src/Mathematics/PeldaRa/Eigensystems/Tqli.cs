@@ -44,7 +44,7 @@ namespace Science.Mathematics.PeldaRa.Eigensystems
 					}
 					if( m!=l )
 					{
-						// After 30 sweeps a message box is shown, but iteration still goes on.
+						// After 30 sweeps a message box is shown and the failure is passed on to the caller.
 						if(iter++==30)
 						{
 							try
@@ -58,6 +58,7 @@ namespace Science.Mathematics.PeldaRa.Eigensystems
 												MessageBoxButtons.OK,			
 												MessageBoxIcon.Error
 									);
+								throw;
 							}
 						}
 						double s, c, f, g, r, p, b;
