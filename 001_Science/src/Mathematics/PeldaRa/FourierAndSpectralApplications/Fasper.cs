@@ -123,7 +123,7 @@ namespace Science.Mathematics.PeldaRa.FourierAndSpectralApplications
 				wk1[j]=(j+1)*df;
 				wk2[j]=(cterm+sterm)/(2.0*var);
 				// jmax is set 1-based here and decremented after the loop.
-				if (wk2[j] > pmax) pmax=wk2[(jmax)=(int)(j+1)-1];
+				if (wk2[j] > pmax) pmax=wk2[(jmax=(int)(j+1))-1];
 			}
 			expy=Math.Exp(-pmax);
 			effm=2.0*nout/ofac;
