@@ -37,11 +37,10 @@ namespace Science.Mathematics.PeldaRa.FourierAndSpectralApplications
             sumw = 0.0;
             StreamReader sr = new StreamReader(filename);
             string total_string = "";
-            // Lines are joined with no separator, so digits at the end of one line merge with
-            // digits at the start of the next.
+            // Lines are joined with a line break, so numbers on adjacent lines stay separate.
             while ((_line = sr.ReadLine()) != null)
             {
-                total_string = total_string + _line;
+                total_string = total_string + _line + "\n";
             }
             sr.Close();
             System.Collections.ArrayList arl1 = new System.Collections.ArrayList(1);
@@ -49,9 +48,9 @@ namespace Science.Mathematics.PeldaRa.FourierAndSpectralApplications
             for (int i5 = 0; i5 < array1.Length; i5++)
             {
                 string il = "";
-                // A token is a run of digits and dots. Every other character, including a minus
-                // sign or an exponent letter, ends the token and is dropped.
-                while (i5 < array1.Length && (!(array1[i5] != '0' && array1[i5] != '1' && array1[i5] != '2' && array1[i5] != '3' && array1[i5] != '4' && array1[i5] != '5' && array1[i5] != '6' && array1[i5] != '7' && array1[i5] != '8' && array1[i5] != '9') || array1[i5] == '.'))
+                // A token is a run of digits and dots, with an optional leading sign and an optional
+                // exponent. Every other character ends the token and is dropped.
+                while (i5 < array1.Length && this.IsNumberChar(array1, i5, il))
                 {
                     il = il + Convert.ToString(array1[i5]);
                     i5++;
@@ -125,6 +124,16 @@ namespace Science.Mathematics.PeldaRa.FourierAndSpectralApplications
         private double SQR(double x)
         {
             return (x * x);
+        }
+        private bool IsNumberChar(char[] a, int i, string il)
+        {
+            char c = a[i];
+            if ((c >= '0' && c <= '9') || c == '.') return true;
+            bool next = i + 1 < a.Length && ((a[i + 1] >= '0' && a[i + 1] <= '9') || a[i + 1] == '.');
+            if ((c == '-' || c == '+') && (il == "" || il.EndsWith("e") || il.EndsWith("E"))) return next;
+            if ((c == 'e' || c == 'E') && il != "" && il.IndexOfAny(new char[] { 'e', 'E' }) < 0)
+                return next || (i + 2 < a.Length && (a[i + 1] == '-' || a[i + 1] == '+') && a[i + 2] >= '0' && a[i + 2] <= '9');
+            return false;
         }
     }
 }
