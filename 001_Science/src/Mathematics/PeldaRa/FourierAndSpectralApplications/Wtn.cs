@@ -29,7 +29,7 @@ namespace Science.Mathematics.PeldaRa.FourierAndSpectralApplications
 
 			for (int idim=1;idim<=ndim;idim++) ntot *= nn[idim-1];
 			wksp=new double[ntot];
-			for (int idim=1;idim<=ndim;idim++) {
+			for (int idim=ndim;idim>=1;idim--) {
 				n=nn[idim-1];
 				nt=n*nprev;
 				// Axes of length 4 or less are left untransformed.
