@@ -97,6 +97,7 @@ namespace Science.Mathematics.PeldaRa.IntegrationOfOrdinaryDifferentialEquations
                     {
 
                         MessageBox.Show("step size underflow in bsstep", "Invalid method", MessageBoxButtons.OK,  MessageBoxIcon.Error);
+                        throw;
                    };
 					mm.mmid(ysav,dydx,nv,xx,h,nseq[k-1],derivs); 
 					
