@@ -93,6 +93,7 @@ namespace Science.Mathematics.PeldaRa.IntegrationOfOrdinaryDifferentialEquations
 			try{ throw new Exception(); }
 			catch(Exception){
 				MessageBox.Show("Too many steps in routine odeint", "Invalid method", MessageBoxButtons.OK, MessageBoxIcon.Error);
+				throw new InvalidOperationException("Too many steps in routine odeint");
 			}
 		}
 	}
