@@ -101,6 +101,7 @@ namespace Science.Mathematics.PeldaRa.IntegrationOfOrdinaryDifferentialEquations
             {
                 MessageBox.Show("Too many steps in routine odeint",
                     "Invalid method", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                throw;
             }
         }
 
