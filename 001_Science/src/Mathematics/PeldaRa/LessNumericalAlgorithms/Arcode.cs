@@ -85,6 +85,7 @@ namespace Science.Mathematics.PeldaRa.LessNumericalAlgorithms
                                 "Invalid method", System.Windows.Forms.MessageBoxButtons.OK,
                                 System.Windows.Forms.MessageBoxIcon.Error);
                         }
+                        return;
                     }
                 }
                 else {
@@ -123,7 +124,7 @@ namespace Science.Mathematics.PeldaRa.LessNumericalAlgorithms
                 {
                     // Loop for shifting leading digits.
                     if (ich != acode.Nch && acode.Iupb[i - 1] != acode.Ilob[i - 1]) break;
-                    if (lcd > lcode)
+                    if (lcd >= lcode)
                     {
                         // Exceeded allotted storage space.
                         try
@@ -136,6 +137,7 @@ namespace Science.Mathematics.PeldaRa.LessNumericalAlgorithms
                                 "Invalid method", System.Windows.Forms.MessageBoxButtons.OK,
                                 System.Windows.Forms.MessageBoxIcon.Error);
                         }
+                        return;
                     }
                     if (isign > 0) codep[lcd] = acode.Ilob[i - 1];
                     // Stow byte during compress.
