@@ -43,8 +43,8 @@ namespace Science.Mathematics.PeldaRa.LessNumericalAlgorithms
 			}
 			if (jinit >= (int) 0) cword = (ushort) (jinit | (jinit << 8));
 			else if (jrev < 0) cword = (ushort) (rchr[HIBYTE(cword)] | rchr[LOBYTE(cword)] << 8);
-			for (j = 0; j < len; j++) 
-				cword = (ushort) (icrctb[(jrev < 0 ?  rchr[(int) bufptr[j]] : bufptr[(int) j]) ^ HIBYTE(cword)] ^ 
+			for (ulong k = 0; k < len; k++) 
+				cword = (ushort) (icrctb[(jrev < 0 ?  rchr[(int) bufptr[k]] : bufptr[k]) ^ HIBYTE(cword)] ^ 
 					LOBYTE(cword) << 8);
 			return ((jrev) >= (int) 0 ? cword : (ushort) (rchr[HIBYTE(cword)] | rchr[LOBYTE(cword)] << 8));
 		}
