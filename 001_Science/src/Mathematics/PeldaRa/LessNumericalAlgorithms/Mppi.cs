@@ -93,7 +93,7 @@ namespace Science.Mathematics.PeldaRa.LessNumericalAlgorithms
 			
 			m=fo.M;
 			d1[m+3-1]='\0';
-			for (int k=0;k<d1.Length;k++)
+			for (int k=0;k<m+3-1;k++)
 				result+=d1[k];
 			return;
 			}
