@@ -52,12 +52,13 @@ namespace Science.Mathematics.PeldaRa.MinimizationOrMaximizationOfFunctions
 				}
 				// Relative stopping test; TINY handles a minimum of exactly zero.
 				if(2.0*(fp-fret) <= ftol*(Math.Abs(fp)+Math.Abs(fret))+TINY) return;
-				// At ITMAX only a dialog is shown; the loop goes on.
+				// At ITMAX a dialog is shown and the search stops.
 				if(iter == ITMAX){
 					try{ throw new Exception(); }
 					catch(Exception){
 						MessageBox.Show("powell exceeding maximum iterations.", "Invalid method", MessageBoxButtons.OK, MessageBoxIcon.Error);
 					}
+					return;
 				}
 				for(j = 0; j < n; j++){
 					// ptt extrapolates along the average direction of this sweep.
