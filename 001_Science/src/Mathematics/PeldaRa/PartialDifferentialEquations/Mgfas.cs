@@ -66,6 +66,7 @@ namespace Science.Mathematics.PeldaRa.PartialDifferentialEquations
 				catch (Exception)
 				{
 					Forms.MessageBox.Show("n-1 must be a power of 2 in mglin.", "Invalid method", Forms.MessageBoxButtons.OK, Forms.MessageBoxIcon.Error);
+					return;
 				}
 			}
 			if (ng > NGMAX)
