@@ -227,7 +227,7 @@ namespace Science.Mathematics.PeldaRa.RandomNumbers
 						{
 							result=result+" DATA FOR axis " + Convert.ToString(j+1) +"\r\n";
 							result=result+"     X         delta i        X         delta i        X         delta i   \r\n";
-							for(i=nprn/2;i<nd;i+=nprn+2)
+							for(i=nprn/2;i+2<nd;i+=nprn+2)
 								result=result+" "+Convert.ToString(xi[j,i])+" "+Convert.ToString(di[i,j])+" "+	
 									Convert.ToString(xi[j,i+1])+" "+Convert.ToString(di[i+1,j])+" "+
 									Convert.ToString(xi[j,i+2])+" "+Convert.ToString(di[i+2,j])+"\r\n";
