@@ -37,7 +37,7 @@ namespace Science.Mathematics.PeldaRa.RootFindingAndNonlinearSetsOfEquations
 			catch(Exception){
 				MessageBox.Show("Maximum number of iterations exceeded in rtnewt", "Invalid method", MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
-			return 0.0;
+			return double.NaN;
 		}
 	}
 }
