@@ -35,6 +35,7 @@ namespace Science.Mathematics.PeldaRa.RootFindingAndNonlinearSetsOfEquations
                 {
                     System.Windows.Forms.MessageBox.Show("Root must be bracketed in rtsafe", "Invalid method", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand); 
                 }
+                return 0.0;
             }
 
             if (fl == 0.0) return x1;
