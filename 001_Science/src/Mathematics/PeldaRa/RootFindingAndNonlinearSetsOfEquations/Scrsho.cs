@@ -49,7 +49,7 @@ namespace Science.Mathematics.PeldaRa.RootFindingAndNonlinearSetsOfEquations
 			if (ymax == ymin) ymax = ymin + 1.0;
 			dy = (height-1)/(ymax-ymin);
 			// Row of y = 0 counted from the bottom; ZeroLine turns it into a top-based row.
-			jz = 1-(int)(ymin*dy);
+			jz = -(int)(ymin*dy);
 			for (j=0;j<npts;j++) 
 			{	
 				y[j]=(int)((dyj[j]-ymin)*dy);
