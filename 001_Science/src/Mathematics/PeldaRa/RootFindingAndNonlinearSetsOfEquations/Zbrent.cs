@@ -41,6 +41,7 @@ namespace Science.Mathematics.PeldaRa.RootFindingAndNonlinearSetsOfEquations
                 catch (System.Exception)
                 {
                     MessageBox.Show("Root must be bracketed in zbrent", "Invalid method", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    throw;
                 }
             }
             fc = fb;
@@ -125,6 +126,7 @@ namespace Science.Mathematics.PeldaRa.RootFindingAndNonlinearSetsOfEquations
             catch (System.Exception)
             {
                 MessageBox.Show("Maximum number of iterations exceeded in zbrent", "Invalid method", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                throw;
             }
             return 0.0;//Never get here.
         }
