@@ -30,8 +30,8 @@ namespace Science.Mathematics.PeldaRa.RootFindingAndNonlinearSetsOfEquations
             double xr, xi;
             double[,] hess = new double[MAXM, MAXM];	// Matrix is stored and returned in double precision.
 
-            // a[m] is the divisor that makes the polynomial monic; after the dialog the code still
-            // runs on, even when m exceeds the array size.
+            // a[m] is the divisor that makes the polynomial monic; after the dialog the method
+            // returns without computing any roots.
             if (m > MAXM || a[m] == 0.0)
             {
                 try
@@ -42,6 +42,7 @@ namespace Science.Mathematics.PeldaRa.RootFindingAndNonlinearSetsOfEquations
                 {
                     MessageBox.Show("bad args in zrhqr",
                         "Invalid method", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
                 }
             }
             for (k = 0; k < m; k++)
