@@ -60,13 +60,13 @@ namespace Science.Mathematics.PeldaRa.SolutionOfLinearAlgebraicEquations
 					bnrm=snrm.snrm(n,b,itol);
 					break;
 				case 2:
-					atimes.atimes(n,sa,ija,b,z,false);
+					asolve.asolve(n,b,z,sa);
 					bnrm=snrm.snrm(n,z,itol);
 					break;
 				case 3: case 4: 
-					atimes.atimes(n,sa,ija,b,z,false);
+					asolve.asolve(n,b,z,sa);
 					bnrm=snrm.snrm(n,z,itol);
-					atimes.atimes(n,sa,ija,r,z,false);
+					asolve.asolve(n,r,z,sa);
 					znrm=snrm.snrm(n,z,itol);
 					break;
 				default:
@@ -128,7 +128,7 @@ namespace Science.Mathematics.PeldaRa.SolutionOfLinearAlgebraicEquations
 					case 1:
 					case 2:
 						znrm=1;
-						err=snrm.snrm(n,r,itol)/bnrm;
+						err=snrm.snrm(n,itol==1?r:z,itol)/bnrm;
 						break;
 					case 3:
 					case 4:
