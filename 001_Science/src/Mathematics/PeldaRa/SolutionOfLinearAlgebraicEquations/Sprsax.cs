@@ -25,6 +25,7 @@ namespace Science.Mathematics.PeldaRa.SolutionOfLinearAlgebraicEquations
                 catch (System.Exception)
                 {
                     MessageBox.Show("sprsax: mismatched vector and matrix", "Invalid method", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
                 }
             }
             for (ulong i = 0; i < n; i++)
