@@ -25,6 +25,7 @@ namespace Science.Mathematics.PeldaRa.SolutionOfLinearAlgebraicEquations
             {
                 try { throw new Exception(); }
                 catch (Exception) { System.Windows.Forms.MessageBox.Show("sprstm: sizes do not match", "Invalid method", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand); }
+                return;
             }
 
             ijc[0] = ija[0];
@@ -79,6 +80,7 @@ namespace Science.Mathematics.PeldaRa.SolutionOfLinearAlgebraicEquations
                         {
                             try { throw new Exception(); }
                             catch (Exception) { System.Windows.Forms.MessageBox.Show("sprstm: nmax too small", "Invalid method", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand); }
+                            return;
                         }
 
                         sc[ijma] = sum;
