@@ -27,7 +27,7 @@ namespace Science.Mathematics.PeldaRa.SolutionOfLinearAlgebraicEquations
             double[] g = new double[n];
             double[] h = new double[n];
 
-            // After this dialog execution still goes on and divides by the zero diagonal.
+            // After this dialog execution stops without dividing by the zero diagonal.
             if (r[n - 1] == 0.0)
             {
                 try
@@ -38,6 +38,7 @@ namespace Science.Mathematics.PeldaRa.SolutionOfLinearAlgebraicEquations
                 {
                     MessageBox.Show("toeplz-1 singular principal minor",
                         "Invalid method", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
                 }
             }
             x[0] = y[0] / r[n - 1];		// Initialize for the recursion.
@@ -69,6 +70,7 @@ namespace Science.Mathematics.PeldaRa.SolutionOfLinearAlgebraicEquations
                     {
                         MessageBox.Show("toeplz-2 singular principal minor",
                             "Invalid method", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        return;
                     }
                 }
                 x[m1 - 1] = sxn / sd;		// Compute x.
@@ -99,6 +101,7 @@ namespace Science.Mathematics.PeldaRa.SolutionOfLinearAlgebraicEquations
                     {
                         MessageBox.Show("toeplz-3 singular principal minor",
                             "Invalid method", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        return;
                     }
                 }
                 g[m1 - 1] = sgn / sgd;		// Compute G and H.
