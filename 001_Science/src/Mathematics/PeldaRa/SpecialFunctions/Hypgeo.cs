@@ -48,6 +48,11 @@ namespace Science.Mathematics.PeldaRa.SpecialFunctions
 			bb = b;
 			cc = c;
 			dz = z - z0;
+			hypdrv.aa = aa;
+			hypdrv.bb = bb;
+			hypdrv.cc = cc;
+			hypdrv.z0 = z0;
+			hypdrv.dz = dz;
 			hypser.hypser(aa, bb, cc, z0);
 			ans2[0] = hypser.Series;
 			ans2[1] = hypser.Deriv;
