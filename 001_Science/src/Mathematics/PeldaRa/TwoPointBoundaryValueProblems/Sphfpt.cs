@@ -73,14 +73,14 @@ namespace Science.Mathematics.PeldaRa.TwoPointBoundaryValueProblems {
 				
 				chk = newt3.Check;
 				
-				// When Check is set the loop repeats with the same guess; only a successful solve
-				// breaks out.
+				// When Check is set the error is reported and the loop ends without a result.
 				if (chk) {
 					try {
 						throw new Exception();
 					} catch (Exception) {
 						MessageBox.Show("shootf failed; bad initial guess", "Invalid method", MessageBoxButtons.OK, MessageBoxIcon.Error);
 					}
+					break;
 				} else {
 					this.sss = "\tmu(m,n)\r\n = "+Convert.ToString(fvec[0]);
 					break;
