@@ -55,6 +55,7 @@ namespace Science.Mathematics.PeldaRa.TwoPointBoundaryValueProblems
                     catch (System.Exception)
                     {
                         System.Windows.Forms.MessageBox.Show("shoot failed; bad initial guess", "Invalid method", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        break;
                     }
                 }
                 else
