@@ -312,7 +312,7 @@ namespace Science.Mathematics.PeldaRa3.ComputationalGeometry
 			
 			//linear polation
 			
-			j = whichcontainspt(p,-1);
+			j = whichcontainspt(p,0);
 			if (j < 0) return defaultval;
 			
 			for (n=0; n<3; n++) intloc[n] = thelist[j].p[n];
