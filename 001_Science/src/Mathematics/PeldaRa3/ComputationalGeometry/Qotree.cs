@@ -184,6 +184,7 @@ namespace Science.Mathematics.PeldaRa3.ComputationalGeometry
                 l = ip;
 
                 // gets what is stored at address l and puts it in nn
+                nn = 0;
                 pophash.get((ulong)l, ref nn); 
 
                 // Mark bit that my box is filled
@@ -232,6 +233,7 @@ namespace Science.Mathematics.PeldaRa3.ComputationalGeometry
                 pophash.get((ulong)l, ref nn);
                 nn &= ~(1 << (i + 1));
             }
+            pophash.set((ulong)l, nn);
             return k;
         }
 
