@@ -24,7 +24,7 @@ namespace Science.Mathematics.PeldaRa3.FastFourierTransform {
 			ntot=1;
 			for (int i=0;i<nn.Length;i++) ntot*=nn[i];
 			// The total count must be a power of two of at least 2; the check shows a message box
-			// only, and processing then continues.
+			// and returns without processing the data.
 			if ((ntot<2) || ((ntot &(ntot-1))!=0)) {
 				try {
 					throw new Exception();
@@ -34,6 +34,7 @@ namespace Science.Mathematics.PeldaRa3.FastFourierTransform {
 						"Invalid method", System.Windows.Forms.MessageBoxButtons.OK, 
 						System.Windows.Forms.MessageBoxIcon.Error);
 				}
+				return;
 			}
 			nprev=1;
 			// Dimensions run last to first, and nprev accumulates the stride of the inner
