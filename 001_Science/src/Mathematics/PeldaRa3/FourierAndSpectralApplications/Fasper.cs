@@ -124,8 +124,8 @@ namespace Science.Mathematics.PeldaRa3.FourierAndSpectralApplications
                 sdw = (cwt * wk1[j] - swtau * wk1[j - 1]) * (cwt * wk1[j] - swtau * wk1[j - 1]) / (n - sum);
                 // Results overwrite the front of wk1 and wk2. Index i stays below j-1, so slots
                 // already read are the only ones overwritten.
-                wk1[i] = (i + 1) * wfac;
-                wk2[i] = (som + sdw) / (2.0 * var);
+                px[i] = wk1[i] = (i + 1) * wfac;
+                py[i] = wk2[i] = (som + sdw) / (2.0 * var);
                 // Tracks the largest power and its index.
                 if (wk2[i] > hypo) hypo = wk2[jmax = ((i + 1)) - 1];
             }
@@ -136,7 +136,6 @@ namespace Science.Mathematics.PeldaRa3.FourierAndSpectralApplications
             // Small probabilities use the linear form. Larger ones use the exact expression
             // 1-(1-e^-P)^M.
             if (prob > 0.01) prob = 1.0 - System.Math.Pow(1.0 - ax, ext);
-            jmax--;
         }
     }
 }
