@@ -64,13 +64,14 @@ namespace Science.Mathematics.PeldaRa3.IntegrationOfFunctions
             }
             try
             {
-                throw new System.Exception();
+                throw new System.Exception("Too many steps in routine qromb");
             }
             catch (System.Exception e)
             {
                 MessageBox.Show("Too many steps in routine qromb", "Invalid method", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                throw;
             }
-            // After JMAX steps without converging, the message is shown and 0 is returned.
+            // After JMAX steps without converging, the message is shown and the exception is passed to the caller.
             return 0.0;
         }
         #endregion
