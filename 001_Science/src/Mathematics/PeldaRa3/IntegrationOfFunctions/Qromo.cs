@@ -23,7 +23,7 @@ namespace Science.Mathematics.PeldaRa3.IntegrationOfFunctions
 		public double qromo(Function.ToLastType<double, double> func, double a, double b, double eps)
 		{
 			// Extrapolation starts once K = 5 midpoint estimates exist and stops after JMAX = 14;
-			// if it never converges, a dialog is shown and 0.0 is returned.
+			// if it never converges, a dialog is shown and an exception is thrown.
 			int JMAX = 14, JMAXP = JMAX + 1, K = 5;
 			double[] h = new double[JMAXP], s = new double[JMAX];
 
@@ -43,7 +43,7 @@ namespace Science.Mathematics.PeldaRa3.IntegrationOfFunctions
 				h[j] = h[j - 1] / 9.0;
 			}
 			try { throw new System.Exception(); }
-			catch (System.Exception) { MessageBox.Show("Too many steps in routing qromo", "Invalid method", MessageBoxButtons.OK, MessageBoxIcon.Hand); };
+			catch (System.Exception) { MessageBox.Show("Too many steps in routing qromo", "Invalid method", MessageBoxButtons.OK, MessageBoxIcon.Hand); throw; };
 			return 0.0;
 		}
 	}
