@@ -106,8 +106,8 @@ namespace Science.Mathematics.PeldaRa3.IntegrationOfOrdinaryDifferentialEquation
                     return;
                 }
 
-                // Execution continues after the message, so integration proceeds with the
-                // too-small step.
+                // After the message the exception is rethrown, so integration stops rather than
+                // proceeding with the too-small step.
                 if (Math.Abs(s.hnext) <= hmin)
                     try
                     {
@@ -116,6 +116,7 @@ namespace Science.Mathematics.PeldaRa3.IntegrationOfOrdinaryDifferentialEquation
                     catch (Exception e)
                     {
                         System.Windows.Forms.MessageBox.Show("Step size too small in Odeint", "Invalid method", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+                        throw;
                     }
                 h = s.hnext;
             }
@@ -126,6 +127,7 @@ namespace Science.Mathematics.PeldaRa3.IntegrationOfOrdinaryDifferentialEquation
             catch (Exception e)
             {
                 System.Windows.Forms.MessageBox.Show("Too many steps in routine Odeint", "Invalid method", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+                throw;
             }
         }
     }
