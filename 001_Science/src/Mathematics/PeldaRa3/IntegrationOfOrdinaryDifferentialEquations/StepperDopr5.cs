@@ -74,7 +74,7 @@ namespace Science.Mathematics.PeldaRa3.IntegrationOfOrdinaryDifferentialEquation
                             "Invalid method",
                             System.Windows.Forms.MessageBoxButtons.OK,
                             System.Windows.Forms.MessageBoxIcon.Error);
-
+                        throw;
                     }
                 }
 	        }
