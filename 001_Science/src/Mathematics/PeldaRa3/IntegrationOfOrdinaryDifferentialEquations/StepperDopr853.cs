@@ -262,8 +262,8 @@ namespace Science.Mathematics.PeldaRa3.IntegrationOfOrdinaryDifferentialEquation
 				err = error(y,h);
 				if(success(err,ref h))
 					break;
-				// When h becomes negligible next to x, x+h no longer changes x. Only a message is
-				// shown and the loop keeps retrying, so it can keep on running.
+				// When h becomes negligible next to x, x+h no longer changes x. A message is
+				// shown and the exception is passed on to the caller.
 				if(Math.Abs(h) <= Math.Abs(x)*EPS)
 				{
 					try{ 
@@ -273,6 +273,7 @@ namespace Science.Mathematics.PeldaRa3.IntegrationOfOrdinaryDifferentialEquation
 					{ 
 						MessageBox.Show("stepsize underflow in Stepperdopr853", "Invalid method",
 							MessageBoxButtons.OK, MessageBoxIcon.Error); 
+						throw;
 					}
 
 					
@@ -546,7 +547,7 @@ namespace Science.Mathematics.PeldaRa3.IntegrationOfOrdinaryDifferentialEquation
 				// new |y|. An err of 1 means the step is exactly at tolerance.
 				sk = atol + rtol*Math.Max(Math.Abs(y[i]),Math.Abs(yout[i]));
 				err2 += Function.SQR(yerr[i]/sk);
-				err += (yerr[i]/sk)*(yerr2[i]/sk);
+				err += Function.SQR(yerr2[i]/sk);
 			}
 			// The 0.01 weight lets the fifth-order estimate dominate, and the third-order one
 			// moderates it when they disagree. A zero denominator is set to 1 so an exact step
