@@ -61,6 +61,15 @@ namespace Science.Tests
          Odeint ode = new Odeint( y, 0.0, 1.0, 1e-10, 1e-10, 0.01, 0.0, new Output(), s );
          ode.integrate();
          Assert.Equal( Math.E, y[0], 7 );
+
+         // y' = -y with the Rosenbrock stepper, whose Jacobian -1 sits on the diagonal: y(1) = 1/e.
+         double[] z = { 1.0 };
+         StepperRoss r = new StepperRoss( 1 );
+         r.derivs = ( x, v ) => new[] { -v[0] };
+         r.partial = ( x, v ) => new[] { 0.0 };
+         r.jacobian = ( x, v ) => new double[,] { { -1.0 } };
+         new Odeint( z, 0.0, 1.0, 1e-8, 1e-8, 0.01, 0.0, new Output(), r ).integrate();
+         Assert.Equal( 1.0 / Math.E, z[0], 6 );
       }
 
       [Fact]

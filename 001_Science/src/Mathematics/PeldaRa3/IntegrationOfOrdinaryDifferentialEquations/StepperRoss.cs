@@ -63,8 +63,7 @@ namespace Science.Mathematics.PeldaRa3.IntegrationOfOrdinaryDifferentialEquation
                 double err = error(y);
                 if (success(err, ref h))
                     break;
-                // The message box does not break the loop, so retries continue with the shrinking
-                // h.
+                // The message box is shown and the exception is then rethrown, ending the step.
                 if (Math.Abs(h) <= Math.Abs(x)*EPS)
                     try
                     {
@@ -73,6 +72,7 @@ namespace Science.Mathematics.PeldaRa3.IntegrationOfOrdinaryDifferentialEquation
                     catch (Exception e)
                     {
                         System.Windows.Forms.MessageBox.Show("stepsize underflow in StepperRoss", "Invalid method", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+                        throw;
                     }
             }
             // The derivative at the new point is the next step's dydx and is also needed for dense
@@ -138,7 +138,7 @@ namespace Science.Mathematics.PeldaRa3.IntegrationOfOrdinaryDifferentialEquation
             {
                 for (j = 0; j < nn; j++) a[i, j] = -dfdy[i, j];
                 // The matrix is I/(γh) − J; it depends on h, so it is re-factored on every retry.
-                a[i, i] = 1.0 / (gam * h);        // Put 1/(gam*h) on the diagonal.
+                a[i, i] += 1.0 / (gam * h);        // Add 1/(gam*h) to the diagonal.
             }
 
             LUdcmp lu = new LUdcmp(a);
