@@ -71,8 +71,8 @@ namespace Science.Mathematics.PeldaRa3.InterpolationAndExtrapolation
 					}
 				s[j] = s[j-1] + rad(tmp, tmp2);
 					// Two coincident successive points give a zero step in s, which the spline
-					// cannot use as a strictly increasing abscissa; only a message box is shown
-					// and construction goes on.
+					// cannot use as a strictly increasing abscissa; a message box is shown
+					// and construction stops with an exception.
 					if(s[j] == s[j-1])
 					{
 						try{ 
@@ -82,6 +82,7 @@ namespace Science.Mathematics.PeldaRa3.InterpolationAndExtrapolation
 						{ 
 							MessageBox.Show("error in Curve_interp", "Invalid method",
 								MessageBoxButtons.OK, MessageBoxIcon.Error); 
+							throw;
 						}
 					}
 				}
