@@ -90,7 +90,7 @@ namespace Science.Mathematics.PeldaRa3.LessNumericalAlgorithms {
 					t=mp2dfr.M;
 
 					scrt3[t+3-1]='\0';
-					for (int j1=0; j1< scrt3.Length; j1++)
+					for (int j1=0; j1< t+3-1; j1++)
 						result = result + scrt3[j1];
 					return;
 				}
