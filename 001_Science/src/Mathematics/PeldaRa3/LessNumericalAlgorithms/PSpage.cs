@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.IO;
+using System.Globalization;
 using System.Windows.Forms;
 
 namespace Science.Mathematics.PeldaRa3.LessNumericalAlgorithms
@@ -46,7 +47,7 @@ namespace Science.Mathematics.PeldaRa3.LessNumericalAlgorithms
             fontname = fontnam;
             fontsize = size;
             // fontnam must be a PostScript name with a leading slash, as in "/Times-Roman".
-            wr.WriteLine(fontnam + " findfont " + size + " scalefont setfont\n");
+            wr.WriteLine(fontnam + " findfont " + size.ToString(CultureInfo.InvariantCulture) + " scalefont setfont\n");
         }
 
         /// <summary>
@@ -58,7 +59,7 @@ namespace Science.Mathematics.PeldaRa3.LessNumericalAlgorithms
         public void setcolor(int r, int g, int b)
         {
             // Channels 0..255 map to 0..1. For example, 128 gives about 0.502.
-            wr.WriteLine((double)r / 255 + " " + (double)g / 255 + " " + (double)b / 255 + " setrgbcolor\n");
+            wr.WriteLine(((double)r / 255).ToString(CultureInfo.InvariantCulture) + " " + ((double)g / 255).ToString(CultureInfo.InvariantCulture) + " " + ((double)b / 255).ToString(CultureInfo.InvariantCulture) + " setrgbcolor\n");
         }
 
         /// <summary>
@@ -78,7 +79,7 @@ namespace Science.Mathematics.PeldaRa3.LessNumericalAlgorithms
         /// <param name="w">Linewidth</param>
         public void setlinewidth(double w)
         {
-            wr.WriteLine(w + " setlinewidth\n");
+            wr.WriteLine(w.ToString(CultureInfo.InvariantCulture) + " setlinewidth\n");
         }
 
         /// <summary>
@@ -87,7 +88,7 @@ namespace Science.Mathematics.PeldaRa3.LessNumericalAlgorithms
         /// <param name="w">Graydegree</param>
         public void setgray(double w)
         {
-            wr.WriteLine(w + " setgray\n");
+            wr.WriteLine(w.ToString(CultureInfo.InvariantCulture) + " setgray\n");
         }
 
         /// <summary>
@@ -134,7 +135,7 @@ namespace Science.Mathematics.PeldaRa3.LessNumericalAlgorithms
         public void puttext(string text, double x, double y, double rot)
         {
             // Translate comes before rotate, so rot degrees turns the text about (x, y).
-            wr.WriteLine("gsave " + x + " " + y + " translate " + rot + " rotate 0 0 mt ");
+            wr.WriteLine("gsave " + x.ToString(CultureInfo.InvariantCulture) + " " + y.ToString(CultureInfo.InvariantCulture) + " translate " + rot.ToString(CultureInfo.InvariantCulture) + " rotate 0 0 mt ");
             addtext(text);
             wr.WriteLine("grestore \n");
         }
@@ -146,7 +147,7 @@ namespace Science.Mathematics.PeldaRa3.LessNumericalAlgorithms
         /// <param name="y">Between (x, y)</param>
         public void putctext(string text, double x, double y, double rot)
         {
-            wr.WriteLine("gsave " + x + " " + y + " translate " + rot + " rotate 0 0 mt (" + text + ") ");
+            wr.WriteLine("gsave " + x.ToString(CultureInfo.InvariantCulture) + " " + y.ToString(CultureInfo.InvariantCulture) + " translate " + rot.ToString(CultureInfo.InvariantCulture) + " rotate 0 0 mt (" + text + ") ");
             // Moves left by half the string width so the text centres on (x, y).
             wr.WriteLine("dup stringwidth pop 2 div neg 0 rmoveto show grestore\n");
         }
@@ -158,7 +159,7 @@ namespace Science.Mathematics.PeldaRa3.LessNumericalAlgorithms
         /// <param name="y">Between (x, y)</param>
         public void putrtext(string text, double x, double y, double rot)
         {
-            wr.WriteLine("gsave " + x + " " + y + " translate " + rot + " rotate 0 0 mt (" + text + ") ");
+            wr.WriteLine("gsave " + x.ToString(CultureInfo.InvariantCulture) + " " + y.ToString(CultureInfo.InvariantCulture) + " translate " + rot.ToString(CultureInfo.InvariantCulture) + " rotate 0 0 mt (" + text + ") ");
             // Moves left by the full string width so the text ends at (x, y).
             wr.WriteLine("dup stringwidth pop neg 0 rmoveto show grestore\n");
         }
@@ -190,15 +191,15 @@ namespace Science.Mathematics.PeldaRa3.LessNumericalAlgorithms
         {
             // num is emitted after a backslash inside the string. The glyph origin is shifted by
             // offsets proportional to size.
-            wr.WriteLine("( \\" + num + " ) " +
-                   Convert.ToString(x - 0.394 * size) + " " +
-                   Convert.ToString(y - 0.343 * size) + " " +
-                   size + " zp\n");
+            wr.WriteLine("(\\" + Convert.ToString(num, 8) + ") " +
+                   Convert.ToString(x - 0.394 * size, CultureInfo.InvariantCulture) + " " +
+                   Convert.ToString(y - 0.343 * size, CultureInfo.InvariantCulture) + " " +
+                   size.ToString(CultureInfo.InvariantCulture) + " zp\n");
         }
 
         public void lineseg(double xs, double ys, double xf, double yf)
         {
-            wr.WriteLine("np " + xs + " " + ys + " mt " + xf + " " + yf + " lt st\n");
+            wr.WriteLine("np " + xs.ToString(CultureInfo.InvariantCulture) + " " + ys.ToString(CultureInfo.InvariantCulture) + " mt " + xf.ToString(CultureInfo.InvariantCulture) + " " + yf.ToString(CultureInfo.InvariantCulture) + " lt st\n");
         }
 
         public virtual void polyline(double[] x, double[] y, int close, int fill, int clip)
@@ -206,9 +207,9 @@ namespace Science.Mathematics.PeldaRa3.LessNumericalAlgorithms
             int n;
             // Uses the shorter of the two arrays. At least one point is needed for x[0].
             int npts = Math.Min(x.Length, y.Length);
-            wr.WriteLine("np " + x[0] + " " + y[0] + " mt\n");
+            wr.WriteLine("np " + x[0].ToString(CultureInfo.InvariantCulture) + " " + y[0].ToString(CultureInfo.InvariantCulture) + " mt\n");
             for (n = 1; n < npts; n++)
-                wr.WriteLine(x[n] + " " + y[n] + " lt\n", x[n], y[n]);
+                wr.WriteLine(x[n].ToString(CultureInfo.InvariantCulture) + " " + y[n].ToString(CultureInfo.InvariantCulture) + " lt\n", x[n], y[n]);
             // Fill and clip both need a closed path, so cp is written for either.
             if (close != 0 || fill != 0 || clip != 0) wr.WriteLine("cp ");
             if (fill != 0) wr.WriteLine("fi\n");
