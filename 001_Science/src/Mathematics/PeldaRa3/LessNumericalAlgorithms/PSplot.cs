@@ -163,7 +163,7 @@ namespace Science.Mathematics.PeldaRa3.LessNumericalAlgorithms
                 for (x = Math.Ceiling(Math.Min(xll, xur) / xmajd) * xmajd;
                       x <= Math.Max(xll, xur); x = x + xmajd)
                 {
-                    scalestrx(str, x);
+                    if (dox > 1) scalestrx(str, x);
                     // With dox above 1, a second copy of str is placed at the label position.
                     if (dox > 1) page.putctext(str, p(x), qll - fontsize - 2, 0);
                     if (dox != 0) page.lineseg(p(x), qll, p(x), qll + majticsz);
@@ -181,7 +181,7 @@ namespace Science.Mathematics.PeldaRa3.LessNumericalAlgorithms
                 for (y = Math.Ceiling(Math.Min(yll, yur) / ymajd) * ymajd;
                      y <= Math.Max(yll, yur); y = y + ymajd)
                 {
-                    scalestry(str, y);
+                    if (doy > 1) scalestry(str, y);
                     if (doy > 1) page.putrtext(str, pll - 4, q(y) - 0.3 * fontsize, 0);
                     if (doy != 0) page.lineseg(pll, q(y), pll + majticsz, q(y));
                     if (doyy != 0) page.lineseg(pur, q(y), pur - majticsz, q(y));
