@@ -185,6 +185,9 @@ namespace Science.Mathematics.PeldaRa3.MinimizationOrMaximizationOfFunctions
             n2 = iorder[0];
             path += alen(x[n1], x[n2], y[n1], y[n2]);
 
+            // With three or fewer cities every closed tour has the same length.
+            if (ncity <= 3) return;
+
             // Try up to 100 temperature steps.
             for (int j = 1; j <= 100; j++)
             {
