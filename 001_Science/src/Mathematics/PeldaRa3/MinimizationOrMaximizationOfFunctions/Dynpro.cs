@@ -29,7 +29,7 @@ namespace Science.Mathematics.PeldaRa3.MinimizationOrMaximizationOfFunctions
             double best, test;
             int[] iopt = new int[m + 1];
             // The backtrack below starts from state 0 at both ends, so a single state there is
-            // required. Execution continues after the message.
+            // required. Execution stops after the message.
             if (nstate[0] != 1 || nstate[m] != 1)
             {
                 try
@@ -39,6 +39,7 @@ namespace Science.Mathematics.PeldaRa3.MinimizationOrMaximizationOfFunctions
                 catch (System.Exception e)
                 {
                     MessageBox.Show("One state allowed in first and last stages.", "Invalid method", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    throw;
                 }
             }
             double[][] sav = new double[m + 1][];
