@@ -115,9 +115,8 @@ namespace Science.Mathematics.PeldaRa3.MinimizationOrMaximizationOfFunctions
             {
                 MessageBox.Show("Too many iterations in frprmn", "Invalid method", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }			
-            // On running out of iterations this returns the last search direction, not the point
-            // p.
-            return xi;
+            // On running out of iterations this returns the current point p.
+            return this.p;
         }
 
     }
