@@ -84,7 +84,7 @@ namespace Science.Mathematics.PeldaRa3.MinimizationOrMaximizationOfFunctions
 				double[] returnValue = this.p;
 				return returnValue;
 			}
-			// Only a message is shown; the loop keeps iterating past ITMAX.
+			// A message is shown and the current point is returned once ITMAX is reached.
 			if (iter == ITMAX)
 			{
 				try
@@ -94,6 +94,7 @@ namespace Science.Mathematics.PeldaRa3.MinimizationOrMaximizationOfFunctions
 				catch (Exception)
 				{
 					MessageBox.Show("powell exceeding maximum iterations.","Invalid method", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+					return this.p;
 				}				
 			}
 			for (j = 0;j < n;j++)
