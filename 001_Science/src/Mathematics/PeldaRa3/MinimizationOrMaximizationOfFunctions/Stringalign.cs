@@ -20,6 +20,7 @@ namespace Science.Mathematics.PeldaRa3.MinimizationOrMaximizationOfFunctions
 			
 			stringalign(ain1, bin1, mispen, gappen, skwpen, aout1, bout1, summary1);
 			
+			aout=bout=summary="";
 			foreach(char n in aout1) aout+=n;
 			foreach(char n in bout1) bout+=n;
 			foreach(char n in summary1) summary+=n;
