@@ -30,6 +30,8 @@ namespace Science.Mathematics.PeldaRa3.PartialDifferentialEquations
 					throw new Exception();
 				} catch (Exception) {
 					MessageBox.Show("n-1 must be a power of 2 in mglin.", "Invalid method", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+					ng = 0;
+					throw;
 				}
 			}
 			ii = n;
