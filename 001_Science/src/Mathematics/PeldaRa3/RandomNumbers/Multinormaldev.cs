@@ -35,6 +35,7 @@ namespace Science.Mathematics.PeldaRa3.RandomNumbers
                 catch (Exception e)
                 {
                     System.Windows.Forms.MessageBox.Show("bad sizes", "Invalid method", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+                    throw;
                 }
         }
 
