@@ -71,8 +71,8 @@ namespace Science.Mathematics.PeldaRa3.RandomNumbers {
 			ulong p;
 			ulong m = n;
 			ulong l = (1ul << N)-1;
-			// Bit N-1 is supplied below, so inputs must fit in N-1 bits. This check only shows a
-			// message and carries on.
+			// Bit N-1 is supplied below, so inputs must fit in N-1 bits. This check shows a
+			// message and then rethrows the error.
 			if (n > l >> 1) {
 				try {
 					throw new Exception();
@@ -81,6 +81,7 @@ namespace Science.Mathematics.PeldaRa3.RandomNumbers {
 					System.Windows.Forms.MessageBox.Show("not a polynomial of degree N",
 						"Invalid method", System.Windows.Forms.MessageBoxButtons.OK, 
 						System.Windows.Forms.MessageBoxIcon.Error);
+					throw;
 				}
 			}
 			for (i=0;i<N*N;i++) t[i]=0;
