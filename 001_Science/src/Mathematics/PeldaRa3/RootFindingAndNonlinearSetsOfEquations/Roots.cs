@@ -48,7 +48,7 @@ namespace Science.Mathematics.PeldaRa3.RootFindingAndNonlinearSetsOfEquations
 			double F=func(x1);
 			double FMID2 = func(x2);
 			// The product is negative only when f(x1) and f(x2) differ in sign. A zero or positive
-			// product shows the dialog, and the search still runs after it is closed.
+			// product shows the dialog and returns 0.
 			if (F*FMID2 >= 0.0) 
 			{
 				try
@@ -59,6 +59,7 @@ namespace Science.Mathematics.PeldaRa3.RootFindingAndNonlinearSetsOfEquations
 				{
 					MessageBox.Show("Root must be bracketed for bisection in rtbis","Invalid method",MessageBoxButtons.OK,MessageBoxIcon.Error);
 				}
+				return 0;
 			}
 			// The search is oriented so RTB sits on the side where f is negative and dx points
 			// toward the other end. For example, f(x1)=-2 with x1=0 and x2=4 gives RTB=0 and dx=4.
@@ -126,6 +127,7 @@ namespace Science.Mathematics.PeldaRa3.RootFindingAndNonlinearSetsOfEquations
 				{
 					MessageBox.Show("Root must be bracketed in rtflsp","Invalid method",MessageBoxButtons.OK,MessageBoxIcon.Error);
 				}
+				return 0;
 			}
 
 			// xl must be the end where f is negative. The swap keeps fx1 paired with xl and fx2
@@ -393,6 +395,7 @@ namespace Science.Mathematics.PeldaRa3.RootFindingAndNonlinearSetsOfEquations
 				{
 					MessageBox.Show("Root must be bracketed in zbrent","Invalid method",MessageBoxButtons.OK,MessageBoxIcon.Error);
 				}
+				return 0;
 			}
 			// Starting with fc equal to fb makes the first pass set c=a, so b and c bracket the
 			// root from the start.
@@ -547,7 +550,7 @@ namespace Science.Mathematics.PeldaRa3.RootFindingAndNonlinearSetsOfEquations
 			{
 				MessageBox.Show("Maximum number of iterations exceeded in rtnewt","Invalid method",MessageBoxButtons.OK,MessageBoxIcon.Error);
 			}
-			return 0;
+			return double.NaN;
 
 		}
 
@@ -590,6 +593,7 @@ namespace Science.Mathematics.PeldaRa3.RootFindingAndNonlinearSetsOfEquations
 				{
 					MessageBox.Show("Root must be bracketed in rtsafe","Invalid method",MessageBoxButtons.OK,MessageBoxIcon.Error);
 				}
+				return 0;
 			}
 			// An exact zero at an end is returned at once, before the ends are oriented.
 			if (fl == 0.0) return x1;
