@@ -23,8 +23,8 @@ namespace Science.Mathematics.PeldaRa3.SolutionOfLinearAlgebraicEquations {
 					double sum=el[i,j];
 					for (int k=i-1;k>=0;k--) sum -=el[i,k]*el[j,k];
 					if (i==j) {
-						// A pivot at or below zero means a is not positive definite. Only a
-						// message box is shown, and the square root then yields NaN.
+						// A pivot at or below zero means a is not positive definite. A
+						// message box is shown and the exception is passed to the caller.
 						if (sum<=0.0f) {
 							try {
 								throw new Exception();
@@ -33,6 +33,7 @@ namespace Science.Mathematics.PeldaRa3.SolutionOfLinearAlgebraicEquations {
 								System.Windows.Forms.MessageBox.Show("Cholesky failed",
 									"Invalid method", System.Windows.Forms.MessageBoxButtons.OK, 
 									System.Windows.Forms.MessageBoxIcon.Error);
+								throw;
 							}
 						}
 						el[i,i]=(Math.Sqrt(sum));
