@@ -63,7 +63,7 @@ namespace Science.Mathematics.PeldaRa3.SolutionOfLinearAlgebraicEquations
 			} 
 			else 
 				try {throw new Exception();} 
-				catch (Exception) {System.Windows.Forms.MessageBox.Show("illegal itol in linbcg","Invalid",System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);}
+				catch (Exception) {System.Windows.Forms.MessageBox.Show("illegal itol in linbcg","Invalid",System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error); throw;}
 			
 
 			while (iter < itmax) 
