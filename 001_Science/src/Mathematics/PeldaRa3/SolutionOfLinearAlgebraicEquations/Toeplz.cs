@@ -26,6 +26,7 @@ namespace Science.Mathematics.PeldaRa3.SolutionOfLinearAlgebraicEquations
 					throw new Exception();
 				} catch (Exception) {
 					MessageBox.Show("toeplz-1 singular principal minor", "Invalid method", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+					return;
 				}
 			}
 			/*Initialize for the recursion.*/
@@ -50,6 +51,7 @@ namespace Science.Mathematics.PeldaRa3.SolutionOfLinearAlgebraicEquations
 						throw new Exception();
 					} catch (Exception) {
 						MessageBox.Show("toeplz-2 singular principal minor", "Invalid method", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+						return;
 					}
 				}
 				x[mp - 1] = resi / sd;
@@ -66,12 +68,13 @@ namespace Science.Mathematics.PeldaRa3.SolutionOfLinearAlgebraicEquations
 					qq += r[i + mp - j - 2] * h[j];
 					sgd += r[i + j - mp] * h[m - j];
 				}
-				// Each message only reports; a zero denominator is still divided by below.
+				// Each message reports and stops; a zero denominator is never divided by below.
 				if ((sd == 0.0) || (sgd == 0.0)) {
 					try {
 						throw new Exception();
 					} catch (Exception) {
 						MessageBox.Show("toeplz-3 singular principal minor", "Invalid method", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+						return;
 					}
 				}
 				g[mp - 1] = pp / sgd;
