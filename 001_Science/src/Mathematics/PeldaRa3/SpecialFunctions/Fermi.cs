@@ -90,8 +90,8 @@ namespace Science.Mathematics.PeldaRa3.SpecialFunctions
 					s = ss;
 				}
 			}
-			try{throw new Exception();}
-			catch(Exception) {System.Windows.Forms.MessageBox.Show("no convergence in fermi", "Invalid method", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);}
+			try{throw new ArithmeticException("no convergence in fermi");}
+			catch(Exception) {System.Windows.Forms.MessageBox.Show("no convergence in fermi", "Invalid method", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error); throw;}
 			return 0;
 		}
 	}
