@@ -44,8 +44,8 @@ namespace Science.Mathematics.PeldaRa3.StatisticalDescriptionOfData
             chsq=0.0;
 		    for (j=0;j<nbins;j++)
 		    {
-			    // A message box is shown here, but the loop still divides by this ebins value on
-			    // the next lines.
+			    // A message box is shown here, and the method then stops with NaN results instead
+			    // of dividing by this ebins value.
 			    if (ebins[j] <= 0.0)		/* Expected number of events must be positive. */
                 {
                 try
@@ -61,6 +61,9 @@ namespace Science.Mathematics.PeldaRa3.StatisticalDescriptionOfData
                         System.Windows.Forms.MessageBoxIcon.Error);
 
                 }
+                chsq = double.NaN;
+                prob = double.NaN;
+                return;
         }
 
 			    double temp=bins[j]-ebins[j];
