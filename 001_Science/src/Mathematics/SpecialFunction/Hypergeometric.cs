@@ -135,6 +135,7 @@ namespace Science.Mathematics.SpecialFunction
             catch (System.Exception)
             {
                 MessageBox.Show("convergence failure in hypser", "Invalid method", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                throw;
             }
         }
 
@@ -147,6 +148,7 @@ namespace Science.Mathematics.SpecialFunction
             int MAXSTP = 10000;
             double TINY = 1.0e-30;
             yp = new System.Collections.ArrayList[nvar];
+            xp.Clear();
             for (int i = 0; i < nvar; i++)
                 yp[i] = new System.Collections.ArrayList(1);
             int kmax, nstp;
@@ -211,6 +213,7 @@ namespace Science.Mathematics.SpecialFunction
             catch (System.Exception)
             {
                 MessageBox.Show("Too many steps in routine odeint", "Invalid method", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                throw;
             }
         }
 
