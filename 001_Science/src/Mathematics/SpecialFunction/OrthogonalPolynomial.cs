@@ -20,7 +20,7 @@ namespace Science.Mathematics.SpecialFunction
 		{
 			double fact,pll=0,pmm,pmmp1,omx2;
 			
-			// Bad arguments only show a message and the computation continues.
+			// Bad arguments show a message and then throw.
 			if (m < 0 || m > l || System.Math.Abs(x) > 1.0)
 			{
 				try{
@@ -29,6 +29,7 @@ namespace Science.Mathematics.SpecialFunction
 					catch (Exception e)
 					{
 						MessageBox.Show("Bad arguments in routine plgndr","Invalid method",MessageBoxButtons.OK,MessageBoxIcon.Hand);
+						throw new ArgumentException("Bad arguments in routine plgndr", e);
 					}
 			}
 			pmm=1.0;
