@@ -87,6 +87,12 @@ namespace Science.Tests
          length.Compute();
          Assert.Equal( 2 * Math.PI * Math.Sqrt( 2 ), length.Result, 5 );
 
+         // Sampling the helix over a whole number of steps ends at the endpoint (1, 0, 2 pi).
+         Curve samples = new Curve( helix );
+         samples.Find( Math.PI / 2 );
+         Assert.Equal( 5, samples.CoordinatesOfPoints.Count );
+         Assert.Equal( 2 * Math.PI, ( (double[])samples.CoordinatesOfPoints[ 4 ] )[ 2 ], 12 );
+
          // A gradient field's potential, fixed to 0 at the origin.
          VectorField field = new VectorField( x => new[] { x[ 1 ], x[ 0 ] + 2 * x[ 2 ], 2 * x[ 1 ] } );
          Assert.Equal( 2 * 3 + 2 * 3 * 4, field.Potential( new Point( new double[] { 2, 3, 4 } ) ), 8 );

@@ -22,12 +22,12 @@ namespace Science.Mathematics.VectorCalculus
 
 		public void Find(double stepSize)
 		{
-			// Truncated count, so the endpoint ParameterTo is sampled only when it falls short of
-			// a full step; range 0..1 with step 0.3 gives t = 0, 0.3, 0.6.
+			// Truncated count, so the endpoint ParameterTo is sampled only when the range is
+			// a whole number of steps; range 0..1 with step 0.3 gives t = 0, 0.3, 0.6, 0.9.
 			int n	=	(int)((c.ParameterTo-c.ParameterFrom)/stepSize);
 			double	t;
 			int	p	=	c.Map(c.ParameterFrom).Length;
-			for(int i=0;i<n;i++)
+			for(int i=0;i<=n;i++)
 			{
 				double[] u	=	new double[p];
 				t			=	c.ParameterFrom+stepSize*i;
