@@ -45,9 +45,9 @@ namespace Science.Mathematics.VectorCalculus
 			Gradient g = new Gradient(func,x);
 			g.Compute();
             Vector grad = new Vector(g.Result);
-			// The dot product equals the directional derivative only when v has unit length; v is
-			// not normalised here.
-			res = grad * v;
+			// The dot product equals the directional derivative only when v has unit length; it is
+			// divided by the length of v here.
+			res = (grad * v) / System.Math.Sqrt(v * v);
 		}
 
 		public double Result
