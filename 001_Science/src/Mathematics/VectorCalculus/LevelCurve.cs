@@ -81,10 +81,10 @@ namespace Science.Mathematics.VectorCalculus
 
 			double xi, yj, u0, u1, u2;
 
-			// Stops one cell short of the edges on each axis so that the +meshSize samples stay
+			// Visits every whole cell on each axis; the +meshSize samples stay
 			// inside the bounds.
-			for(int i=0; i<ntx-1; i++)
-				for(int j=0; j<nty-1; j++)
+			for(int i=0; i<ntx; i++)
+				for(int j=0; j<nty; j++)
 				{
 					xi = U.LowerBoundOfX + meshSize*i;
 					yj = U.LowerBoundOfY + meshSize*j;
