@@ -43,8 +43,8 @@ namespace Science.Mathematics.VectorCalculus
 		}
 		
 		/// <summary>
-		/// Cell counts are truncated, and loops stop one short, so the last cells near the upper
-		/// bounds are never examined.
+		/// Cell counts are truncated, so a partial cell near the upper
+		/// bounds is never examined.
 		/// </summary>
 		public void FindSurface(double meshSize)
 		{
@@ -53,9 +53,9 @@ namespace Science.Mathematics.VectorCalculus
 			int zmesh=(int)((U.UpperBoundOfZ-U.LowerBoundOfZ)/meshSize);
 			double x0,y0,z0;
 			double valAtx0z0y0,valAtx1z0y0,valAtx0z1y0,valAtx0z0y1;
-			for(int i=0;i<xmesh-1;i++)
-	    	  for(int j=0;j<ymesh-1;j++)
-	    	  	for(int k=0;k<zmesh-1;k++)
+			for(int i=0;i<xmesh;i++)
+	    	  for(int j=0;j<ymesh;j++)
+	    	  	for(int k=0;k<zmesh;k++)
 	    	  	{
 	    	  		x0=U.LowerBoundOfX+meshSize*i;
 	    	  		y0=U.LowerBoundOfY+meshSize*j;
