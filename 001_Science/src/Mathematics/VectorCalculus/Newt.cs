@@ -134,6 +134,7 @@ namespace Science.Mathematics.VectorCalculus
 			}
 			catch(System.Exception)
 			{
+				check = true;
 				MessageBox.Show("MAXITS exceeded in newt", "Invalid method", 
 					MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
