@@ -268,9 +268,9 @@ namespace Science.Mathematics.VectorCalculus
                         {
                             result += " DATA FOR axis " + Convert.ToString(j + 1) + "\r\n";
                             result += "     X         delta i        X         delta i        X         delta i   \r\n";
-                            // Prints groups of three bins; i + 2 can run past nd when nd is not
-                            // aligned.
-                            for (i = nprn / 2; i < nd; i += nprn + 2)
+                            // Prints groups of three bins; a group that would run past nd is
+                            // not printed.
+                            for (i = nprn / 2; i < nd - 2; i += nprn + 2)
                             {
                                 result += " " + Convert.ToString(xi[j, i]) + " " + Convert.ToString(di[i, j]) +
                                           " " + Convert.ToString(xi[j, i + 1]) + " " + Convert.ToString(di[i + 1, j]) +
