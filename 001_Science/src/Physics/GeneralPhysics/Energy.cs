@@ -47,13 +47,13 @@ namespace Science.Physics.GeneralPhysics
 			set
 			{
 				mega = value;
-				// The joule magnitude is kept in step using 1.6e-13 J per MeV. Setting J directly
-				// does not update mega, so MeV can then return a stale value.
+				// The joule magnitude is kept in step using 1.6e-13 J per MeV. Reading MeV converts
+				// the joule magnitude back, so it also reflects values set through J.
 				Magnitude = mega * 1.6e-13;
 			}
 			get 
 			{
-				return mega;
+				return Magnitude / 1.6e-13;
 			}
 		}
 
