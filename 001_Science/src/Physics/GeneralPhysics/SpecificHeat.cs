@@ -17,9 +17,9 @@ namespace Science.Physics.GeneralPhysics
 		///</summary>
 		public SpecificHeat (Heat Q, Mass m, Temperature Ti, Temperature Tf)
 		{
-			// The absolute temperature difference keeps the result positive whether the material
+			// The absolute value of the quotient keeps the result positive whether the material
 			// heats or cools. Equal temperatures divide by zero and give infinity or NaN.
-			this.Magnitude = Q.J / m.kg / Math.Abs (Tf.C - Ti.C);
+			this.Magnitude = Math.Abs (Q.J / m.kg / (Tf.C - Ti.C));
 		}
 
 		public double JPERkgPERCelsius
