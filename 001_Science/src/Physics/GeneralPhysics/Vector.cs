@@ -141,7 +141,7 @@ namespace Science.Physics.GeneralPhysics
 			get
 			{
 				// The standard deviations play no part in the norm.
-				return Math.Sqrt(x * x + y * y + z * z);
+				return Math.Sqrt(X * X + Y * Y + Z * Z);
 			}
 		}
 
