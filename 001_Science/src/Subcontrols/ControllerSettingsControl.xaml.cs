@@ -61,6 +61,7 @@ namespace Science.Subcontrols
 
         private List<System.IO.DriveInfo> m_InitializedRemovableDrives = new List<DriveInfo>();
         private List<System.IO.DriveInfo> m_EmptyRemovableDrives = new List<DriveInfo>();
+        private bool m_UsbDrivesHandlerAttached;
 
         private ControllerSettingsControl()
         {
@@ -668,6 +669,7 @@ namespace Science.Subcontrols
                catch{ }
             }
 
+            comboBox_UsbDrives.SelectionChanged -= ComboBox_UsbDrives_SelectionChanged;
             comboBox_UsbDrives.Items.Clear();
 
             string driveName;
@@ -703,6 +705,13 @@ namespace Science.Subcontrols
             {
                 comboBox_UsbDrives.IsEnabled = true;
             }
+
+            if (m_UsbDrivesHandlerAttached)
+            {
+                comboBox_UsbDrives.SelectionChanged += ComboBox_UsbDrives_SelectionChanged;
+                if (comboBox_UsbDrives.SelectedIndex >= 0 && (comboBox_UsbDrives.SelectedItem as string) != oldDrive)
+                    ComboBox_UsbDrives_SelectionChanged(comboBox_UsbDrives, null);
+            }
         }
 
         /// <summary>
@@ -730,6 +739,7 @@ namespace Science.Subcontrols
                     //Activate the event listener (only once)
                     comboBox_UsbDrives.SelectionChanged -= ComboBox_UsbDrives_SelectionChanged;
                     comboBox_UsbDrives.SelectionChanged += ComboBox_UsbDrives_SelectionChanged;
+                    m_UsbDrivesHandlerAttached = true;
 
                     //Exit with TRUE (all settings found)
                     return true;
