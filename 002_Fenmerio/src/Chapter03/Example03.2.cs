@@ -3,7 +3,7 @@ using Science.Physics.GeneralPhysics ;
 
 namespace Fenmerio.Chapter03 {
 /// <summary>
-/// Combines two position vectors.
+/// The displacement between two position vectors.
 /// </summary>
 public class Example03 {
   
@@ -27,7 +27,7 @@ public class Example03 {
          affterP.Y = -4 ;
     
      Science.Physics.GeneralPhysics.Vector 
-     dPositon = initialP + affterP ; 
+     dPositon = affterP - initialP ; 
          result =  Convert.ToString(dPositon.X) +  " i "
                         + Convert.ToString(dPositon.Y) + "  j  " ;
    /// compute the displacement and initial and affter positions ends
