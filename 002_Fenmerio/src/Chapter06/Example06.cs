@@ -33,11 +33,11 @@ namespace Fenmerio.Chapter06
         {
             double k = 225;// k equals 225 Newtons/kg
             double m = 2700; // mass attached to spring
-            // 225 * 225 / 2700 = 18.75.
-            double d = k*k/m;  // displacment parameter of spring, i.e. what spring can dissplace
+            // 2700 gm = 2.7 kg; 2.7 / 225 = 0.012.
+            double d = m/1000/k;  // displacment parameter of spring, i.e. what spring can dissplace
             double g = Constant.AccelerationOfGravity;
-            // y is 18.75 divided by the library's gravitational acceleration.
-            double y = d/g; // y equals stretch of cord
+            // y is 0.012 multiplied by the library's gravitational acceleration.
+            double y = d*g; // y equals stretch of cord
             // This appends, so a second Compute call concatenates a second number with no
             // separator.
             result += System.Convert.ToString(y);
