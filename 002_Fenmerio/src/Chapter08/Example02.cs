@@ -17,7 +17,7 @@ namespace Fenmerio.Chapter08
         private double m = 5;
         private double h = 10;
         private double y = 2;
-        private double vel = 10;
+        private double vel = 0;
         public Example02()
         { }
         public string Result
@@ -48,7 +48,7 @@ namespace Fenmerio.Chapter08
 
             // Initial velocity
             Velocity vel1 = new Velocity();
-            // The starting speed is taken from the vel field, 10 m/s, so it is not zero.
+            // The starting speed is taken from the vel field, 0 m/s, since she starts at rest.
             vel1.Y = vel;
             KineticEnergy K1 = new KineticEnergy(mass, vel1);
             
