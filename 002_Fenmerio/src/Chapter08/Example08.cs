@@ -48,9 +48,9 @@ namespace Fenmerio.Chapter08
             // Since K1 = 0, K2.J ends equal to W.J, which equals Pe.J.
             FundamentalLaw.WorkEnergyTheorem(K1, W, K2);
             Velocity v = new Velocity(m, K2);
-            // K2.J / (m g) is a height in metres, and that height is then divided by 0.21.
-            double ratio = K2.J / m.kg / Constant.AccelerationOfGravity / 0.21;
-            result += System.Convert.ToString(ratio);
+            // Where kinetic equals potential energy, kinetic energy is K2.J / 2, so v = sqrt(2 (K2.J / 2) / m).
+            double speed = Math.Sqrt(K2.J / m.kg);
+            result += System.Convert.ToString(speed);
         }
 	}
 }
