@@ -26,11 +26,12 @@ namespace Fenmerio.Chapter09
             masses[0] = new Mass();
             masses[0].kg = 1.00;
             masses[1] = new Mass();
-            masses[1].kg = 1.00;
+            masses[1].kg = 2.00;
             masses[2] = new Mass();
             masses[2].kg = 2.00;
             positions[0] = new Position();
             positions[0].X = 1;
+            positions[0].Y = 1;
             positions[1] = new Position();
             positions[1].X = 2;
             positions[2] = new Position();
@@ -40,7 +41,7 @@ namespace Fenmerio.Chapter09
             // order.
             CenterOfMass center = new CenterOfMass(masses, positions);
             result = result + Convert.ToString(center.X) + "\r\n";
-            // With these inputs, X = (1·1 + 1·2)/4 = 0.75 m and Y = 2·2/4 = 1 m.
+            // With these inputs, X = (1·1 + 2·2)/5 = 1 m and Y = (1·1 + 2·2)/5 = 1 m.
             result = result + Convert.ToString(center.Y) + "\r\n";
             // All positions lie in the xy plane, so Z is zero.
             result = result + Convert.ToString(center.Z) + "\r\n";
