@@ -25,7 +25,7 @@ namespace Fenmerio.Chapter11
             ball.kg = 6.00;
             RigidBody baseball = new RigidBody(ball);
             Length radius = new Length();
-            radius.m = 0.120;
+            radius.m = 0.120 / 2.0;
             // Sets the moment of inertia for a solid sphere of the given mass and radius.
             baseball.SetSphere(radius);
 
