@@ -20,8 +20,8 @@ namespace Fenmerio.Chapter14
 
 		public void Compute()
 		{
-			// The fall time from 10 m, sqrt(2h/g), evaluated here as 10*sqrt(2/g).
-			double x = 10 * Math.Sqrt(2/Constant.AccelerationOfGravity);
+			// The fall time from 10 m, sqrt(2h/g), evaluated here as sqrt(2*10/g).
+			double x = Math.Sqrt(2 * 10 / Constant.AccelerationOfGravity);
 			result += Convert.ToString(x);
 		}
 
