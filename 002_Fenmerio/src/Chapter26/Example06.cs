@@ -34,8 +34,8 @@ namespace Fenmerio.Chapter26
         public void Compute()
         {
             Area A = new Area();
-            // 600 cm2 = 600e-4 m2 = 0.0006 m2.
-            A.mSQUARE = 0.0006; // area of the plate
+            // 600 cm2 = 600e-4 m2 = 0.06 m2.
+            A.mSQUARE = 600e-4; // area of the plate
             Length x = new Length();
             // 0.1 cm = 0.1 * 1e-2 m = 0.001 m.
             x.m = 0.1 * 1e-2; // plates is separated by 0.1 cm
