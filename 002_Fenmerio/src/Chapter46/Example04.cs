@@ -34,15 +34,15 @@ namespace Fenmerio.Chapter46
         public void Compute()
         {
             Particle left1 = new Particle();
-            left1.Strangeness = 0; // K- is the first left side particle
+            left1.Strangeness = 1; // K- is the first left side particle
             Particle left2 = new Particle();
             left2.Strangeness = 0; // P is the second left side particle
             Particle right1 = new Particle();
-            right1.Strangeness = 1; // n is right side particle
+            right1.Strangeness = 0; // n is right side particle
             Particle right2 = new Particle();
-            right2.Strangeness = -1; // pi0 is right side particle
-            // The left side sums to 0 + 0 and the right to 1 + (-1) = 0, so this branch appends
-            // "OK".
+            right2.Strangeness = 0; // pi0 is right side particle
+            // The left side sums to 1 + 0 and the right to 0 + 0, so this branch appends
+            // "NO".
             if (left1.Strangeness + left2.Strangeness == right1.Strangeness + right2.Strangeness)
                 result += "OK\r\n";
             else
@@ -53,7 +53,7 @@ namespace Fenmerio.Chapter46
             right = new Particle();
             right.Strangeness = 0;
             // left.Strangeness appears on both sides and cancels, so this compares right (0) with
-            // right1 (1) and appends "NO".
+            // right1 (0) and appends "OK".
             if (left.Strangeness + right.Strangeness == left.Strangeness + right1.Strangeness)
                 result += "OK\r\n";
             else
