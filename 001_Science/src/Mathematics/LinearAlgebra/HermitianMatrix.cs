@@ -32,7 +32,7 @@ namespace Science.Mathematics.LinearAlgebra
 
 		/// <summary>
 		/// Only the j&gt;=i half is visited, using exact equality. On the diagonal this requires a
-		/// zero imaginary part. A mismatch only shows a message box and construction continues.
+		/// zero imaginary part. A mismatch shows a message box and construction then throws.
 		/// </summary>
 		private void Check()
 		{
@@ -49,6 +49,7 @@ namespace Science.Mathematics.LinearAlgebra
 						catch(Exception)
 						{
 							MessageBox.Show("Something Wrong","Invalid method",MessageBoxButtons.OK,MessageBoxIcon.Error);
+							throw;
 						}
 					}
 	
@@ -61,6 +62,7 @@ namespace Science.Mathematics.LinearAlgebra
 						catch(Exception)
 						{
 							MessageBox.Show("Something Wrong","Invalid method",MessageBoxButtons.OK,MessageBoxIcon.Error);
+							throw;
 						}
 					}
 				}

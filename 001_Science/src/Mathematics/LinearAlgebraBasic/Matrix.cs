@@ -1054,7 +1054,7 @@ namespace Science.Mathematics.LinearAlgebraBasic
 		}
 		public RealSymmetricMatrix(double[,] x) : base(x)
 		{
-			// Every mismatched pair raises its own message box, but construction still completes.
+			// The first mismatched pair shows a message box, and construction then throws.
 			for(int i =0; i<x.GetLength(0); i++)
 			{
 				for(int j = i; j<x.GetLength(1); j++)
@@ -1067,6 +1067,7 @@ namespace Science.Mathematics.LinearAlgebraBasic
 					catch(Exception)
 					{
 						MessageBox.Show("Something Wrong","Invalid method", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+						throw;
 					}
 				}
 			}

@@ -84,8 +84,8 @@ namespace Science.Mathematics.PeldaRa.Eigensystems
                         }
                         else
                         {
-                            // Past 30 iterations only a message is shown and the iteration carries
-                            // on.
+                            // Past 30 iterations a message is shown and the iteration ends with an
+                            // exception.
                             if (its == 30)
                             {
                                 try
@@ -96,6 +96,7 @@ namespace Science.Mathematics.PeldaRa.Eigensystems
                                 {
                                     MessageBox.Show("Too many iterations in hqr",
                                         "Invalid method", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                    throw;
                                 }
                             }
                             // At iterations 10 and 20 an exceptional shift breaks cycles that the
