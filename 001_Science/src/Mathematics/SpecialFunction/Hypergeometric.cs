@@ -201,6 +201,7 @@ namespace Science.Mathematics.SpecialFunction
                     catch (System.Exception)
                     {
                         MessageBox.Show("Step size too small in odeint", "Invalid method", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        throw;
                     }
                     
                 }
@@ -252,6 +253,7 @@ namespace Science.Mathematics.SpecialFunction
                         catch (System.Exception)
                         {
                             MessageBox.Show("stepsize underflow in rkqs", "Invalid method", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            throw;
                         }
                     }
                 }

@@ -37,12 +37,13 @@ namespace Science.Mathematics.VectorCalculus
 			try
 			{
 				// Reaching here means JMAX refinements did not converge; a message box is shown
-				// and 0 returned.
+				// and the exception is passed to the caller.
 				throw new System.Exception();
 			}
 			catch(System.Exception)
 			{
 				System.Windows.Forms.MessageBox.Show("Too many steps in routine qromb","Invalid method",System.Windows.Forms.MessageBoxButtons.OK,System.Windows.Forms.MessageBoxIcon.Error);
+				throw;
 			}
 			return 0;
 		}

@@ -45,9 +45,10 @@ namespace Science.Mathematics.PeldaRa.IntegrationOfFunctions {
 			try{ throw new Exception();}
 			catch(Exception){
 				MessageBox.Show("Too many steps in routing qromo", "Invalid method", MessageBoxButtons.OK, MessageBoxIcon.Error);
+				throw;
 
 			}
-			// Returns 0.0 after the dialog when it does not converge.
+			// Throws after the dialog when it does not converge.
 			return 0.0;
 		}
 	}

@@ -81,11 +81,12 @@ namespace Science.Mathematics.PeldaRa.IntegrationOfOrdinaryDifferentialEquations
 					for(i = 0; i < nvar; i++) yp[i].Add(y[i]);
 					return;
 				}
-				// Too small a step only shows a dialog, and integration goes on.
+				// Too small a step shows a dialog, and integration then ends with the exception.
 				if(Math.Abs(hnext) <= hmin){
 					try{ throw new Exception(); }
 					catch(Exception){
 						MessageBox.Show("Step size too small in odeint", "Invalid method", MessageBoxButtons.OK, MessageBoxIcon.Error);
+						throw;
 					}
 				}
 				h = hnext;

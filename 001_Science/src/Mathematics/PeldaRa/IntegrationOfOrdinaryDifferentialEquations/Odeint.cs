@@ -78,7 +78,7 @@ namespace Science.Mathematics.PeldaRa.IntegrationOfOrdinaryDifferentialEquations
                     for (i = 0; i < nvar; i++) yp[i].Add(y[i]);// data saved.
                     return;
                 }
-                // After the dialog the integration goes on with the very small step.
+                // After the dialog the integration ends with the exception.
                 if (System.Math.Abs(hnext) <= hmin)
                 {
                     try
@@ -89,6 +89,7 @@ namespace Science.Mathematics.PeldaRa.IntegrationOfOrdinaryDifferentialEquations
                     {
                         MessageBox.Show("Step size too small in odeint",
                             "Invalid method", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        throw;
                     }
                 }
                 h = hnext;

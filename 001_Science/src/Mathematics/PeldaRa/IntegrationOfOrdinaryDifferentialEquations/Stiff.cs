@@ -108,8 +108,8 @@ namespace Science.Mathematics.PeldaRa.IntegrationOfOrdinaryDifferentialEquations
 				}
 
 				x=xsave+h;
-				// The message does not stop the step, so the step continues even when h has become
-				// negligible.
+				// When h has become negligible the message is shown and the step ends with the
+				// exception.
 				if (x == xsave) {
 					try
                     {
@@ -119,6 +119,7 @@ namespace Science.Mathematics.PeldaRa.IntegrationOfOrdinaryDifferentialEquations
                     {
 
                         MessageBox.Show("stepsize not significant in stiff", "Invalid method", MessageBoxButtons.OK,  MessageBoxIcon.Error);
+                        throw;
                    };
 				}
 

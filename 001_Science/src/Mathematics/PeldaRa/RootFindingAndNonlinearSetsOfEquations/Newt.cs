@@ -134,6 +134,7 @@ namespace Science.Mathematics.PeldaRa.RootFindingAndNonlinearSetsOfEquations
 			}
 			catch(Exception e)
 			{
+				check = true;
 				MessageBox.Show("MAXITS exceeded in newt",
 					"Invalid method",MessageBoxButtons.OK,MessageBoxIcon.Error);
 			}

@@ -77,6 +77,7 @@ namespace Science.Mathematics.PeldaRa.SolutionOfLinearAlgebraicEquations
 					catch(System.Exception )
 					{
 						MessageBox.Show("illegal itol in linbcg","Invalid method",MessageBoxButtons.OK,MessageBoxIcon.Hand);
+						throw;
                     }
 					break;
 				}

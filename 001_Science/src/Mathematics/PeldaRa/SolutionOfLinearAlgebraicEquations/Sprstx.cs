@@ -19,6 +19,7 @@ namespace Science.Mathematics.PeldaRa.SolutionOfLinearAlgebraicEquations
             if ((ija[0] - 1) != (n + 1))
             {
                 MessageBox.Show("sprstx: mismatched vector and matrix", "Invalid method", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
             }
             for (i = 0; i < n; i++) b[i] = sa[i] * x[i];
             // Entry k of row i lies in column ija[k]-1 of the matrix, so it adds to that element

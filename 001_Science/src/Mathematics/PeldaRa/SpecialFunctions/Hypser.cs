@@ -46,11 +46,12 @@ namespace Science.Mathematics.PeldaRa.SpecialFunctions
 				bb += ONE;
 				cc += ONE;
 			}
-			// When the loop ends without converging, the error is shown as a dialog; series keeps
-			// its last partial sum and nothing is thrown to the caller.
+			// When the loop ends without converging, the error is shown as a dialog and then
+			// thrown to the caller.
 			try{ throw new Exception(); }
 			catch(Exception){
 				MessageBox.Show("convergence failure in hypser", "Invalid method", MessageBoxButtons.OK, MessageBoxIcon.Error);
+				throw;
 			}
 		}
 	}

@@ -26,6 +26,7 @@ namespace Science.Mathematics.PeldaRa.SpecialFunctions
                 catch (System.Exception)
                 {
                     MessageBox.Show("Bad arguments in routine plgndr", "Invalid method", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    throw;
                 }
             }
             // Start from P_m^m = (-1)^m (2m-1)!! (1-x^2)^(m/2), built one factor at a time. For

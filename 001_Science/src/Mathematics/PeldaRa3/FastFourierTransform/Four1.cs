@@ -9,7 +9,7 @@ namespace Science.Mathematics.PeldaRa3.FastFourierTransform
 		}
 		
 		/// <summary>
-		/// For a bad n the message shows and execution continues.
+		/// For a bad n the message shows and the data is left as it is.
 		/// </summary>
 		public void four1(double[] data, int n, int isign)
 		{
@@ -28,6 +28,7 @@ namespace Science.Mathematics.PeldaRa3.FastFourierTransform
 				{
 					System.Windows.Forms.MessageBox.Show("n must be power of 2 in four1", "Invalid method", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
 				}
+				return;
 			}
 			int nn = n << 1; // used to manage index n and 2*n because of the pseudo-complex data representation.
 			int j, m;  

@@ -378,7 +378,7 @@ namespace Science.Mathematics.PeldaRa3.IntegrationOfOrdinaryDifferentialEquation
 						throw new Exception();
 					}
 					catch(Exception)
-					{System.Windows.Forms.MessageBox.Show("step size underflow in StepperBS", "Invalid method",MessageBoxButtons.OK, MessageBoxIcon.Error);}
+					{System.Windows.Forms.MessageBox.Show("step size underflow in StepperBS", "Invalid method",MessageBoxButtons.OK, MessageBoxIcon.Error); throw;}
 				}
 
 

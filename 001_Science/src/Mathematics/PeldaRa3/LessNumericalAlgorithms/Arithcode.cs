@@ -82,6 +82,7 @@ namespace Science.Mathematics.PeldaRa3.LessNumericalAlgorithms
 				catch (Exception e)
 				{
 					System.Windows.Forms.MessageBox.Show("bad ich in Arithcode", "Invalid method", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+					throw;
 				}
 			}
 			advance(ich, code, ref lcd, 1);

@@ -11,7 +11,7 @@ namespace Science.Mathematics.PeldaRa3.SpecialFunctions
 	
 		/// <summary>
 		/// Returns the normalized form, carrying sqrt((2l+1)/(4π)·(l-m)!/(l+m)!). Bad arguments
-		/// only show a message, and execution continues.
+		/// show a message and then throw.
 		/// </summary>
 		public double plegendre(int l, int m, double x)
 		{
@@ -28,6 +28,7 @@ namespace Science.Mathematics.PeldaRa3.SpecialFunctions
 				catch (Exception e)
 				{
 					MessageBox.Show("Bad arguments in routine plgndr", "Invalid method", MessageBoxButtons.OK, MessageBoxIcon.Error);
+					throw;
 				}
 			}
 			pmm=1.0;
@@ -76,6 +77,7 @@ namespace Science.Mathematics.PeldaRa3.SpecialFunctions
 				catch (Exception e)
 				{
 					MessageBox.Show("Bad arguments in routine plgndr", "Invalid method", MessageBoxButtons.OK, MessageBoxIcon.Error);
+					throw;
 				}
 			}
 			double fctrl=1.0;
