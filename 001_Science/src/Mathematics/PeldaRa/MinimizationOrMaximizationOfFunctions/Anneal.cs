@@ -69,6 +69,8 @@ namespace Science.Mathematics.PeldaRa.MinimizationOrMaximizationOfFunctions
 			k=iorder[ncity-1];
 			l=iorder[0];
 			path += ALEN(x[k-1],x[l-1],y[k-1],y[l-1]);
+			// With three or fewer cities every closed tour has the same length.
+			if (ncity <= 3) return;
 				for (nout=1;nout<=100;nout++)
 				{
 					nsucss=0;
