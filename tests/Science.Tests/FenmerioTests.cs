@@ -131,5 +131,18 @@ namespace Science.Tests
          Assert.Equal( 3.75, Relativity.TimeDilation( t, v ).s, 9 );
          Assert.Equal( 96.0, Relativity.LengthContraction( l, v ).m, 9 );
       }
+
+      [Theory]
+      // Spring stretch mg/k = 2.7 * 9.8 / 225; speed sqrt(gh) where kinetic equals potential energy
+      // from 20 m; capacitance with 600 cm^2 = 0.06 m^2 plates 1 mm apart and dielectric 3.7.
+      [InlineData( "Fenmerio.Chapter06.Example06", 2.7 * 9.8 / 225.0 )]
+      [InlineData( "Fenmerio.Chapter08.Example08", 14.0 )]
+      [InlineData( "Fenmerio.Chapter26.Example06", 8.854e-12 * 0.06 / 0.001 * 3.7 )]
+      public void ExamplesComputeWithTheirStatedData( string name, double expected )
+      {
+         string result = (string)Examples.Program.Run( Examples.Program.Create( name ) );
+         double first = double.Parse( result.Split( new[] { ' ', '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries )[ 0 ] );
+         Assert.Equal( 1.0, first / expected, 3 );
+      }
    }
 }
