@@ -7,8 +7,6 @@ namespace Science.Physics.GeneralPhysics
 	/// </summary>
 	public class Energy : Scalar
 	{
-		private double mega;
-
 		public Energy() : base ()
 		{
 		}
@@ -46,10 +44,9 @@ namespace Science.Physics.GeneralPhysics
 		{
 			set
 			{
-				mega = value;
 				// The joule magnitude is kept in step using 1.6e-13 J per MeV. Reading MeV converts
 				// the joule magnitude back, so it also reflects values set through J.
-				Magnitude = mega * 1.6e-13;
+				Magnitude = value * 1.6e-13;
 			}
 			get 
 			{
