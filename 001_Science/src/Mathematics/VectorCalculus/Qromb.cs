@@ -45,7 +45,6 @@ namespace Science.Mathematics.VectorCalculus
 				System.Windows.Forms.MessageBox.Show("Too many steps in routine qromb","Invalid method",System.Windows.Forms.MessageBoxButtons.OK,System.Windows.Forms.MessageBoxIcon.Error);
 				throw;
 			}
-			return 0;
 		}
 	}
 }

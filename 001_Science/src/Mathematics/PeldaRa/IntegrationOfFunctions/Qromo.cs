@@ -42,14 +42,13 @@ namespace Science.Mathematics.PeldaRa.IntegrationOfFunctions {
 				s[j+1] = s[j];
 				h[j+1] = h[j]/9.0;
 			}
+			// Throws after the dialog when it does not converge.
 			try{ throw new Exception();}
 			catch(Exception){
 				MessageBox.Show("Too many steps in routing qromo", "Invalid method", MessageBoxButtons.OK, MessageBoxIcon.Error);
 				throw;
 
 			}
-			// Throws after the dialog when it does not converge.
-			return 0.0;
 		}
 	}
 }

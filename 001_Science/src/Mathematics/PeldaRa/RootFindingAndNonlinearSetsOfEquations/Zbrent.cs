@@ -128,7 +128,6 @@ namespace Science.Mathematics.PeldaRa.RootFindingAndNonlinearSetsOfEquations
                 MessageBox.Show("Maximum number of iterations exceeded in zbrent", "Invalid method", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 throw;
             }
-            return 0.0;//Never get here.
         }
     }
 }

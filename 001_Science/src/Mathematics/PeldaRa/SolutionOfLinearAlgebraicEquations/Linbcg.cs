@@ -79,7 +79,6 @@ namespace Science.Mathematics.PeldaRa.SolutionOfLinearAlgebraicEquations
 						MessageBox.Show("illegal itol in linbcg","Invalid method",MessageBoxButtons.OK,MessageBoxIcon.Hand);
 						throw;
                     }
-					break;
 				}
 			asolve.asolve(n,r,z,sa);
 			// At most itmax + 1 passes; err and iter keep their last values when the limit is

@@ -62,6 +62,7 @@ namespace Science.Mathematics.PeldaRa3.IntegrationOfFunctions
                 // extrapolation is done to a step size of zero.
                 s[j] = 0.25 * s[j - 1];
             }
+            // After JMAX steps without converging, the message is shown and the exception is passed to the caller.
             try
             {
                 throw new System.Exception("Too many steps in routine qromb");
@@ -71,8 +72,6 @@ namespace Science.Mathematics.PeldaRa3.IntegrationOfFunctions
                 MessageBox.Show("Too many steps in routine qromb", "Invalid method", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 throw;
             }
-            // After JMAX steps without converging, the message is shown and the exception is passed to the caller.
-            return 0.0;
         }
         #endregion
     }

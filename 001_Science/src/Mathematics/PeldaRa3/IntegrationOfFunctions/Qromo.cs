@@ -44,7 +44,6 @@ namespace Science.Mathematics.PeldaRa3.IntegrationOfFunctions
 			}
 			try { throw new System.Exception(); }
 			catch (System.Exception) { MessageBox.Show("Too many steps in routing qromo", "Invalid method", MessageBoxButtons.OK, MessageBoxIcon.Hand); throw; };
-			return 0.0;
 		}
 	}
 }

@@ -92,7 +92,6 @@ namespace Science.Mathematics.PeldaRa3.SpecialFunctions
 			}
 			try{throw new ArithmeticException("no convergence in fermi");}
 			catch(Exception) {System.Windows.Forms.MessageBox.Show("no convergence in fermi", "Invalid method", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error); throw;}
-			return 0;
 		}
 	}
 }
