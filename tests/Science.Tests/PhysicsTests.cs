@@ -12,6 +12,9 @@ namespace Science.Tests
          Length l = new Length();
          l.m = 250.0;
          Assert.Equal( 2.5, Unit.cgsTOmks( l ), 12 );
+         ElectricCharge q = new ElectricCharge();
+         q.C = 1e-6;
+         Assert.Equal( (long)Math.Round( 1e-6 / Constant.ElementaryCharge ), q.QuantumNumber );
       }
 
       [Fact]

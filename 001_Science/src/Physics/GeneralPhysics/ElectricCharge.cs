@@ -42,17 +42,17 @@ namespace Science.Physics.GeneralPhysics
 			get{ return Magnitude; }
 			set{ Magnitude = value; }
 		}
-		private int qn;
+		private long qn;
 		/// <summary>
 		/// quantum number:  q,  q  =  Magnitude / e
 		/// </summary>
-		public int QuantumNumber
+		public long QuantumNumber
 		{
 			get
 			{
-				// Rounds to the nearest whole number of elementary charges. Beyond about 3.4e-10 C
-				// the quotient exceeds the int range and Convert.ToInt32 throws.
-				qn = Convert.ToInt32(Magnitude / Constant.ElementaryCharge);
+				// Rounds to the nearest whole number of elementary charges. Beyond about 1.5 C
+				// the quotient exceeds the long range and Convert.ToInt64 throws.
+				qn = Convert.ToInt64(Magnitude / Constant.ElementaryCharge);
 
 				return qn; 
 			}
