@@ -88,6 +88,16 @@ namespace Science.Tests
       }
 
       [Fact]
+      public void IcrcGivesTheCcittCrcAndTakesACharAsItsLowByte()
+      {
+         Icrc icrc = new Icrc();
+         char[] s = "123456789".ToCharArray();
+         Assert.Equal( 0x31C3, icrc.icrc( 0, s, (ulong)s.Length, 0, 1 ) );
+         // U+0141 has the low byte 0x41, 'A'.
+         Assert.Equal( icrc.icrc( 0, new[] { 'A' }, 1, 0, -1 ), icrc.icrc( 0, new[] { '\u0141' }, 1, 0, -1 ) );
+      }
+
+      [Fact]
       public void DecchkCheckDigitCatchesSingleErrorsAndAdjacentSwaps()
       {
          Decchk decchk = new Decchk();

@@ -43,8 +43,9 @@ namespace Science.Mathematics.PeldaRa.LessNumericalAlgorithms
 			}
 			if (jinit >= (int) 0) cword = (ushort) (jinit | (jinit << 8));
 			else if (jrev < 0) cword = (ushort) (rchr[HIBYTE(cword)] | rchr[LOBYTE(cword)] << 8);
+			// Each char counts as one byte, its low byte, as the tables have 256 entries.
 			for (ulong k = 0; k < len; k++) 
-				cword = (ushort) (icrctb[(jrev < 0 ?  rchr[(int) bufptr[k]] : bufptr[k]) ^ HIBYTE(cword)] ^ 
+				cword = (ushort) (icrctb[(jrev < 0 ?  rchr[bufptr[k] & 0xFF] : bufptr[k] & 0xFF) ^ HIBYTE(cword)] ^ 
 					LOBYTE(cword) << 8);
 			return ((jrev) >= (int) 0 ? cword : (ushort) (rchr[HIBYTE(cword)] | rchr[LOBYTE(cword)] << 8));
 		}
