@@ -114,9 +114,8 @@ namespace Science.Mathematics.PeldaRa3.MinimizationOrMaximizationOfFunctions
             catch (Exception)
             {
                 MessageBox.Show("Too many iterations in frprmn", "Invalid method", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                throw;
             }			
-            // On running out of iterations this returns the current point p.
-            return this.p;
         }
 
     }
