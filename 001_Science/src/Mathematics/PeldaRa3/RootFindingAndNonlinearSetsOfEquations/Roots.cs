@@ -84,7 +84,7 @@ namespace Science.Mathematics.PeldaRa3.RootFindingAndNonlinearSetsOfEquations
 			{
 				MessageBox.Show("Too many bisections in rtbis","Invalid method",MessageBoxButtons.OK,MessageBoxIcon.Error);
 			}
-			return 0;
+			return double.NaN;
 		}
 
 		//		//////////Using false position and ridder's method (rtflsp and zriddr)
@@ -176,7 +176,7 @@ namespace Science.Mathematics.PeldaRa3.RootFindingAndNonlinearSetsOfEquations
 			{
 				MessageBox.Show("Maximum number of iterations exceeded in rtflsp","Invalid method",MessageBoxButtons.OK,MessageBoxIcon.Error);
 			}
-			return 0;
+			return double.NaN;
 
 		}
 
@@ -240,7 +240,7 @@ namespace Science.Mathematics.PeldaRa3.RootFindingAndNonlinearSetsOfEquations
 			{
 				MessageBox.Show("Maximum number of iterations exceeded in rtsec","Invalid method",MessageBoxButtons.OK,MessageBoxIcon.Error);
 			}
-			return 0;
+			return double.NaN;
 		}
 
 		//		zriddr
@@ -335,7 +335,7 @@ namespace Science.Mathematics.PeldaRa3.RootFindingAndNonlinearSetsOfEquations
 				{
 					MessageBox.Show("zriddr exceed maximum iterations","Invalid method",MessageBoxButtons.OK,MessageBoxIcon.Error);
 				}
-				return 0;
+				return double.NaN;
             }
 			else
 				if (ff1 == 0.0) return x1;
@@ -490,7 +490,7 @@ namespace Science.Mathematics.PeldaRa3.RootFindingAndNonlinearSetsOfEquations
 			{
 				MessageBox.Show("Maximum number of iterations exceeded in zbrent","Invalid method",MessageBoxButtons.OK,MessageBoxIcon.Error);
 			}
-			return 0;
+			return double.NaN;
 		}
 
 		///<summary>
@@ -659,7 +659,7 @@ namespace Science.Mathematics.PeldaRa3.RootFindingAndNonlinearSetsOfEquations
 			{
 				MessageBox.Show("Maximum number of iterations exceeded in rtsafe","Invalid method",MessageBoxButtons.OK,MessageBoxIcon.Error);
 			}
-			return 0;
+			return double.NaN;
 		}
 	}
 }
