@@ -33,6 +33,7 @@ namespace Science.Subcontrols
 		private InterfaceControl m_IntControl;
 		private bool m_DisposeQueued;
 		private CollectionsSettings m_CollectionsSettings;
+		private bool m_SaveFailed;
 		private ObservableCollection<TagObservableCollection> m_CollectionsObservable;
 		private int m_SelectedCollectionToEditIndex;
 		private UhfParameters m_UhfParams;
@@ -388,6 +389,7 @@ namespace Science.Subcontrols
 			// already ends with a backslash, e.g. "E:\" becomes
 			// "E:\iID®DataCaptureSoftware\Settings\".
 			this.m_CollectionsSettings = CollectionsSettings.Load(this.m_RemovableDrives[_index].Name + @"iID®DataCaptureSoftware\Settings\");
+			this.m_SaveFailed = false;
 			if (this.m_CollectionsSettings == null) { return false; }
 			try
 			{
@@ -921,7 +923,7 @@ namespace Science.Subcontrols
 				if (selDrvIdx >= 0)
 				{
 					string settPath = this.m_RemovableDrives[selDrvIdx].Name + @"iID®DataCaptureSoftware\Settings\";
-					return m_CollectionsSettings.Save(settPath);
+					if (m_CollectionsSettings.Save(settPath)) { m_SaveFailed = false; return true; }
 				}
 			}
 			catch (Exception ex)
@@ -929,6 +931,9 @@ namespace Science.Subcontrols
 				microsensys.DevTools.Tracer.WriteLine(ex.ToString());
 				microsensys.DevTools.Tracer.WriteLine(ex.StackTrace);
 			}
+			// The settings list already mirrors the UI, so a failed save is remembered for the
+			// pending-changes check.
+			m_SaveFailed = true;
 			return false;
 		}
 
@@ -938,6 +943,7 @@ namespace Science.Subcontrols
 
 			//First check if this object has been initialized (by looking is not null)  
 			if (this.m_CollectionsSettings == null) { return false; }
+			if (this.m_SaveFailed) { return true; }
 			try
 			{
 				// Any change in the number of collections, a renamed collection, a different tag
